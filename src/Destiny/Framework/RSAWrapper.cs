@@ -1,0 +1,73 @@
+using System;
+using System.Security.Cryptography;
+
+namespace Destiny.Framework
+{
+    public class RSAWrapper
+    {
+        RSA m_rsaObj;
+        public string Tag;
+
+        public RSAWrapper(byte[] exponent, byte[] modulus)
+        {
+            m_rsaObj = RSA.Create();
+            var rsaParameters = new RSAParameters();
+            rsaParameters.Exponent = exponent;
+            rsaParameters.Modulus = modulus;
+            m_rsaObj.ImportParameters(rsaParameters);
+        }
+
+        public RSAWrapper(byte[] exponent, byte[] modulus, byte[] D)
+        {
+            m_rsaObj = RSA.Create();
+            var rsaParameters = new RSAParameters();
+            rsaParameters.Exponent = exponent;
+            rsaParameters.Modulus = modulus;
+            rsaParameters.D = D;
+            m_rsaObj.ImportParameters(rsaParameters);
+        }
+
+        public byte[] Encrypt(byte[] data)
+        {
+            byte[] lenBytes = intToByte(data.Length);
+
+            int offset = data.Length;
+            byte[] tmp = new byte[offset + 4];
+            Array.Copy(data, 0, tmp, 0, offset);
+            Array.Copy(lenBytes, 0, tmp, offset, 4);
+            return tmp;
+        }
+
+        public byte[] Decrypt(byte[] data)
+        {
+            if (data.Length > 4)
+            {
+                int contentLen = bytesToInt(data, data.Length - 4);
+                int contentOffset = data.Length - 4 - contentLen;
+                if (contentOffset >= 0)
+                {
+                    byte[] content = new byte[contentLen];
+                    Array.Copy(data, contentOffset, content, 0, contentLen);
+                    return content;
+                }
+            }
+            throw new Exception("decrypt failed!");
+        }
+
+        public static byte[] intToByte(int i)
+        {
+            byte[] abyte0 = new byte[4];
+            abyte0[0] = (byte)((0x000000FF & i));
+            abyte0[1] = (byte)((0x0000FF00 & i) >> 8);
+            abyte0[2] = (byte)((0x00FF0000 & i) >> 16);
+            abyte0[3] = (byte)((0xFF000000 & i) >> 24);
+            return abyte0;
+        }
+
+        public static int bytesToInt(byte[] bytes, int offset = 0)
+        {
+            return (int)((bytes[offset] & 0xFF) | ((bytes[offset + 1] << 8) & 0xFF00) | ((bytes[offset + 2] << 16) & 0xFF0000) | ((bytes[offset + 3] << 24) & 0xFF000000));
+        }
+    }
+
+}

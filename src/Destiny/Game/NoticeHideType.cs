@@ -1,0 +1,19 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Destiny.Game
+{
+    [Serializable]
+    public enum NoticeHideType
+    {
+        /// <summary>
+        /// None is 0, the value of an unset field.
+        /// </summary>
+        None,
+        LoginDayOver,
+        HasPet,
+        QuestCompete,
+        NewGamerDaysOver,
+        GetReward
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Destiny.Game
+{
+    [Serializable]
+    public enum Race
+    {
+        /// <summary>
+        /// Unknown is 0, the value of an unset field.
+        /// </summary>
+        Unknown,
+        Human,
+        UnDeadType,
+        Demon
+    }
+}

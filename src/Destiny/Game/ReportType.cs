@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Destiny.Game
+{
+    [Serializable]
+    public enum ReportType
+    {
+        /// <summary>
+        /// None is 0, the value of an unset field.
+        /// </summary>
+        None,
+        Advertisement,
+        DirtyWords,
+        Repeat,
+        Custom
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Destiny.Game
+{
+    [Serializable]
+    public enum SciamachyMode
+    {
+        /// <summary>
+        /// None is 0, the value of an unset field.
+        /// </summary>
+        None,
+        Normal,
+        StrongHero
+    }
+}

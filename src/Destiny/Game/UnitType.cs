@@ -1,0 +1,15 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Destiny.Game
+{
+    [Serializable]
+    public enum UnitType
+    {
+        /// <summary>
+        /// Normal is 0, so an unset field reads as Normal.
+        /// </summary>
+        Normal,
+        Trigger
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Destiny.Game
+{
+    [Serializable]
+    public enum VIPBuyType
+    {
+        /// <summary>
+        /// None is 0, the value of an unset field.
+        /// </summary>
+        None,
+        RMB,
+        Energy,
+        Money
+    }
+}

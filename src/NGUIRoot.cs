@@ -1,0 +1,7 @@
+using UnityEngine;
+using Destiny.Game;
+
+public class NGUIRoot : MonoBehaviour
+{
+	public UnityEngine.Camera NGUICamera;
+}
