@@ -1,0 +1,139 @@
+// Stand-in for the Unity engine's assets: Resources (files under the program's Resources folder),
+// TextAsset, textures, materials, sprites, renderers, animator data, AudioSource and JsonUtility.
+// Not the engine: nothing is drawn or played; the values are kept so that scripts can read them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+	public static class Resources
+	{
+		/// <summary>The program's Resources folder: Load("a/b") reads a/b with any extension from it.</summary>
+		public static string root = Path.Combine(AppContext.BaseDirectory, "Resources");
+
+		public static Object Load(string path)
+		{
+			string dir = Path.Combine(root, Path.GetDirectoryName(path) ?? "");
+			if (!Directory.Exists(dir))
+				return null;
+			string file = Directory.GetFiles(dir, Path.GetFileName(path) + ".*").OrderBy(f => f).FirstOrDefault();
+			if (file == null)
+				return null;
+			byte[] bytes = File.ReadAllBytes(file);
+			string ext = Path.GetExtension(file).ToLowerInvariant();
+			if (ext == ".png" || ext == ".jpg")
+				return new Texture2D { name = Path.GetFileName(path), data = bytes };
+			return new TextAsset(bytes) { name = Path.GetFileName(path) };
+		}
+
+		/// <summary>Nothing is cached by the stand-in, so nothing is unloaded.</summary>
+		public static void UnloadUnusedAssets()
+		{
+		}
+	}
+
+	public class TextAsset : Object
+	{
+		readonly byte[] _bytes;
+
+		public TextAsset(byte[] bytes)
+		{
+			_bytes = bytes;
+		}
+
+		public string text
+		{
+			get { return Encoding.UTF8.GetString(_bytes); }
+		}
+
+		public byte[] bytes
+		{
+			get { return _bytes; }
+		}
+	}
+
+	public class Texture : Object
+	{
+	}
+
+	/// <summary>A texture's file bytes, undecoded.</summary>
+	public class Texture2D : Texture
+	{
+		internal byte[] data;
+	}
+
+	public class Shader : Object
+	{
+	}
+
+	public class Material : Object
+	{
+		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+
+		public Texture mainTexture { get; set; }
+
+		public void SetFloat(string propertyName, float value)
+		{
+			floats[propertyName] = value;
+		}
+
+		public float GetFloat(string propertyName)
+		{
+			float value;
+			floats.TryGetValue(propertyName, out value);
+			return value;
+		}
+	}
+
+	public class Sprite : Object
+	{
+	}
+
+	public class Renderer : Component
+	{
+	}
+
+	public class SpriteRenderer : Renderer
+	{
+		public Sprite sprite { get; set; }
+	}
+
+	public class AnimationClip : Object
+	{
+		public float length { get; set; }
+	}
+
+	public class RuntimeAnimatorController : Object
+	{
+		public AnimationClip[] animationClips { get; set; }
+	}
+
+	public class Animator : Behaviour
+	{
+		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+	}
+
+	public sealed class AudioSource : Behaviour
+	{
+	}
+
+	/// <summary>Public fields to and from JSON, as the engine's serializer does.</summary>
+	public static class JsonUtility
+	{
+		static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+
+		public static string ToJson(object obj)
+		{
+			return JsonSerializer.Serialize(obj, obj.GetType(), options);
+		}
+
+		public static T FromJson<T>(string json)
+		{
+			return JsonSerializer.Deserialize<T>(json, options);
+		}
+	}
+}

@@ -1,0 +1,156 @@
+// Stand-in for the Unity engine's WWW download, AssetBundle and Caching. Not the engine: WWW
+// fetches over .NET's HttpClient (or reads a file:// URL); an asset bundle here is a zip archive
+// whose entries are its assets by name (text assets, and an entry "AssetBundleManifest").
+using System;
+using System.Collections;
+using System.IO;
+using System.IO.Compression;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+	public class WWW : IEnumerator, IDisposable
+	{
+		static readonly HttpClient http = new HttpClient();
+
+		readonly Task<byte[]> download;
+		AssetBundle _assetBundle;
+
+		public WWW(string url)
+		{
+			this.url = url;
+			if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+				download = File.ReadAllBytesAsync(new Uri(url).LocalPath);
+			else
+				download = http.GetByteArrayAsync(url);
+		}
+
+		public string url { get; private set; }
+
+		public bool isDone
+		{
+			get { return download.IsCompleted; }
+		}
+
+		public float progress
+		{
+			get { return isDone ? 1f : 0f; }
+		}
+
+		/// <summary>null while the download goes on or when it succeeded.</summary>
+		public string error
+		{
+			get
+			{
+				if (!download.IsFaulted)
+					return null;
+				Exception e = download.Exception.GetBaseException();
+				return e.Message;
+			}
+		}
+
+		public byte[] bytes
+		{
+			get { return download.IsCompletedSuccessfully ? download.Result : new byte[0]; }
+		}
+
+		public string text
+		{
+			get { return Encoding.UTF8.GetString(bytes); }
+		}
+
+		public int size
+		{
+			get { return bytes.Length; }
+		}
+
+		public AssetBundle assetBundle
+		{
+			get
+			{
+				if (_assetBundle == null && download.IsCompletedSuccessfully)
+					_assetBundle = AssetBundle.FromBytes(bytes);
+				return _assetBundle;
+			}
+		}
+
+		object IEnumerator.Current
+		{
+			get { return null; }
+		}
+
+		bool IEnumerator.MoveNext()
+		{
+			return !isDone;
+		}
+
+		void IEnumerator.Reset()
+		{
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+
+	public sealed class AssetBundleManifest : Object
+	{
+	}
+
+	public sealed class AssetBundle : Object
+	{
+		const string ManifestName = "AssetBundleManifest";
+
+		ZipArchive archive;
+
+		internal static AssetBundle FromBytes(byte[] data)
+		{
+			try
+			{
+				return new AssetBundle { archive = new ZipArchive(new MemoryStream(data), ZipArchiveMode.Read) };
+			}
+			catch (InvalidDataException)
+			{
+				Debug.LogError("not an asset bundle");
+				return null;
+			}
+		}
+
+		public static AssetBundle LoadFromFile(string path, uint crc)
+		{
+			return File.Exists(path) ? FromBytes(File.ReadAllBytes(path)) : null;
+		}
+
+		public Object LoadAsset(string name)
+		{
+			ZipArchiveEntry entry = archive == null ? null : archive.GetEntry(name);
+			if (entry == null)
+				return null;
+			if (name == ManifestName)
+				return new AssetBundleManifest { name = name };
+			using (Stream s = entry.Open())
+			using (MemoryStream m = new MemoryStream())
+			{
+				s.CopyTo(m);
+				return new TextAsset(m.ToArray()) { name = name };
+			}
+		}
+
+		public void Unload(bool unloadAllLoadedObjects)
+		{
+			archive?.Dispose();
+			archive = null;
+		}
+	}
+
+	/// <summary>The stand-in caches no downloads.</summary>
+	public static class Caching
+	{
+		public static bool ClearCache()
+		{
+			return true;
+		}
+	}
+}
