@@ -18,6 +18,13 @@ public enum GameRequestType
     QueryNoticeList = 8,
     WriteNoneAuthLog = 9,
     /// <summary>
+    /// StartGame resumes a session after a reconnect; Ack and Log are the codes of the server's
+    /// acknowledgement and log messages. No other request or message has these codes.
+    /// </summary>
+    StartGame = 10,
+    Ack = 11,
+    Log = 12,
+    /// <summary>
     /// Third-party login codes are far larger than the rest and share the high byte 0xDD. For
     /// example, DebugLogin 14483456 is 0xDD0000 and VisitorBind 14484993 is 0xDD0601.
     /// </summary>

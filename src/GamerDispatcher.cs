@@ -94,7 +94,7 @@ public class GamerDispatcher
 			// Blobs are read strictly by position. Inserting or removing one shifts every field
 			// after it.
 			num = 0;
-			LocalCache.Gamer.Passport = SerializationHelper.Deserialize<Passport>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
+			LocalCache.Gamer.Passport = SerializationHelper.Deserialize<PassportInfo>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
 			LocalCache.Gamer.ValueList = SerializationHelper.Deserialize<List<GameValue>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
 			LocalCache.Gamer.ItemData = SerializationHelper.Deserialize<GamerItemData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
 			LocalCache.Gamer.PetData = SerializationHelper.Deserialize<GamerPetData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));

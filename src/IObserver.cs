@@ -1,3 +1,5 @@
+using Destiny.Framework;
+
 public interface IObserver<T>
 {
     /// <summary>

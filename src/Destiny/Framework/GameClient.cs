@@ -102,7 +102,9 @@ namespace Destiny.Framework
 
             try
             {
-                SocketClient = new SocketClient(Guid.NewGuid(), ip, port, 1024 * 1024, true, () =>
+                // The callback gets the new client as SocketClient: it can run before the
+                // constructor returns and the field is set.
+                SocketClient = new SocketClient(Guid.NewGuid(), ip, port, 1024 * 1024, true, SocketClient =>
                 {
                     // Sends that cannot finish within 1000 ms fail. On close, unsent data gets up
                     // to 5 seconds to drain. NoDelay sends small request frames without Nagle
@@ -141,7 +143,9 @@ namespace Destiny.Framework
                             disconnectCallback();
 
 
-                        Disconnect();
+                        // A replaced client closing late must not drop the one that replaced it.
+                        if (this.SocketClient == SocketClient)
+                            Disconnect();
                     };
 
 
@@ -215,7 +219,7 @@ namespace Destiny.Framework
 
             try
             {
-                SocketClient_CrossServer = new SocketClient(Guid.NewGuid(), ip, port, 1024 * 1024, true,()=>
+                SocketClient_CrossServer = new SocketClient(Guid.NewGuid(), ip, port, 1024 * 1024, true, SocketClient_CrossServer =>
                 {
                     SocketClient_CrossServer.Connection.SendTimeout = 1000;
                     SocketClient_CrossServer.Connection.LingerState = new LingerOption(true, 5);

@@ -61,7 +61,7 @@ namespace Destiny.Framework
             }
         }
 
-        public SocketClient(Guid clientID, string ip, int port, int bufferSize, bool hasInitialized = false, Action callback = null)
+        public SocketClient(Guid clientID, string ip, int port, int bufferSize, bool hasInitialized = false, Action<SocketClient> callback = null)
         {
             ClientID = clientID;
 
@@ -94,7 +94,7 @@ namespace Destiny.Framework
                 _connectArgs.UserToken = socketToken;
                 _connectArgs.Completed += OnConnectCompleted;
                 if (callback != null)
-                    callback();
+                    callback(this);
             });
         }
 
@@ -106,7 +106,8 @@ namespace Destiny.Framework
         public void Start()
         {
             _connectArgs.RemoteEndPoint = _ipEndPoint;
-            _socket.ConnectAsync(_connectArgs);
+            // False means the connect finished synchronously and Completed will not be raised.
+            if (!_socket.ConnectAsync(_connectArgs)) OnConnectCompleted(_socket, _connectArgs);
         }
 
         private void OnConnectCompleted(object sender, SocketAsyncEventArgs e)

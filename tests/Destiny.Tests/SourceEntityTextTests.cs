@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using Destiny.Framework;
+using Xunit;
+
+namespace Destiny.Tests
+{
+    public class SourceEntityTextTests
+    {
+        [Fact]
+        public void GameEffectTextRoundTrip()
+        {
+            var effect = new GameEffect { Group = 1, Order = 2, EffectID = 30, EffectValues = new List<string> { "a", "b" } };
+            Assert.Equal("1^2^30^a|b", effect.Serialize());
+
+            var back = new GameEffect();
+            back.Deserialize(" 1 ^2^ 30 ^a | b");
+            Assert.Equal(effect.Serialize(), back.Serialize());
+        }
+
+        [Fact]
+        public void FieldsKeepTheirPositionsWhenOneIsEmpty()
+        {
+            var period = new Period();
+            period.Deserialize("2^^3^^");
+            Assert.Equal(WeekMode.DoubleWeek, period.WeekMode);
+            Assert.Equal(0, period.DayOfWeek);
+            Assert.Equal(3, period.Month);
+            Assert.Equal("", period.Date);
+
+            var tag = new TagText();
+            tag.Deserialize("title");
+            Assert.Equal("title", tag.Tag);
+            Assert.Equal("", tag.Text);
+        }
+
+        [Fact]
+        public void PeriodWeekModesFollowTheWeekOfTheMonth()
+        {
+            // December 2026 starts on a Tuesday: the 1st is in week 1, the 7th (Monday) in week 2,
+            // and the 31st in week 5, the month's last.
+            var first = new List<Period> { new Period { WeekMode = WeekMode.FirstWeekOfMonth } };
+            var last = new List<Period> { new Period { WeekMode = WeekMode.LastWeekOfMonth } };
+            var odd = new List<Period> { new Period { WeekMode = WeekMode.SingleWeek } };
+
+            Assert.True(first.AllowDate(new DateTime(2026, 12, 6)));
+            Assert.False(first.AllowDate(new DateTime(2026, 12, 7)));
+            Assert.True(last.AllowDate(new DateTime(2026, 12, 28)));
+            Assert.False(last.AllowDate(new DateTime(2026, 12, 27)));
+            Assert.False(odd.AllowDate(new DateTime(2026, 12, 7)));
+            Assert.True(odd.AllowDate(new DateTime(2026, 12, 14)));
+        }
+    }
+}
