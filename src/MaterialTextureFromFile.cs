@@ -14,7 +14,7 @@ public class MaterialTextureFromFile : MonoBehaviour
     void Awake()
     {
         if (mat == null)
-            mat = GetComponent<Material>();
+            mat = GetComponent<Renderer>().material;
 
         if (mat != null)
         {
@@ -29,7 +29,7 @@ public class MaterialTextureFromFile : MonoBehaviour
     {
         // This only runs the lookup again if Awake left the material unset.
         if (mat == null)
-            mat = GetComponent<Material>();
+            mat = GetComponent<Renderer>().material;
 
         if (mat != null)
         {

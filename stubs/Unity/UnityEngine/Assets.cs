@@ -26,7 +26,11 @@ namespace UnityEngine
 			byte[] bytes = File.ReadAllBytes(file);
 			string ext = Path.GetExtension(file).ToLowerInvariant();
 			if (ext == ".png" || ext == ".jpg")
-				return new Texture2D { name = Path.GetFileName(path), data = bytes };
+			{
+				Texture2D texture = new Texture2D { name = Path.GetFileName(path) };
+				texture.LoadImage(bytes);
+				return texture;
+			}
 			return new TextAsset(bytes) { name = Path.GetFileName(path) };
 		}
 
@@ -58,12 +62,28 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
+		public int width { get; protected set; }
+
+		public int height { get; protected set; }
 	}
 
-	/// <summary>A texture's file bytes, undecoded.</summary>
+	/// <summary>A texture's file bytes, undecoded but for the size of a PNG.</summary>
 	public class Texture2D : Texture
 	{
 		internal byte[] data;
+
+		/// <summary>Keeps the image file's bytes; a PNG's size is read from its header.</summary>
+		public bool LoadImage(byte[] bytes)
+		{
+			data = bytes;
+			bool png = bytes.Length >= 24 && bytes[1] == (byte)'P' && bytes[2] == (byte)'N' && bytes[3] == (byte)'G';
+			if (png)
+			{
+				width = (bytes[16] << 24) | (bytes[17] << 16) | (bytes[18] << 8) | bytes[19];
+				height = (bytes[20] << 24) | (bytes[21] << 16) | (bytes[22] << 8) | bytes[23];
+			}
+			return png;
+		}
 	}
 
 	public class Shader : Object
@@ -95,6 +115,7 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
+		public Material material { get; set; } = new Material();
 	}
 
 	public class SpriteRenderer : Renderer

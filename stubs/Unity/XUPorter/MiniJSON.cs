@@ -1,0 +1,51 @@
+// Stand-in for the XUPorter plug-in's MiniJSON: decodes JSON text with System.Text.Json into the
+// shapes MiniJSON gives (Hashtable, ArrayList, string, double, bool, null).
+using System.Collections;
+using System.Text.Json;
+
+namespace XUPorterJSON
+{
+	public static class MiniJSON
+	{
+		/// <summary>The decoded value, or null when the text is not JSON.</summary>
+		public static object jsonDecode(string json)
+		{
+			try
+			{
+				using (JsonDocument doc = JsonDocument.Parse(json))
+					return Convert(doc.RootElement);
+			}
+			catch (JsonException)
+			{
+				return null;
+			}
+		}
+
+		static object Convert(JsonElement e)
+		{
+			switch (e.ValueKind)
+			{
+				case JsonValueKind.Object:
+					Hashtable table = new Hashtable();
+					foreach (JsonProperty p in e.EnumerateObject())
+						table[p.Name] = Convert(p.Value);
+					return table;
+				case JsonValueKind.Array:
+					ArrayList list = new ArrayList();
+					foreach (JsonElement item in e.EnumerateArray())
+						list.Add(Convert(item));
+					return list;
+				case JsonValueKind.String:
+					return e.GetString();
+				case JsonValueKind.Number:
+					return e.GetDouble();
+				case JsonValueKind.True:
+					return true;
+				case JsonValueKind.False:
+					return false;
+				default:
+					return null;
+			}
+		}
+	}
+}
