@@ -121,6 +121,7 @@ namespace Destiny.Framework
         {
             patchServerUrl = patchUrl;
             patchVersion = version.Replace(".", "_");
+            _url = string.Empty;
             HasInitialized = true;
         }
 
@@ -587,7 +588,7 @@ namespace Destiny.Framework
                 {
                     progress(TranslationHelper.Translate("Msg_ResourceDecompressing"), currentFinished, currentTotalToFinish * 2);
                     Logger.Log("path:" + dataurl + " PrograssUpdateMD5:" + currentPercent);
-                    string targetPath = BundleFileUtils.GetFilePath(data + "_uncompressed");
+                    string targetPath = BundleFileUtils.GetFilePath(data);
                     if (File.Exists(targetPath))
                     {
                         File.Delete(targetPath);

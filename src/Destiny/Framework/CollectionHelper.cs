@@ -44,6 +44,14 @@ namespace Destiny.Framework
         }
 
         /// <summary>
+        /// Sets key to value, replacing what was there.
+        /// </summary>
+        public static void Set<K, V>(this IDictionary<K, V> dict, K key, V value)
+        {
+            dict[key] = value;
+        }
+
+        /// <summary>
         /// Adds key with value, or replaces the value a key already has.
         /// </summary>
         public static void Add<K, V>(IDictionary<K, V> dict, K key, V value)

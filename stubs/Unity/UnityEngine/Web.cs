@@ -3,6 +3,7 @@
 // whose entries are its assets by name (text assets, and an entry "AssetBundleManifest").
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Net.Http;
@@ -116,6 +117,24 @@ namespace UnityEngine
 				Debug.LogError("not an asset bundle");
 				return null;
 			}
+		}
+
+		/// <summary>
+		/// The stand-in's bundle writer (Unity builds bundles in its editor): the bytes of a bundle
+		/// holding the given text assets by name; name an asset "AssetBundleManifest" for a manifest.
+		/// </summary>
+		public static byte[] Build(IDictionary<string, string> textAssets)
+		{
+			MemoryStream m = new MemoryStream();
+			using (ZipArchive zip = new ZipArchive(m, ZipArchiveMode.Create, true))
+			{
+				foreach (KeyValuePair<string, string> asset in textAssets)
+				{
+					using (StreamWriter w = new StreamWriter(zip.CreateEntry(asset.Key).Open()))
+						w.Write(asset.Value);
+				}
+			}
+			return m.ToArray();
 		}
 
 		public static AssetBundle LoadFromFile(string path, uint crc)
