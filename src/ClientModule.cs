@@ -464,6 +464,9 @@ public class ClientModule : MonoBehaviour
 
         //战斗验证
         RenewRoute(GameLogType.BattleVerification, BattleVerificationDispatch.Verification);
+        RenewRoute(GameLogType.BattleRecordQuery, BattleRecordDispatch.QueryBattleRecord);
+        RenewRoute(GameLogType.BattleRecordSave, BattleRecordDispatch.SaveBattleRecord);
+        RenewRoute(GameLogType.BattleRecordLoad, BattleRecordDispatch.LoadBattleRecord);
         //VIP竞技场
         RenewRoute(GameLogType.ArenaQuery, ArenaDispatcher.ArenaQuery);
         RenewRoute(GameLogType.ArenaRefreshOpponent, ArenaDispatcher.ArenaRefreshOpponent);
