@@ -12,7 +12,7 @@ namespace Destiny.Framework
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                Serializer.Serialize(ms, obj);
+                Serializer.NonGeneric.Serialize(ms, obj);
                 return ms.ToArray();
             }
         }
