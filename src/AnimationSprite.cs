@@ -75,11 +75,11 @@ public class AnimationSprite : MonoBehaviour
             }
             if (this.index >= this.sprites.Length)
             {
-                this.index = 0;
                 if (!this.loop)
                 {
                     return;
                 }
+                this.index = 0;
             }
             this.spriteRenderer.sprite = this.sprites[this.index];
             this.index++;

@@ -142,9 +142,10 @@ namespace UnityEngine
 				Destroy(child.gameObject);
 			if (activeInHierarchy)
 				ActiveChanged(false);
-			foreach (Component c in components.ToArray())
+			foreach (Component c in components.Skip(1).ToArray())
 				c.Destroyed();
 			transform.SetParentSilently(null);
+			transform.destroyed = true;
 			all.Remove(this);
 		}
 	}
