@@ -125,7 +125,7 @@ public class GamerDispatcher
 			while (num < LocalCache.Gamer.HeroList.Count)
 			{
 				Hero hero = LocalCache.Gamer.HeroList[num];
-				HeroHelper.RenewAttribute(hero, GuildUIHelper.TechAttribute(LocalCache.Gamer, hero.Data.BasicRoleID));
+				HeroHelper.RenewAttribute(hero, AttributeHelper.TechAttribute(LocalCache.Gamer, hero.Data.BasicRoleID));
 				num++;
 			}
 		}

@@ -165,8 +165,8 @@ public static class MoJingHelper
     {
         MoJingAttributePoolSource poolSource = SourceCache < MoJingAttributePoolSource>.GetSource(moJing.Data.FixMoJingAttributePoolID);
         List<MoJingAttributeConfig> attributeList;
-        // Every rarity branch reads GrowthAttributeList5, so the growth table does not vary by
-        // rarity here.
+        // Steps down by rarity as GetFixAttributeList does: Legendary and Artifact read
+        // GrowthAttributeList5, lower rarities down to GrowthAttributeList1.
         switch (moJing.Rarity)
         {
             case Rarity.Legendary:
@@ -174,16 +174,16 @@ public static class MoJingHelper
                 attributeList = poolSource.GrowthAttributeList5;
                 break;
             case Rarity.Epic:
-                attributeList = poolSource.GrowthAttributeList5;
+                attributeList = poolSource.GrowthAttributeList4;
                 break;
             case Rarity.Rare:
-                attributeList = poolSource.GrowthAttributeList5;
+                attributeList = poolSource.GrowthAttributeList3;
                 break;
             case Rarity.Uncommon:
-                attributeList = poolSource.GrowthAttributeList5;
+                attributeList = poolSource.GrowthAttributeList2;
                 break;
             default:
-                attributeList = poolSource.GrowthAttributeList5;
+                attributeList = poolSource.GrowthAttributeList1;
                 break;
         }
         // Keeps only growth entries whose attribute type already appears among this piece's fixed

@@ -179,11 +179,11 @@ public static class RaidBossHelper
 	/// </summary>
 	public static bool ValidateRaidBossChallengeRequirement(RaidBossSource source,List<Hero> heroList)
 	{
-		if (source == RaidBossSource.Single)
+		if (source.Type == RaidBossType.Single)
 		{
 			return true;
 		}
-		if (source == RaidBossSource.Activity)
+		if (source.Type == RaidBossType.Activity)
 		{
 			return true;
 		}

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 /// <summary>
 /// Unity 助手
 /// </summary>
@@ -9,5 +12,18 @@ public static class UnityHelper
     public static string EnumToString<T>(this T value)
     {
         return value.ToString();
+    }
+
+    /// <summary>
+    /// The component at index of the cache, made with create (and kept in the cache) for every
+    /// missing index up to it.
+    /// </summary>
+    public static T GetOrCreateNewComponent<T>(List<T> cache, int index, Func<T> create)
+    {
+        while (cache.Count <= index)
+        {
+            cache.Add(create());
+        }
+        return cache[index];
     }
 }

@@ -68,5 +68,42 @@ namespace Destiny.Framework
                 list.Add(value);
             }
         }
+
+        private static readonly Random _random = new Random();
+
+        /// <summary>
+        /// count entries of list picked at random, each at most once, in random order; all of
+        /// them, shuffled, when list has no more than count.
+        /// </summary>
+        public static List<T> RandomShuffle<T>(this List<T> list, int count)
+        {
+            List<T> pool = new List<T>(list);
+            List<T> picked = new List<T>();
+            while (picked.Count < count && pool.Count > 0)
+            {
+                int index;
+                lock (_random)
+                {
+                    index = _random.Next(pool.Count);
+                }
+                picked.Add(pool[index]);
+                pool.RemoveAt(index);
+            }
+            return picked;
+        }
+
+        /// <summary>
+        /// A new list holding list's entries followed by default entries (null for a class) up to
+        /// count slots; list itself is left as it is.
+        /// </summary>
+        public static List<T> FillEmpty<T>(this List<T> list, int count)
+        {
+            List<T> filled = new List<T>(list);
+            while (filled.Count < count)
+            {
+                filled.Add(default(T));
+            }
+            return filled;
+        }
     }
 }

@@ -21,5 +21,33 @@ namespace Destiny.Framework
         {
             return new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month)).WeekOfMonth();
         }
+
+        /// <summary>
+        /// Whether time lies between start and end; with inclusive the two ends count as inside.
+        /// </summary>
+        public static bool IsBetween(this DateTime time, DateTime start, DateTime end, bool inclusive)
+        {
+            if (inclusive)
+            {
+                return time >= start && time <= end;
+            }
+            return time > start && time < end;
+        }
+
+        /// <summary>
+        /// Whole seconds from 1970-01-01 UTC to time; a time of unspecified kind is taken as local.
+        /// </summary>
+        public static long GetTimeStamp(this DateTime time)
+        {
+            return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+        }
+
+        /// <summary>
+        /// Midnight at the start of time's day.
+        /// </summary>
+        public static DateTime GetTodayZero(this DateTime time)
+        {
+            return time.Date;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Destiny.Framework
@@ -9,12 +10,15 @@ namespace Destiny.Framework
     public static class LinqHelper
     {
         /// <summary>
-        /// The field at index as a number; 0 when it is missing or not a number.
+        /// The field at index as a number; defaultValue (0) when it is missing or not a number.
         /// </summary>
-        public static int GetInt(string[] array, int index)
+        public static int GetInt(this IList<string> list, int index, int defaultValue = 0)
         {
             int value;
-            int.TryParse(GetString(array, index, ""), out value);
+            if (list == null || index < 0 || index >= list.Count || !int.TryParse(list[index], out value))
+            {
+                return defaultValue;
+            }
             return value;
         }
 

@@ -246,7 +246,7 @@ namespace Destiny.Game
 			{
 				return attribute.PercentageValue + v;
 			}
-			return (value + v) * (1.0 + attribute.PercentageValue);
+			return (value + v) * (1.0 + attribute.PercentageValue / 100.0);
 		}
 
 		/// <summary>
