@@ -5,6 +5,22 @@
 public static class UIManager
 {
     /// <summary>
+    /// True while the loading overlay is up.
+    /// </summary>
+    public static bool IsLoading;
+
+    public static void ShowLoading(string text)
+    {
+        IsLoading = true;
+        Logger.Log("loading ", text);
+    }
+
+    public static void HideLoading()
+    {
+        IsLoading = false;
+    }
+
+    /// <summary>
     /// Opens the RMB (diamond) shop; shortage is true when it opens because the gamer lacks RMB
     /// for a purchase.
     /// </summary>
