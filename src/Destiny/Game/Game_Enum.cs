@@ -225,6 +225,7 @@ namespace Destiny.Game
 		/// indexes or loop over a numeric range. The gaps have no member.
 		/// </summary>
 		Unknown = 0,
+		None = -1,
 
 		/// <summary>生命力</summary>
 		HitPoint = 1,

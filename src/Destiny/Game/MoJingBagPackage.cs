@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace Destiny.Game
+{
+    /// <summary>
+    /// The MoJing bag.
+    /// The server fills the content and the slot counts; the sizes come from GlobalVar.
+    /// </summary>
+    [ProtoContract]
+    public class MoJingBagPackage : IBagPackage<MoJing>
+    {
+        [ProtoMember(1)]
+        public List<MoJing> ItemList { get; set; } = new List<MoJing>();
+
+        [ProtoMember(2)]
+        public int BuyBagNum { get; set; }
+
+        [ProtoMember(3)]
+        public int BuyTimes { get; set; }
+
+        [ProtoMember(4)]
+        public int ExtraBagNum { get; set; }
+
+        public BagPackageType Type
+        {
+            get { return BagPackageType.MoJing; }
+        }
+
+        public int MaxBagNum
+        {
+            get { return GlobalVar.MoJingBagNumberMax; }
+        }
+
+        public int InitBagNum
+        {
+            get { return GlobalVar.MoJingBagNumberInit; }
+        }
+    }
+}

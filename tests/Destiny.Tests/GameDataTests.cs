@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Destiny.Framework;
+using Destiny.Game;
+using UnityEngine;
+using Xunit;
+
+namespace Destiny.Tests
+{
+    public class GameDataTests
+    {
+        private class Row : LoopItem
+        {
+            public object Data;
+
+            public override void SetData(object obj)
+            {
+                Data = obj;
+            }
+        }
+
+        [Fact]
+        public void BlackListKeepsOneEntryPerGamerRemovesAndReloadsFromStorage()
+        {
+            LocalCache.Gamer = new LocalGamer { GamerID = Guid.NewGuid().ToString() };
+            var gamer = new GamerSimpleDisplay { GamerID = Guid.NewGuid(), Name = "a" };
+            var other = new GamerSimpleDisplay { GamerID = Guid.NewGuid(), Name = "b" };
+            string id = gamer.GamerID.ToString();
+
+            BlackListHelper.Add(gamer);
+            BlackListHelper.Add(new GamerSimpleDisplay { GamerID = gamer.GamerID, Name = "a" });
+            BlackListHelper.Add(other, true);
+
+            Assert.True(BlackListHelper.Contains(id));
+            Assert.Equal(1, BlackListHelper.blackList.datas.Count(d => d.GUIDStr == id));
+
+            BlackListHelper.Remove(id, true);
+            Assert.False(BlackListHelper.Contains(id));
+
+            // Drop the cached list: the next read loads what was saved for this gamer.
+            typeof(BlackListHelper).GetField("_blackList", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Assert.False(BlackListHelper.Contains(id));
+            Assert.True(BlackListHelper.Contains(other.GamerID.ToString()));
+            Assert.Equal(other.GamerID, BlackListHelper.blackList.datas.Single().GamerID);
+        }
+
+        [Fact]
+        public void BagsKeepTheirTypeAndContentThroughTheWire()
+        {
+            var data = new GamerItemData();
+            data.MaterialPackage.ItemList.Add(new Item(7, 3));
+            data.MaterialPackage.BuyBagNum = 20;
+            var hero = new Hero { UniqueID = 4, HeroID = 9, StarLevel = 2 };
+            hero.MoJingList.Add(new MoJing { UniqueID = 5, Rarity = Rarity.Epic });
+            var heroes = new GamerHeroData();
+            heroes.HeroBagPackage.ItemList.Add(hero);
+
+            var copy = SerializationHelper.Deserialize<GamerItemData>(SerializationHelper.Serialize(data));
+            var bag = SerializationHelper.Deserialize<ItemPackage>(SerializationHelper.Serialize(data.MaterialPackage));
+            var gamer = new LocalGamer { HeroData = SerializationHelper.Deserialize<GamerHeroData>(SerializationHelper.Serialize(heroes)) };
+
+            Assert.Equal(BagPackageType.Material, copy.MaterialPackage.Type);
+            Assert.Equal(BagPackageType.Hidden, copy.HiddenPackage.Type);
+            Assert.Equal(3, copy.MaterialPackage.ItemList.Single().Number);
+            Assert.Equal(20, copy.MaterialPackage.BuyBagNum);
+            Assert.Equal(BagPackageType.Material, bag.Type);
+            Assert.Equal(GlobalVar.MaterialBagNumberMax, bag.MaxBagNum);
+            Assert.Equal(Rarity.Epic, gamer.HeroList.Single().MoJingList.Single().Rarity);
+        }
+
+        [Fact]
+        public void LoopScrollViewFillsAtMostMaxRowsReusesThemAndRecyclesARowLeavingView()
+        {
+            var scroll = new GameObject("scroll");
+            scroll.AddComponent<UIPanel>();
+            scroll.AddComponent<UIScrollView>();
+            var gridObject = new GameObject("grid");
+            gridObject.transform.parent = scroll.transform;
+            var grid = gridObject.AddComponent<UIGrid>();
+            grid.arrangement = UIGrid.Arrangement.Vertical;
+            grid.cellHeight = 100f;
+            var prefab = new GameObject("row");
+            prefab.AddComponent<UIWidget>();
+            prefab.AddComponent<Row>();
+            prefab.SetActive(false);
+
+            var view = gridObject.AddComponent<LoopScrollView>();
+            view.MaxCreateItemCount = 10;
+            view.ItemPrefab = prefab;
+            var changed = new List<object>();
+            view.ItemChangeEvent = changed.Add;
+            view.Init();
+            view.UpdateListItem(Enumerable.Range(0, 100).Select(i => (object)("d" + i)).ToList());
+
+            List<UIWidget> rows = view.GetItemList().ToList();
+            Assert.Equal(10, gridObject.transform.childCount);
+            Assert.Equal(Enumerable.Range(0, 10).Select(i => i.ToString()), rows.Select(r => r.name));
+            Assert.Equal(Enumerable.Range(0, 10).Select(i => "d" + i), view.GetItemList<Row>().Select(r => (string)r.Data));
+            Assert.All(rows, r => Assert.True(r.gameObject.activeSelf));
+
+            // A new list fills the same rows: nothing more is made.
+            view.UpdateListItem(Enumerable.Range(0, 50).Select(i => (object)("e" + i)).ToList());
+            Assert.Equal(10, gridObject.transform.childCount);
+            Assert.Equal(rows, view.GetItemList());
+            Assert.Equal("e3", view.GetItemList<Row>()[3].Data);
+
+            // The first row leaves the view at the top: it moves one cell below the last row and
+            // takes the next index.
+            UIWidget first = rows[0];
+            Vector3 lastPosition = rows[9].cachedTransform.localPosition;
+            first.alpha = 0f;
+            PlayerLoop.Frame();
+
+            Assert.Same(first, view.GetItemList()[9]);
+            Assert.Equal("10", first.name);
+            Assert.Equal(lastPosition.y - 100f, first.cachedTransform.localPosition.y, 3);
+            Assert.Equal(new object[] { first.gameObject }, changed);
+
+            // Out of later frames. (The stand-in's Object.Destroy of a GameObject throws: it
+            // drops the Transform with the other components and then reads it.)
+            scroll.SetActive(false);
+        }
+    }
+}
