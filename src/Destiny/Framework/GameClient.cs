@@ -103,9 +103,10 @@ namespace Destiny.Framework
             try
             {
                 // The callback gets the new client as SocketClient: it can run before the
-                // constructor returns and the field is set.
+                // constructor returns, so it sets the field itself.
                 SocketClient = new SocketClient(Guid.NewGuid(), ip, port, 1024 * 1024, true, SocketClient =>
                 {
+                    this.SocketClient = SocketClient;
                     // Sends that cannot finish within 1000 ms fail. On close, unsent data gets up
                     // to 5 seconds to drain. NoDelay sends small request frames without Nagle
                     // batching.
@@ -221,6 +222,7 @@ namespace Destiny.Framework
             {
                 SocketClient_CrossServer = new SocketClient(Guid.NewGuid(), ip, port, 1024 * 1024, true, SocketClient_CrossServer =>
                 {
+                    this.SocketClient_CrossServer = SocketClient_CrossServer;
                     SocketClient_CrossServer.Connection.SendTimeout = 1000;
                     SocketClient_CrossServer.Connection.LingerState = new LingerOption(true, 5);
                     SocketClient_CrossServer.Connection.NoDelay = true;
