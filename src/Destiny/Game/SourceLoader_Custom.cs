@@ -308,7 +308,7 @@ namespace Destiny.Game
 				// Enums travel as their int value. The cast does not check the value, so an int
 				// with no matching member still loads.
 				st.Type = (global::Destiny.Game.AbilityType)(rint());
-				st.Rarity = (global::Destiny.Game.Rarity)(rint());
+				st.Rarity = (global::Rarity)(rint());
 				st.LearnType = (global::Destiny.Game.AbilityLearnType)(rint());
 				st.MoveType = (global::Destiny.Game.AbilityMoveType)(rint());
 				// Every list is created even when its count is 0, so loaded records never hold a
@@ -547,7 +547,7 @@ namespace Destiny.Game
 					tmp_RewardList.Number = rint();
 					// ValueType is a 4-byte enum that follows ItemID and Number inside each
 					// reward.
-					tmp_RewardList.ValueType = (global::Destiny.Game.GameValueType)(rint());
+					tmp_RewardList.ValueType = (global::GameValueType)(rint());
 					st.RewardList.Add(tmp_RewardList);
 				}
 
@@ -1247,7 +1247,7 @@ namespace Destiny.Game
 					st.TextList.Add(tmp_TextList);
 				}
 
-				st.Rarity = (global::Destiny.Game.Rarity)(rint());
+				st.Rarity = (global::Rarity)(rint());
 				tmp = st;
 				ret.Add(tmp);
 			}

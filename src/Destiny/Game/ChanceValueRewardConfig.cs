@@ -1,0 +1,20 @@
+using ProtoBuf;
+
+namespace Destiny.Game
+{
+    [ProtoContract]
+    public class ChanceValueRewardConfig
+    {
+        [ProtoMember(1)]
+        public int ItemID { get; set; }
+
+        [ProtoMember(2)]
+        public int Number { get; set; }
+
+        [ProtoMember(3)]
+        public GameValueType ValueType { get; set; }
+
+        [ProtoMember(4)]
+        public int Chance { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Destiny.Game
+{
+    [ProtoContract]
+    public class StoneSource
+    {
+    }
+}
