@@ -1,3 +1,5 @@
+using Destiny.BattleRound;
+
 public interface IEffectConfigUser
 {
     /// <summary>

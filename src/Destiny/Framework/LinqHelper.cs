@@ -22,6 +22,46 @@ namespace Destiny.Framework
             return value;
         }
 
+        /// <summary>
+        /// The field at index as a number with a fraction, read in the current culture as
+        /// written; 0 when it is missing or not a number.
+        /// </summary>
+        public static double GetDouble(this IList<string> list, int index)
+        {
+            double value;
+            if (list == null || index < 0 || index >= list.Count || !double.TryParse(list[index], out value))
+            {
+                return 0;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// The field at index as the enum member with that number.
+        /// </summary>
+        public static T GetEnum<T>(this IList<string> list, int index) where T : struct, Enum
+        {
+            return (T)Enum.ToObject(typeof(T), list.GetInt(index));
+        }
+
+        /// <summary>
+        /// One entity read from each text; an empty text gives none.
+        /// </summary>
+        public static List<T> DeserializeEntityList<T>(this List<string> texts) where T : ISourceEntity, new()
+        {
+            List<T> list = new List<T>();
+            foreach (string text in texts)
+            {
+                if (!string.IsNullOrEmpty(text))
+                {
+                    T entity = new T();
+                    entity.Deserialize(text);
+                    list.Add(entity);
+                }
+            }
+            return list;
+        }
+
         public static string GetString(string[] array, int index, string defaultValue)
         {
             return index >= 0 && index < array.Length ? array[index] : defaultValue;

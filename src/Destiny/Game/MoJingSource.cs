@@ -36,6 +36,14 @@ namespace Destiny.Game
         [ProtoMember(8)]
         public int MoJingSuitID { get; set; }
 
+        /// <summary>
+        /// The suit this MoJing belongs to, looked up by MoJingSuitID.
+        /// </summary>
+        public MoJingSuitSource SuitData
+        {
+            get { return SourceCache<MoJingSuitSource>.GetSource(MoJingSuitID); }
+        }
+
         public int SourceID { get { return MoJingID; } set { MoJingID = value; } }
         public string SourceName { get { return Name; } }
         public void Initialize()

@@ -12,5 +12,8 @@ namespace Destiny.Game
     {
         [ProtoMember(1)]
         public List<Item> RewardItemList = new List<Item>();
+
+        [ProtoMember(2)]
+        public int RewardID;
     }
 }
