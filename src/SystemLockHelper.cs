@@ -1,16 +1,73 @@
+using System.Collections.Generic;
+using Destiny.Framework;
 using Destiny.Game;
 
 /// <summary>
-/// 系统解锁助手: the gamer level at which each game system opens.
+/// 系统解锁助手: when each game system opens, by gamer level or by the copy (campaign) whose
+/// clearing opens it.
 /// </summary>
 public static class SystemLockHelper
 {
+    private static Dictionary<SystemType, int> _unlockCopies = new Dictionary<SystemType, int>();
+
     /// <summary>
     /// The gamer level at which system opens. None of the config tables in this client holds
-    /// unlock levels yet, so every system reads as open from level 0.
+    /// unlock levels, so every system reads as open from level 0.
     /// </summary>
     public static int GetSystemLockedLevel(SystemType system)
     {
         return 0;
+    }
+
+    /// <summary>
+    /// Learns which copy opens which system from the loading tips shown the first time a
+    /// system opens (LoadingTipSource.ShowFirstTimeFuncionOpen and its UnlockCampaign).
+    /// </summary>
+    public static void InitUnlockGuide()
+    {
+        _unlockCopies.Clear();
+        foreach (LoadingTipSource tip in SourceCache<LoadingTipSource>.GetSourceList())
+        {
+            if (tip.ShowFirstTimeFuncionOpen != SystemType.None && tip.UnlockCampaign > 0)
+            {
+                _unlockCopies[tip.ShowFirstTimeFuncionOpen] = tip.UnlockCampaign;
+            }
+        }
+    }
+
+    /// <summary>
+    /// True while the gamer's level is under the system's level, or the boss of its copy is not
+    /// killed yet.
+    /// </summary>
+    public static bool IsSystemLock(SystemType system)
+    {
+        int copyID;
+        if (_unlockCopies.TryGetValue(system, out copyID))
+        {
+            CopyHistory history = CopyHelper.GetCopyHistory(copyID);
+            if (history == null || !history.IsBossKilled)
+            {
+                return true;
+            }
+        }
+        return LocalCache.Gamer.Level < GetSystemLockedLevel(system);
+    }
+
+    /// <summary>
+    /// True when a level-up from lastLevel to newLevel passed the system's level.
+    /// </summary>
+    public static bool IsSystemJustUnlock(SystemType system, int newLevel, int lastLevel)
+    {
+        int level = GetSystemLockedLevel(system);
+        return level > 0 && lastLevel < level && newLevel >= level;
+    }
+
+    /// <summary>
+    /// True when clearing copyID is what opens the system.
+    /// </summary>
+    public static bool IsSystemJustUnlockByCopy(SystemType system, int copyID)
+    {
+        int unlockCopy;
+        return _unlockCopies.TryGetValue(system, out unlockCopy) && unlockCopy == copyID;
     }
 }

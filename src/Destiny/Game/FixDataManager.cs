@@ -9,6 +9,39 @@ namespace Destiny.Game
     public static class FixDataManager
     {
         /// <summary>
+        /// Builds the derived tables again from the config tables just loaded.
+        /// </summary>
+        public static void FixClientSourceData()
+        {
+            Clear();
+            FixedCopyChapterData();
+        }
+
+        /// <summary>
+        /// Drops the derived tables, so the next gamer's session builds them again.
+        /// </summary>
+        public static void Clear()
+        {
+            LocalCache.DicCopyChapterTable = null;
+        }
+
+        /// <summary>
+        /// A new day: the gamer's daily counters start again; a new month also starts the month's
+        /// sign-in count. The week renews nothing that the client keeps.
+        /// </summary>
+        public static void DailyRenew(LocalGamer gamer, bool isChangeMonth, bool isChangeWeek)
+        {
+            gamer.DailyBuyMoneyTimes = 0;
+            gamer.PvEData.AFKData.DailyQuickAFKTimes = 0;
+            gamer.ArenaData.DailyBuyChallengeTimes = 0;
+            gamer.SignData.DailySignRewardTimes = 0;
+            if (isChangeMonth)
+            {
+                gamer.SignData.MonthlySignTimes = 0;
+            }
+        }
+
+        /// <summary>
         /// Fills LocalCache.DicCopyChapterTable, copy ID to the chapter that lists the copy, when
         /// it is empty. A copy listed by two chapters keeps the first.
         /// </summary>
