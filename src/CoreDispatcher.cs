@@ -107,7 +107,7 @@ public static class CoreDispatcher
                 DateTime maintenanceTo = CollectionHelper.Get(msg.Dat, 2);
                 throwException = TranslationHelper.Translate("Msg_FWQWHZQSHCS");
             }
-            else if (throwException == ("GameExceptionType_" + throwException))
+            else if (throwException == ("GameExceptionType_" + type.EnumToString()))
             {
                 throwException = TranslationHelper.Translate("Msg_UnTranslateError");
                 Logger.Log("错误码:" + throwException);

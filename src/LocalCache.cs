@@ -46,11 +46,11 @@ public static class LocalCache
 
     /// <summary>
     /// AES key and IV that CopyEnter decrypts the battle info with when GlobalVar.EnableEncrypt
-    /// is on. Nothing in src sets them (the Tick reply stores BattleEncryptKey).
+    /// is on: the Tick reply's battle key, and its first 16 characters.
     /// </summary>
-    public static string EncryptKey;
+    public static string EncryptKey { get { return BattleEncryptKey; } }
 
-    public static string EncryptIV;
+    public static string EncryptIV { get { return BattleEncryptKey.Substring(0, 16); } }
 
     /// <summary>
     /// The UniqueID of the battle entered last.

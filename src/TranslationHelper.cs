@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// 翻译助手: the text shown for a translation key. The texts are loaded by a later issue (the
-/// language pack); until then the table is empty and every key reads as itself.
+/// 翻译助手: the text shown for a translation key, from the language pack LanguageManager keeps.
 /// </summary>
 public static class TranslationHelper
 {
-    private static readonly Dictionary<string, string> _texts = new Dictionary<string, string>();
+    private static Dictionary<string, string> _texts { get { return LanguageManager.Pack.GlobalTranslationTable; } }
 
     /// <summary>
     /// The text for key, or the key itself when there is no text for it.
