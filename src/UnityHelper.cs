@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Destiny.Framework;
+using UnityEngine;
 
 /// <summary>
 /// Unity 助手
@@ -25,5 +27,41 @@ public static class UnityHelper
             cache.Add(create());
         }
         return cache[index];
+    }
+
+    /// <summary>
+    /// Turns the component's GameObject on or off; a missing or destroyed one is left alone.
+    /// </summary>
+    public static void SetGOActive(this Component component, bool active)
+    {
+        if (component != null)
+        {
+            SetGOActive(component.gameObject, active);
+        }
+    }
+
+    public static void SetGOActive(this GameObject go, bool active)
+    {
+        if (go != null && go.activeSelf != active)
+        {
+            go.SetActive(active);
+        }
+    }
+
+    /// <summary>
+    /// A copy of the prefab at path from loader, put at the origin of parent at scale 1, and its
+    /// T component; null when there is no such prefab.
+    /// </summary>
+    public static T CreateContent<T>(AssetBundleLoader loader, string path, Transform parent) where T : Component
+    {
+        GameObject go = loader.CreateGameObject(path);
+        if (go == null)
+        {
+            return null;
+        }
+        go.transform.parent = parent;
+        go.transform.localPosition = Vector3.zero;
+        go.transform.localScale = Vector3.one;
+        return go.GetComponent<T>();
     }
 }

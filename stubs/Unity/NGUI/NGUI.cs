@@ -47,6 +47,7 @@ public class UILabel : UIWidget
 
 public class UISprite : UIWidget
 {
+	public string spriteName { get; set; } = "";
 }
 
 public class UITexture : UIWidget
@@ -139,6 +140,7 @@ public class UITable : MonoBehaviour
 public class UIPanel : UIRect
 {
 	public bool cullWhileDragging = true;
+	public int depth;
 
 	public Vector2 clipOffset { get; set; }
 

@@ -12,7 +12,7 @@ namespace UnityEngine
 {
 	public static class Resources
 	{
-		/// <summary>The program's Resources folder: Load("a/b") reads a/b with any extension from it.</summary>
+		/// <summary>The program's Resources folder: Load("a/b") reads a/b with any extension from it; a .prefab file gives its GameObject (Prefab.cs).</summary>
 		public static string root = Path.Combine(AppContext.BaseDirectory, "Resources");
 
 		public static Object Load(string path)
@@ -25,6 +25,8 @@ namespace UnityEngine
 				return null;
 			byte[] bytes = File.ReadAllBytes(file);
 			string ext = Path.GetExtension(file).ToLowerInvariant();
+			if (ext == ".prefab")
+				return Prefab.Load(file, Path.GetFileName(path));
 			if (ext == ".png" || ext == ".jpg")
 			{
 				Texture2D texture = new Texture2D { name = Path.GetFileName(path) };
@@ -136,6 +138,11 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+
+		/// <summary>Nothing is animated: the state asked for is not kept.</summary>
+		public void Play(string stateName)
+		{
+		}
 	}
 
 	public sealed class AudioSource : Behaviour

@@ -131,6 +131,8 @@ namespace UnityEngine
 			}
 			foreach (Transform child in transform.children)
 				child.gameObject.Clone(t);
+			if (parent == null)
+				Prefab.Remap(this, copy);
 			if (parent == null && copy.activeInHierarchy)
 				copy.ActiveChanged(true);
 			return copy;

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Destiny.Framework
+{
+    /// <summary>
+    /// 资源加载器: the game's assets (prefabs, textures, text) by their path under the resources
+    /// folder, each loaded once and kept for the next load of the same path.
+    /// </summary>
+    public class AssetBundleLoader
+    {
+        private static AssetBundleLoader instance;
+
+        /// <summary>
+        /// The server's switch for reading assets out of the downloaded asset bundles. The bundles
+        /// of this build hold the patch lists only (AssetBundleManager), so assets are read from
+        /// the resources folder either way.
+        /// </summary>
+        public static bool EnableAssetbundle;
+
+        private Dictionary<string, UnityEngine.Object> dictAsset = new Dictionary<string, UnityEngine.Object>();
+
+        private AssetBundleLoader()
+        {
+        }
+
+        public static AssetBundleLoader getInstance()
+        {
+            if (instance == null)
+            {
+                instance = new AssetBundleLoader();
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// The asset at path (for a prefab, its template GameObject, not a copy); null when there
+        /// is none or, with a type given, when the asset is not of that type.
+        /// </summary>
+        public UnityEngine.Object GetLoadGameObject(string path, Type type = null)
+        {
+            if (string.IsNullOrEmpty(path))
+            {
+                return null;
+            }
+            UnityEngine.Object asset;
+            if (!dictAsset.TryGetValue(path, out asset) || asset == null)
+            {
+                asset = Resources.Load(path);
+                if (asset == null)
+                {
+                    Debug.LogError("AssetBundleLoader: no asset " + path);
+                    return null;
+                }
+                dictAsset[path] = asset;
+            }
+            if (type != null && !type.IsInstanceOfType(asset))
+            {
+                return null;
+            }
+            return asset;
+        }
+
+        /// <summary>
+        /// A new copy of the prefab at path, named as the prefab; null when there is no prefab
+        /// there.
+        /// </summary>
+        public GameObject CreateGameObject(string path)
+        {
+            GameObject prefab = GetLoadGameObject(path, typeof(GameObject)) as GameObject;
+            if (prefab == null)
+            {
+                return null;
+            }
+            GameObject go = UnityEngine.Object.Instantiate(prefab);
+            go.name = prefab.name;
+            return go;
+        }
+    }
+}
