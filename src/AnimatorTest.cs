@@ -33,7 +33,7 @@ public class AnimatorTest : MonoBehaviour
         this.ani.state = ani.defaultState;
         this.Init();
 
-        ani.Play(UnityHelper.EnumToString(CurrentState), false, false);
+        ani.Play(UnityHelper.EnumToString((ANimatorState)CurrentState), false, false);
     }
 
     void FixedUpdate()

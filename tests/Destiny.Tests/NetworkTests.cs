@@ -125,14 +125,14 @@ namespace Destiny.Tests
             Console.SetOut(output);
             try
             {
-                Reply(new Message(GameLogType.ShopQuery));
+                Reply(new Message(GameLogType.Disconnect));
                 Assert.Equal(1, ProcessUntilSomething());
             }
             finally
             {
                 Console.SetOut(stdout);
             }
-            Assert.Contains("Route Is Null: " + ((int)GameLogType.ShopQuery).ToString("x"), output.ToString());
+            Assert.Contains("Route Is Null: " + ((int)GameLogType.Disconnect).ToString("x"), output.ToString());
         }
 
         [Fact]

@@ -12,9 +12,9 @@ namespace Destiny.Tests
         /// <summary>
         /// Puts made-up rows into a config table, in place of the loaded tables.
         /// </summary>
-        static void SetTable<T>(params T[] rows) where T : ISource
+        static void SetTable<T>(params T[] rows) where T : class, ISource
         {
-            SourceCache<T>.Load(rows.ToList());
+            SourceCache<T>.Renew(rows.ToList());
         }
 
         [Fact]

@@ -192,7 +192,7 @@ namespace Destiny.Tests
             Assert.Equal("Hello", normal.txtDesc.text);
             Assert.Equal(-first.height, normal.txtDesc.transform.localPosition.y);
 
-            var texts = (Dictionary<string, string>)typeof(TranslationHelper).GetField("_texts", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var texts = LanguageManager.Pack.GlobalTranslationTable;
             texts["Msg_ZCHDJL"] = "{0} won {1} {2}";
             try
             {

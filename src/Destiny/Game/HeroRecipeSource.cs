@@ -30,6 +30,14 @@ namespace Destiny.Game
         [ProtoMember(6)]
         public List<HeroRequireConfig> HeroRequireList { get; set; }
 
+        /// <summary>
+        /// The hero the recipe makes.
+        /// </summary>
+        public HeroSource HeroData
+        {
+            get { return SourceCache<HeroSource>.GetSource(TargetHeroID); }
+        }
+
         public int SourceID { get { return HeroRecipeID; } set { HeroRecipeID = value; } }
         public string SourceName { get { return Name; } }
         public void Initialize()

@@ -1,18 +1,32 @@
 namespace Destiny.Game
 {
     /// <summary>
-    /// The view of a hero for hero icons and lists, built from a treasure map hero.
+    /// The view of a hero for hero icons and lists: a treasure map hero, or the hero a recipe
+    /// makes.
     /// </summary>
     public class Hero_UI
     {
-        private TreasureMapHero _hero;
+        public int HeroID;
 
-        private HeroUIType _type;
+        public int Level;
+
+        public int StarLevel;
+
+        public HeroUIType Type;
 
         public Hero_UI(TreasureMapHero hero, HeroUIType type)
         {
-            _hero = hero;
-            _type = type;
+            HeroID = hero.HeroID;
+            Level = hero.Level;
+            StarLevel = hero.StarLevel;
+            Type = type;
+        }
+
+        public Hero_UI(HeroRecipeSource recipe, HeroUIType type)
+        {
+            HeroID = recipe.TargetHeroID;
+            Level = recipe.TargetHeroLevel;
+            Type = type;
         }
     }
 }

@@ -93,6 +93,12 @@ namespace Destiny.Game
         [ProtoMember(26)]
         public bool IsLimitLadderRequire { get; set; }
 
+        public string Description
+        {
+            get { return SourceTranslateHelper.LoadText(this, "D"); }
+            set { SourceTranslateHelper.SaveText(this, "D", value); }
+        }
+
         public int SourceID { get { return ItemID; } set { ItemID = value; } }
         public string SourceName { get { return Name; } }
         public void Initialize()
