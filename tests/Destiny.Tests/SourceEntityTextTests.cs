@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Destiny.Framework;
+using Destiny.Game;
 using Xunit;
 
 namespace Destiny.Tests
@@ -32,6 +33,24 @@ namespace Destiny.Tests
             tag.Deserialize("title");
             Assert.Equal("title", tag.Tag);
             Assert.Equal("", tag.Text);
+        }
+
+        [Fact]
+        public void GameValueTextFormAndRatio()
+        {
+            var value = new GameValue(GameValueType.RMB, 100);
+            Assert.Equal((int)GameValueType.RMB + "^100", value.Serialize());
+            var back = new GameValue();
+            back.Deserialize(value.Serialize());
+            Assert.Equal(GameValueType.RMB, back.Type);
+            Assert.Equal(100, back.Value);
+            Assert.Equal(125, new GameValue(GameValueType.RMB, 100, 0.25).Value);
+
+            var ratio = new RatioGameValue { Type = GameValueType.RMB, Value = 50, Ratio = 0.5 };
+            var ratioBack = new RatioGameValue();
+            ratioBack.Deserialize(ratio.Serialize());
+            Assert.Equal(0.5, ratioBack.Ratio);
+            Assert.Equal(GameValueType.RMB, ratioBack.Type);
         }
 
         [Fact]
