@@ -73,7 +73,7 @@ namespace Destiny.Tests
             var second = new ChapterSource { ChapterID = 2, Order = 2, Difficult = 2 };
             second.CopyList.Add(new CopyData { CopyID = 201, Order = 1 });
             SetTable(first, second);
-            LocalCache.DicCopyChapterTable.Clear();
+            FixDataManager.Clear();
             LocalCache.Gamer = new LocalGamer();
 
             Assert.Equal(2, CopyHelper.GetCopyChapter(201));

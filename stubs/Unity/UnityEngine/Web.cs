@@ -22,10 +22,13 @@ namespace UnityEngine
 		public WWW(string url)
 		{
 			this.url = url;
-			if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
-				download = File.ReadAllBytesAsync(new Uri(url).LocalPath);
+			Uri uri;
+			if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+				download = Task.FromException<byte[]>(new UriFormatException("not an absolute URL: " + url));
+			else if (uri.IsFile)
+				download = File.ReadAllBytesAsync(uri.LocalPath);
 			else
-				download = http.GetByteArrayAsync(url);
+				download = http.GetByteArrayAsync(uri);
 		}
 
 		public string url { get; private set; }
