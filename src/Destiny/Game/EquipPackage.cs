@@ -29,12 +29,12 @@ namespace Destiny.Game
 
         public int MaxBagNum
         {
-            get { return GlobalVar.EquipBagNumberMax; }
+            get { return Type.GetBagPackageMaxNumber(); }
         }
 
         public int InitBagNum
         {
-            get { return GlobalVar.EquipBagNumberInit; }
+            get { return Type.GetBagPackageInitNumber(); }
         }
     }
 }

@@ -29,12 +29,12 @@ namespace Destiny.Game
 
         public int MaxBagNum
         {
-            get { return GlobalVar.HeroBagNumberMax; }
+            get { return Type.GetBagPackageMaxNumber(); }
         }
 
         public int InitBagNum
         {
-            get { return GlobalVar.HeroBagNumberInit; }
+            get { return Type.GetBagPackageInitNumber(); }
         }
     }
 }

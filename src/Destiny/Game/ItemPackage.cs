@@ -47,42 +47,12 @@ namespace Destiny.Game
 
         public int MaxBagNum
         {
-            get
-            {
-                switch (_type)
-                {
-                    case BagPackageType.Hidden:
-                        return GlobalVar.HiddenBagNumberMax;
-                    case BagPackageType.Item:
-                        return GlobalVar.ItemBagNumberMax;
-                    case BagPackageType.Material:
-                        return GlobalVar.MaterialBagNumberMax;
-                    case BagPackageType.EnchantStone:
-                        return GlobalVar.EnchantStoneBagNumberMax;
-                    default:
-                        return 0;
-                }
-            }
+            get { return _type.GetBagPackageMaxNumber(); }
         }
 
         public int InitBagNum
         {
-            get
-            {
-                switch (_type)
-                {
-                    case BagPackageType.Hidden:
-                        return GlobalVar.HiddenBagNumberInit;
-                    case BagPackageType.Item:
-                        return GlobalVar.ItemBagNumberInit;
-                    case BagPackageType.Material:
-                        return GlobalVar.MaterialBagNumberInit;
-                    case BagPackageType.EnchantStone:
-                        return GlobalVar.EnchantStoneBagNumberInit;
-                    default:
-                        return 0;
-                }
-            }
+            get { return _type.GetBagPackageInitNumber(); }
         }
     }
 }

@@ -29,12 +29,12 @@ namespace Destiny.Game
 
         public int MaxBagNum
         {
-            get { return GlobalVar.MoJingBagNumberMax; }
+            get { return Type.GetBagPackageMaxNumber(); }
         }
 
         public int InitBagNum
         {
-            get { return GlobalVar.MoJingBagNumberInit; }
+            get { return Type.GetBagPackageInitNumber(); }
         }
     }
 }
