@@ -22,13 +22,17 @@ public class ButtonBase : MonoBehaviour
     private Dictionary<UIWidget, Color> normalColors;
 
     /// <summary>
-    /// A disabled button ignores presses. hide takes a disabled button off the screen; gray
-    /// draws its widgets in grey, and an enabled one gets its colours back.
+    /// A disabled button ignores presses. hide takes a disabled button off the screen (and an
+    /// enabled one back on); without hide it stays shown or hidden as it was, for its row to
+    /// decide. gray draws its widgets in grey, and an enabled one gets its colours back.
     /// </summary>
     public void SetButtonEnable(bool enable, bool hide, bool gray)
     {
         isEnable = enable;
-        UnityHelper.SetGOActive(this, enable || !hide);
+        if (hide)
+        {
+            UnityHelper.SetGOActive(this, enable);
+        }
         if (normalColors == null)
         {
             normalColors = new Dictionary<UIWidget, Color>();

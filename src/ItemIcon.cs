@@ -11,9 +11,16 @@ public class ItemIcon : MonoBehaviour
     public UILabel txtNum;
 
     /// <summary>
-    /// Read when the icon is filled: the count label shows the number only if this is set first.
+    /// Whether the count label shows the number: read when the icon is filled, and set after a
+    /// fill it shows or hides the count of what the icon holds at once.
     /// </summary>
-    public bool NeedNum;
+    public bool NeedNum
+    {
+        get { return needNum; }
+        set { needNum = value; setNumber(number); }
+    }
+    private bool needNum;
+    private int number;
 
     /// <summary>
     /// Whether a tap on the icon may show the tip of what it holds; the tip itself belongs to the
@@ -70,6 +77,7 @@ public class ItemIcon : MonoBehaviour
 
     private void setNumber(int number)
     {
+        this.number = number;
         if (txtNum == null)
         {
             return;

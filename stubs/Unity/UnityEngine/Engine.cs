@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's services: Time, Screen, Input, LayerMask, Debug, Application,
-// Camera and the script attributes. Not the engine: there is no device, the screen is a fixed
+// Camera and the script attributes. Not the engine: there is no device, the screen is a set
 // size, logs go to stdout and the application's folders lie under the working directory.
 using System;
 using System.Diagnostics;
@@ -31,17 +31,12 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>1280x720 unless a test sets another size.</summary>
 	public static class Screen
 	{
-		public static int width
-		{
-			get { return 1280; }
-		}
+		public static int width { get; set; } = 1280;
 
-		public static int height
-		{
-			get { return 720; }
-		}
+		public static int height { get; set; } = 720;
 
 		public static int sleepTimeout { get; set; }
 	}
