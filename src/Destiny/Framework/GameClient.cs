@@ -174,6 +174,7 @@ namespace Destiny.Framework
 
             CancelTimeoutTime();
             Socket s = null;
+            SocketClient client = SocketClient;
 
             if (SocketClient != null && SocketClient.Connection != null)
             {
@@ -199,7 +200,9 @@ namespace Destiny.Framework
                 }
                 finally
                 {
-                    SocketClient = null;
+                    // A close handler running late on the socket's thread must not drop a client
+                    // that a new Connect has set meanwhile.
+                    System.Threading.Interlocked.CompareExchange(ref SocketClient, null, client);
                 }
             }
         }
