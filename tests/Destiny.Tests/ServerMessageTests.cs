@@ -39,10 +39,11 @@ namespace Destiny.Tests
 
         private readonly Listener _listener = new Listener();
         private readonly string _resources = Resources.root;
+        private readonly GameObject _client = new GameObject("client");
 
         public ServerMessageTests()
         {
-            new GameObject("client").AddComponent<ClientModule>().InitializeDispatcherRouteTable();
+            _client.AddComponent<ClientModule>().InitializeDispatcherRouteTable();
             LocalCache.Gamer = new LocalGamer { GamerID = Guid.NewGuid().ToString() };
             ClientNotifier.GetInstance().Bind(_listener);
         }
@@ -50,6 +51,7 @@ namespace Destiny.Tests
         public void Dispose()
         {
             ClientNotifier.GetInstance().Unbind(_listener);
+            UnityEngine.Object.Destroy(_client);
             Resources.root = _resources;
         }
 

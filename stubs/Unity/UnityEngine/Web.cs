@@ -25,7 +25,8 @@ namespace UnityEngine
 			if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
 				download = File.ReadAllBytesAsync(new Uri(url).LocalPath);
 			else
-				download = http.GetByteArrayAsync(url);
+				// As in Unity, a malformed URL does not throw here: it ends as the download's error.
+				download = Task.Run(() => http.GetByteArrayAsync(url));
 		}
 
 		public string url { get; private set; }
