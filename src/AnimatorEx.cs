@@ -24,8 +24,7 @@ public enum ANimatorState
 }
 
 /// <summary>
-/// 动画控制: the Animator of a model, played by state name. A state played once goes back to the
-/// default state when its clip ends.
+/// 动画控制: the Animator of a model, played by state name.
 /// </summary>
 public class AnimatorEx : MonoBehaviour
 {
@@ -39,11 +38,6 @@ public class AnimatorEx : MonoBehaviour
     private Animator animator;
 
     /// <summary>
-    /// Time.time at which a state played once ends; below 0 when none is.
-    /// </summary>
-    private float backTime = -1f;
-
-    /// <summary>
     /// Puts the model of the MobModelSource modelID (its Model is the prefab's path) under this
     /// object and drives its Animator.
     /// </summary>
@@ -55,20 +49,12 @@ public class AnimatorEx : MonoBehaviour
             Debug.LogError("AnimatorEx: no model " + modelID);
             return;
         }
-        GameObject model = Destiny.Framework.AssetBundleLoader.getInstance().CreateGameObject(source.Model);
-        if (model == null)
-        {
-            return;
-        }
-        model.transform.parent = transform;
-        model.transform.localPosition = Vector3.zero;
-        model.transform.localScale = Vector3.one;
-        animator = model.GetComponent<Animator>();
+        animator = UnityHelper.CreateContent<Animator>(Destiny.Framework.AssetBundleLoader.getInstance(), source.Model, transform);
     }
 
     /// <summary>
-    /// Plays stateName, unless the animator is in it already and force is not set. once plays it
-    /// for the length of its clip and then goes back to defaultState.
+    /// Plays stateName, unless the animator is in it already and force is not set. The callers
+    /// never play a state once only.
     /// </summary>
     public void Play(string stateName, bool force, bool once)
     {
@@ -83,15 +69,5 @@ public class AnimatorEx : MonoBehaviour
         }
         state = stateName;
         target.Play(stateName);
-        backTime = once ? Time.time + target.GetAnimationClipTime(stateName) : -1f;
-    }
-
-    void Update()
-    {
-        if (backTime >= 0f && Time.time >= backTime)
-        {
-            backTime = -1f;
-            Play(defaultState, true, false);
-        }
     }
 }

@@ -111,14 +111,12 @@ public static class WindowManager
         }
         else
         {
-            window = AssetBundleLoader.getInstance().CreateGameObject(WINDOW_PATH + type.EnumToString());
-            if (window == null)
+            Transform content = UnityHelper.CreateContent<Transform>(AssetBundleLoader.getInstance(), WINDOW_PATH + type.EnumToString(), uiRoot.transform);
+            if (content == null)
             {
                 return;
             }
-            window.transform.parent = uiRoot.transform;
-            window.transform.localPosition = Vector3.zero;
-            window.transform.localScale = Vector3.one;
+            window = content.gameObject;
             window.layer = uiRoot.layer;
         }
         listOpened.Add(new KeyValuePair<WindowType, GameObject>(type, window));

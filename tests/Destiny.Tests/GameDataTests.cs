@@ -118,9 +118,7 @@ namespace Destiny.Tests
             Assert.Equal(lastPosition.y - 100f, first.cachedTransform.localPosition.y, 3);
             Assert.Equal(new object[] { first.gameObject }, changed);
 
-            // Out of later frames. (The stand-in's Object.Destroy of a GameObject throws: it
-            // drops the Transform with the other components and then reads it.)
-            scroll.SetActive(false);
+            UnityEngine.Object.Destroy(scroll);
         }
     }
 }

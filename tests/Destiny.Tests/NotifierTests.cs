@@ -44,10 +44,9 @@ namespace Destiny.Tests
         [Fact]
         public void WindowListenerObservesMessagesAndLeavesThemUnhandled()
         {
-            var windows = new Observable<Message>();
-            windows.AddObserver(new UnityEngine.GameObject().AddComponent<Window>());
+            IObserver<Message> window = new UnityEngine.GameObject().AddComponent<Window>();
 
-            Assert.False(windows.NotifyObservers(new Message(GameLogType.ChatMessage)));
+            Assert.False(window.OnEvent(new Observable<Message>(), new Message(GameLogType.ChatMessage)));
         }
     }
 }

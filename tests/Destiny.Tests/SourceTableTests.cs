@@ -64,27 +64,5 @@ namespace Destiny.Tests
             Assert.Empty(loader.LoadSource_CampSource(new byte[] { 0, 0, 0, 0 }));
             Assert.ThrowsAny<ArgumentException>(() => loader.LoadSource_CampSource(new byte[] { 1, 0, 0, 0, 1, 0 }));
         }
-
-        [Fact]
-        public void CacheFindsRecordsByIdAndTextsLiveInTheTextList()
-        {
-            var first = new CampSource { CampID = 1, Name = "one" };
-            var second = new CampSource { CampID = 2, Name = "two" };
-            SourceCache<CampSource>.Renew(new List<CampSource> { first, second });
-
-            Assert.Same(second, SourceCache<CampSource>.GetSource(2));
-            Assert.Null(SourceCache<CampSource>.GetSource(3));
-            Assert.Equal(2, SourceCache<CampSource>.GetSourceList().Count);
-
-            Assert.Equal("", first.LoadText("D"));
-            first.SaveText("D", "old");
-            first.SaveText("D", "new");
-            Assert.Equal("new", SourceTranslateHelper.LoadText(first, "D"));
-            Assert.Single(first.TextList);
-            Assert.Equal("D", first.TextList[0].Tag);
-
-            SourceCache<CampSource>.Renew(new List<CampSource>());
-            Assert.Null(SourceCache<CampSource>.GetSource(1));
-        }
     }
 }

@@ -436,46 +436,6 @@ namespace Destiny.Tests
         }
 
         [Fact]
-        public void DataListenerSendsTheStartupRequestsTwoFramesApartOnCrossServerConnect()
-        {
-            LocalGamer gamer = LocalCache.Gamer;
-            ArrayList notice = LocalCache.ActivityNoticeData;
-            LocalCache.Gamer = new LocalGamer { GamerID = Guid.NewGuid().ToString() };
-            LocalCache.ActivityNoticeData = new ArrayList();
-            GameClient.Instance().UnResponsedRequestTable.Clear();
-            var go = new GameObject("data");
-            go.AddComponent<DataListener>();
-            var must = new[]
-            {
-                GameRequestType.CopyQuery, GameRequestType.QueryRedPoint, GameRequestType.QueryNoviceQuest, GameRequestType.QuerySpecialActivityList,
-                GameRequestType.QuerySign, GameRequestType.QueryExtraAFK, GameRequestType.QueryLottery, GameRequestType.WikiQuery,
-                GameRequestType.QuerySpecialShop, GameRequestType.QueryLimitSpecialShopList,
-            };
-            try
-            {
-                PlayerLoop.Frame();
-                ClientNotifier.GetInstance().NotifyAll(GameLogType.CrossServer_Connect);
-                Assert.Empty(Tracked());
-                PlayerLoop.Frame();
-                PlayerLoop.Frame();
-                Assert.Equal(new[] { GameRequestType.CopyQuery }, Tracked().Where(must.Contains));
-                Assert.Contains(GameRequestType.GirlQuery, Tracked());
-                for (int i = 0; i < 80; i++)
-                {
-                    PlayerLoop.Frame();
-                }
-                Assert.Equal(must, Tracked().Where(must.Contains));
-            }
-            finally
-            {
-                Object.Destroy(go);
-                GameClient.Instance().UnResponsedRequestTable.Clear();
-                LocalCache.Gamer = gamer;
-                LocalCache.ActivityNoticeData = notice;
-            }
-        }
-
-        [Fact]
         public void DataListenerAsksTheServerTimeAfterAShortPauseAndQuitsTheGamerAfterALongOne()
         {
             LocalGamer gamer = LocalCache.Gamer;

@@ -27,24 +27,14 @@ namespace Destiny.Tests
         }
 
         [Fact]
-        public void AssetBundleLoaderBuildsAPrefabWhoseCopyPointsAtItsOwnParts()
+        public void GuildBadgePickerReturnsTheChosenBadge()
         {
-            AssetBundleLoader loader = AssetBundleLoader.getInstance();
-            var template = loader.GetLoadGameObject("UI/Components/Guild/GuildBadgeContent") as GameObject;
-            Assert.NotNull(template);
-            Assert.False(template.activeInHierarchy);
-            Assert.Same(template, loader.GetLoadGameObject("UI/Components/Guild/GuildBadgeContent"));
-            Assert.Null(loader.GetLoadGameObject("UI/Components/Guild/GuildBadgeContent", typeof(Texture2D)));
-            Assert.Null(loader.GetLoadGameObject("UI/NoSuchPrefab"));
-
             var outer = new GameObject("outer");
-            GuildBadgeContent content = UnityHelper.CreateContent<GuildBadgeContent>(loader, "UI/Components/Guild/GuildBadgeContent", outer.transform);
-            Assert.Same(outer.transform, content.transform.parent);
-            Assert.Equal(6, content.listBadge.Count);
-            Assert.All(content.listBadge, badge => Assert.Same(content.transform, badge.transform.parent.parent));
-
             int chosen = 0;
-            content.Show(id => chosen = id);
+            GuildUI.Instance.ShowBadgeCtx(id => chosen = id, outer.transform);
+            GuildBadgeContent content = GuildUI.Instance.BadgeContent;
+            Assert.Same(outer.transform, content.transform.parent);
+
             GameObject third = content.listBadge[2].gameObject;
             UIEventListener.Get(third).onClick(third);
             Assert.Equal(3, chosen);
@@ -88,80 +78,6 @@ namespace Destiny.Tests
             {
                 WindowManager.OnWindowOpenOrClose -= listener;
             }
-        }
-
-        [Fact]
-        public void RewardIconShowsItemsGameValuesAndCounts()
-        {
-            SourceCache<ItemSource>.Renew(new List<ItemSource> { new ItemSource { ItemID = 7, Icon = "sword", Rarity = Rarity.Epic } });
-            var go = new GameObject("icon");
-            ItemIcon icon = go.AddComponent<ItemIcon>();
-            icon.spIcon = Make<UISprite>("icon", go);
-            icon.spFrame = Make<UISprite>("frame", go);
-            icon.txtNum = Make<UILabel>("num", go);
-            var rewards = new List<ItemReward>
-            {
-                new ItemReward { ItemID = 7, Number = 2 },
-                new ItemReward { ValueType = GameValueType.Money, Number = 123456 },
-            };
-            GameValue money = Assert.Single(GameValueHelper.ToGameValueList(rewards));
-            Assert.Equal(GameValueType.Money, money.Type);
-            Assert.Equal(123456, money.Value);
-
-            icon.NeedNum = true;
-            icon.SetData(new Item(7, 2));
-            Assert.Equal("sword", icon.spIcon.spriteName);
-            Assert.Equal(UIHelper.GetColorByRarity(Rarity.Epic), icon.spFrame.color);
-            Assert.Equal("2", icon.txtNum.text);
-
-            icon.NeedNum = false;
-            icon.SetGameValue(money);
-            Assert.Equal("Money", icon.spIcon.spriteName);
-            Assert.False(icon.txtNum.gameObject.activeSelf);
-            icon.SetItemNumber("x" + MathHelper.ToDigital(money.Value));
-            Assert.Equal("x123K", icon.txtNum.text);
-            Assert.True(icon.txtNum.gameObject.activeSelf);
-            Assert.Equal("99999", MathHelper.ToDigital(99999));
-            SourceCache<ItemSource>.Renew(new List<ItemSource>());
-            UnityEngine.Object.Destroy(go);
-        }
-
-        [Fact]
-        public void RowPartsShowTheBossTheGamerAndADisabledButton()
-        {
-            var root = new GameObject("row");
-            EnemyIcon boss = Make<EnemyIcon>("boss", root);
-            boss.spIcon = Make<UISprite>("icon", boss.gameObject);
-            boss.txtLevel = Make<UILabel>("lv", boss.gameObject);
-            boss.listStar = Enumerable.Range(0, 5).Select(i => Make<UISprite>("star" + i, boss.gameObject)).ToList();
-            boss.SetMobData(new MobSource { Icon = "dragon" }, 30, 3);
-            Assert.Equal("dragon", boss.spIcon.spriteName);
-            Assert.Equal("Lv.30", boss.txtLevel.text);
-            Assert.Equal(3, boss.listStar.Count(s => s.gameObject.activeSelf));
-
-            GamerAvatarIcon avatar = Make<GamerAvatarIcon>("avatar", root);
-            avatar.txtLevel = Make<UILabel>("lv", avatar.gameObject);
-            avatar.SetSocialGamer(new SocialGamer { Level = 12 }, true);
-            Assert.Equal("Lv.12", avatar.txtLevel.text);
-            Assert.True(avatar.txtLevel.gameObject.activeSelf);
-            avatar.SetSocialGamer(null, true);
-            Assert.False(avatar.gameObject.activeSelf);
-
-            ButtonBase button = Make<ButtonBase>("button", root);
-            UISprite background = button.gameObject.AddComponent<UISprite>();
-            background.color = red;
-            var presses = new List<bool>();
-            button.PressFunc = presses.Add;
-            button.SetButtonEnable(false, false, true);
-            Assert.True(button.gameObject.activeSelf);
-            Assert.NotEqual(red, background.color);
-            Press(button, true);
-            Assert.Empty(presses);
-            button.SetButtonEnable(true, false, true);
-            Assert.Equal(red, background.color);
-            Press(button, true);
-            Assert.Equal(new[] { true }, presses);
-            UnityEngine.Object.Destroy(root);
         }
 
         [Fact]

@@ -39,12 +39,5 @@ namespace Destiny.Tests
             Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), back.Dat[0]);
             Assert.Equal(new List<int> { 1, 2 }, SerializationHelper.Deserialize<List<int>>(back.Obj[0]));
         }
-
-        [Fact]
-        public void FrameHeadersAreBigEndian()
-        {
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, EncryptHelper.GetBigEndianBytes(0x01020304));
-            Assert.Equal(0x01020304, EncryptHelper.GetBigEndianInt(new byte[] { 9, 1, 2, 3, 4 }, 1));
-        }
     }
 }

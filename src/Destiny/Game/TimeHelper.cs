@@ -1,4 +1,5 @@
 using System;
+using Destiny.Framework;
 
 namespace Destiny.Game
 {
@@ -9,8 +10,6 @@ namespace Destiny.Game
     /// </summary>
     public static class TimeHelper
     {
-        private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-
         /// <summary>
         /// The server's local time now: the device clock moved by the last known offset.
         /// </summary>
@@ -27,7 +26,7 @@ namespace Destiny.Game
         /// </summary>
         public static long GetUnixTime()
         {
-            return (long)(Now.ToUniversalTime() - UnixEpoch).TotalSeconds;
+            return Now.GetTimeStamp();
         }
 
         /// <summary>

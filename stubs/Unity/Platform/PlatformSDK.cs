@@ -16,15 +16,11 @@ namespace PlatformSDK
 		static readonly HashSet<string> products = new HashSet<string>();
 		static readonly HashSet<string> paid = new HashSet<string>();
 
-		/// <summary>The shop token the store was set up with.</summary>
-		public static string ShopToken { get; private set; }
-
 		/// <summary>Sets the store up with the products it may sell.</summary>
 		public static void Init(IEnumerable<string> productIDs, string shopToken)
 		{
 			products.Clear();
 			products.UnionWith(productIDs);
-			ShopToken = shopToken;
 		}
 
 		/// <summary>Paid only for a product the store sells and a test has paid; else Unpaid.</summary>

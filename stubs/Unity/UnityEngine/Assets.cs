@@ -69,15 +69,12 @@ namespace UnityEngine
 		public int height { get; protected set; }
 	}
 
-	/// <summary>A texture's file bytes, undecoded but for the size of a PNG.</summary>
+	/// <summary>An image file's texture; nothing is drawn, so only a PNG's size is read.</summary>
 	public class Texture2D : Texture
 	{
-		internal byte[] data;
-
-		/// <summary>Keeps the image file's bytes; a PNG's size is read from its header.</summary>
+		/// <summary>Reads a PNG's size from its header; other files keep no size.</summary>
 		public bool LoadImage(byte[] bytes)
 		{
-			data = bytes;
 			bool png = bytes.Length >= 24 && bytes[1] == (byte)'P' && bytes[2] == (byte)'N' && bytes[3] == (byte)'G';
 			if (png)
 			{
@@ -92,22 +89,13 @@ namespace UnityEngine
 	{
 	}
 
+	/// <summary>Nothing is drawn, so the shader values set are not kept.</summary>
 	public class Material : Object
 	{
-		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-
 		public Texture mainTexture { get; set; }
 
 		public void SetFloat(string propertyName, float value)
 		{
-			floats[propertyName] = value;
-		}
-
-		public float GetFloat(string propertyName)
-		{
-			float value;
-			floats.TryGetValue(propertyName, out value);
-			return value;
 		}
 	}
 
