@@ -1,3 +1,4 @@
+using System.Collections;
 using System.IO;
 using Destiny.Framework;
 using Destiny.Game;
@@ -7,14 +8,16 @@ using UnityEngine;
 /// <summary>
 /// The first scene's manager: it sets the client going. It puts the client's parts on an object
 /// that outlives the scene, connects to the game server of LoginInfo, asks for the version, runs
-/// the patch check on the ServerVersion reply, logs in with the GM login once no patch is due,
-/// and loads the config tables when the gamer's profile arrives.
+/// the patch check on the ServerVersion reply, reads the config tables and logs in with the GM
+/// login once no patch is due, and runs the data-load sequence when the gamer's profile arrives.
 /// </summary>
 public class FirstGameManager : MonoBehaviour
 {
     private const string BUNDLE_LIST = "BundleList.xml";
 
     public GMLoginInfo LoginInfo = new GMLoginInfo();
+
+    private bool _dataLoading;
 
     private void Start()
     {
@@ -46,8 +49,9 @@ public class FirstGameManager : MonoBehaviour
     [Observer(GameLogType.GamerInfoQuery)]
     public void OnGamerInfo(GameEvent evt)
     {
-        if (!SourceLoader.hasLoad)
+        if (!_dataLoading)
         {
+            _dataLoading = true;
             StartCoroutine(ClientModule.LoadSource(this));
         }
     }
@@ -64,6 +68,15 @@ public class FirstGameManager : MonoBehaviour
             UIManager.ShowMessage(TranslationHelper.Translate("Msg_PatchCheckFailed"));
             return;
         }
+        StartCoroutine(LoadTablesAndLogin());
+    }
+
+    /// <summary>
+    /// The profile's handler reads the config tables, so they are in SourceCache before the login.
+    /// </summary>
+    private IEnumerator LoadTablesAndLogin()
+    {
+        yield return StartCoroutine(SourceLoader.LoadSources(true));
         ClientHelper.SendRequest(this, GameRequestType.DebugLogin, LoginInfo.UserName, LoginInfo.Key, LoginInfo.SDK);
     }
 

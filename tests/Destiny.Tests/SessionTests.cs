@@ -45,7 +45,7 @@ namespace Destiny.Tests
         private readonly Dictionary<int, ChapterSource> _chapters = LocalCache.DicCopyChapterTable;
         private readonly LoadRoot _loadRoot = LoadManager.LoadRoot;
         private readonly Action _restoreTables = Keep<CalculationSource>() + Keep<ChapterSource>() + Keep<CopySource>()
-            + Keep<SoundConfigSource>() + Keep<SoundSource>() + Keep<HeroSource>() + Keep<ExpSource>() + Keep<NoviceSource>() + Keep<LoadingTipSource>();
+            + Keep<SoundConfigSource>() + Keep<SoundSource>() + Keep<HeroSource>() + Keep<MobSource>() + Keep<ItemSource>() + Keep<ExpSource>() + Keep<NoviceSource>() + Keep<LoadingTipSource>();
         private readonly string _resources = Resources.root;
         private readonly GameObject _host = new GameObject("client");
         private readonly ClientModule _module;
@@ -196,29 +196,29 @@ namespace Destiny.Tests
         }
 
         [Fact]
-        public void ThirdTimeoutInARowShowsTheReconnectPromptAndStopsTheHeartbeat()
+        public void SilentServerTimesOutTwiceIntoTheLoginReplayThenShowsTheReconnectPrompt()
         {
             Connect();
             LocalCache.Gamer.Passport = new PassportInfo { token = "t" };
+            ClientHelper.SendRequest(_module, GameRequestType.QueryServerTime);
+            Assert.Equal((int)GameRequestType.QueryServerTime, ReadRequest(_peer).Type);
 
-            // The first timeout reconnects to the same server and replays the login.
-            _client.TimeoutTime = DateTime.Now.AddSeconds(-1);
-            PlayerLoop.Frame();
-            using (TcpClient again = Accept())
+            // Each 5 s without a reply, the client reconnects to the same server and replays the login.
+            var links = new List<TcpClient>();
+            for (int attempt = 1; attempt <= 2; attempt++)
             {
-                RequestData login = ReadRequest(again);
+                Task<TcpClient> accept = _server.AcceptTcpClientAsync();
+                Assert.True(PlayerLoop.RunUntil(() => accept.IsCompleted, 8));
+                links.Add(accept.Result);
+                RequestData login = ReadRequest(accept.Result);
                 Assert.Equal((int)GameRequestType.StartGame, login.Type);
                 Assert.Equal(LocalCache.Gamer.GamerID, login.VarTable[0]);
                 Assert.Equal("t", SerializationHelper.Deserialize<PassportInfo>(login.ObjectTable[0]).token);
-                Assert.Equal(1, _client.ReconnectTimes);
+                Assert.Equal(attempt, _client.ReconnectTimes);
                 Assert.True(UIManager.IsLoading && !_client.HasTimeout);
-
-                _client.TimeoutTime = DateTime.Now.AddSeconds(-1);
-                PlayerLoop.Frame();
-                Assert.Equal(2, _client.ReconnectTimes);
-                _client.TimeoutTime = DateTime.Now.AddSeconds(-1);
-                PlayerLoop.Frame();
             }
+            Assert.True(PlayerLoop.RunUntil(() => _listener.Seen.Count > 0, 8));
+            links.ForEach(l => l.Dispose());
 
             Assert.Equal(0, _client.ReconnectTimes);
             Assert.Equal(DateTime.MaxValue, _client.TimeoutTime);
@@ -227,6 +227,32 @@ namespace Destiny.Tests
             Assert.Equal(new[] { GameLogType.ReconnectShow }, _listener.Seen);
             ReconnectConfirm.CloseConfirm();
             UnityEngine.Object.Destroy(prompt.gameObject);
+        }
+
+        [Fact]
+        public void AfterATimeoutTheReloginReplyResendsThePendingRequest()
+        {
+            var server = new GameServer(0, "{ \"StartGame\": [ { \"Type\": \"ReloginSuccess\" } ] }");
+            server.Start();
+            try
+            {
+                LocalCache.Gamer.Passport = new PassportInfo { token = "t" };
+                var connected = new ManualResetEventSlim();
+                _client.Connect("127.0.0.1", server.Port, false, () => connected.Set());
+                Assert.True(connected.Wait(5000));
+                ClientHelper.SendRequest(_module, GameRequestType.QueryServerTime);
+
+                Func<string[]> seen = () => { lock (server.Seen) { return server.Seen.ToArray(); } };
+                Assert.True(PlayerLoop.RunUntil(() => seen().Length == 3, 8));
+                Assert.Equal("QueryServerTime", seen()[0]);
+                Assert.StartsWith("StartGame " + LocalCache.Gamer.GamerID + " 0 ", seen()[1]);
+                Assert.Equal("QueryServerTime", seen()[2]);
+                Assert.True(_client.ReconnectTimes == 0 && !_client.IsReconnecting);
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
 
         [Fact]
@@ -243,6 +269,10 @@ namespace Destiny.Tests
             Assert.NotNull(SourceCache<CopySource>.GetSource(102));
             Assert.NotNull(SourceCache<SoundConfigSource>.GetSource(1));
             Assert.Equal(new[] { 1, 2, 3 }, SourceCache<SoundSource>.GetSourceList().Select(s => s.SourceID));
+            // The sample profile's heroes and items.
+            Assert.Equal(new[] { 1, 2 }, new[] { 1, 2 }.Select(id => SourceCache<HeroSource>.GetSource(id).BasicRoleID));
+            Assert.NotNull(SourceCache<ItemSource>.GetSource(1001));
+            Assert.NotNull(SourceCache<ItemSource>.GetSource(1002));
         }
 
         [Fact]
@@ -283,7 +313,7 @@ namespace Destiny.Tests
                 return _client.UnResponsedRequestTable.Values.Any(r => r.RequestType == GameRequestType.QueryMyDiceMapData);
             }, 10));
 
-            Assert.Equal(new[] { 4, 8, 12, 16, 21, 22, 24, 26, 28, 29 }, progress.Distinct());
+            Assert.Equal(new[] { 2, 5, 7, 10, 13, 15, 18, 21, 22, 24, 26, 28, 29 }, progress.Distinct());
             Assert.Equal(100, Calculation.Instance().GetLevelExp(2, ExpType.Gamer));
             Assert.Same(SourceCache<ChapterSource>.GetSource(1), LocalCache.DicCopyChapterTable[102]);
             Assert.Equal("5", LocalStorage.Load<string>(LocalStorageType.NoviceData, LocalCache.Gamer.GamerID));

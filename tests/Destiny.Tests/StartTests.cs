@@ -5,6 +5,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using Destiny.Framework;
+using Destiny.Game;
 using UnityEngine;
 using Xunit;
 
@@ -47,6 +48,7 @@ namespace Destiny.Tests
             _patch.Close();
             UnityEngine.Object.Destroy(_scene);
             UnityEngine.Object.Destroy(GameObject.Find("Client"));
+            SourceLoader.hasLoad = false;
         }
 
         private static int FreePort()
@@ -90,8 +92,19 @@ namespace Destiny.Tests
             LocalCache.Gamer = new LocalGamer();
             StartServer("http://127.0.0.1:" + _patchPort + "/");
             StartClient(_server.Port);
-
-            Assert.True(PlayerLoop.RunUntil(() => LocalCache.Gamer.GamerName == "Demo", 20f));
+            var output = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Assert.True(PlayerLoop.RunUntil(() => LocalCache.Gamer.GamerName == "Demo", 20f));
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            // The tables are read before the login, so the profile's hero step finds its rows.
+            Assert.DoesNotContain("Exception", output.ToString());
             Assert.Equal(12, LocalCache.Gamer.Level);
             Assert.Equal("5f0c7a52-9a0e-4f5e-8f43-2a61b1c0d001", LocalCache.Gamer.GamerID);
             Assert.Equal(2, LocalCache.Gamer.HeroList.Count);

@@ -695,7 +695,7 @@ namespace Destiny.Framework
         }
         public void RefreshTimeoutTime()
         {
-            TimeoutTime = DateTime.Now.AddSeconds(MAX_REPLYTIME);
+            TimeoutTime = DateTime.Now.AddMilliseconds(MAX_REPLYTIME);
         }
 
         public void CancelTimeoutTime()

@@ -21,10 +21,15 @@ namespace Destiny.Game
 
         /// <summary>
         /// Loads one table a frame. With showProgress the loading bar moves from 0 to 21 as the
-        /// tables load (the data steps after it go on from 22).
+        /// tables load (the data steps after it go on from 22). Once loaded, the tables are not
+        /// read again.
         /// </summary>
         public static IEnumerator LoadSources(bool showProgress)
         {
+            if (hasLoad)
+            {
+                yield break;
+            }
             SourcePack pack = ReadPack();
             SourceLoader_Custom loader = new SourceLoader_Custom();
             for (int i = 0; i < pack.SourceList.Count; i++)
