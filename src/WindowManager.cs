@@ -7,7 +7,8 @@ using UnityEngine;
 /// 窗口管理: the NGUI root of the town's interface and the windows open on it. A window is an
 /// engine prefab, "UI/Windows/" and its WindowType's name, loaded through AssetBundleLoader and
 /// put under the root; the open ones are kept in the order they came to the top, and a tap on the
-/// root's return button closes the top one. Listeners hear of each window that opens or closes.
+/// root's return button closes the top one. Listeners hear of each window that opens or closes,
+/// and the WindowListeners of the open windows hear of each routed message through Notifier.
 /// </summary>
 public static class WindowManager
 {
@@ -20,6 +21,11 @@ public static class WindowManager
     /// false when it closes.
     /// </summary>
     public static Action<WindowType, bool> OnWindowOpenOrClose;
+
+    /// <summary>
+    /// Hands MessageHelper's messages to the WindowListeners of the open windows.
+    /// </summary>
+    public static readonly Observable<Message> Notifier = new Observable<Message>();
 
     private static GameObject uiRoot;
 
@@ -118,6 +124,10 @@ public static class WindowManager
             }
             window = content.gameObject;
             window.layer = uiRoot.layer;
+            foreach (WindowListener listener in content.GetComponentsInChildren<WindowListener>(true))
+            {
+                Notifier.Attach(listener);
+            }
         }
         listOpened.Add(new KeyValuePair<WindowType, GameObject>(type, window));
         window.SetGOActive(true);
@@ -163,6 +173,10 @@ public static class WindowManager
         }
         KeyValuePair<WindowType, GameObject> top = listOpened[listOpened.Count - 1];
         listOpened.RemoveAt(listOpened.Count - 1);
+        foreach (WindowListener listener in top.Value.transform.GetComponentsInChildren<WindowListener>(true))
+        {
+            Notifier.Detach(listener);
+        }
         UnityEngine.Object.Destroy(top.Value);
         if (OnWindowOpenOrClose != null)
         {

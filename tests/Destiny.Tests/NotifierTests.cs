@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using Destiny.Framework;
+using UnityEngine;
 using Xunit;
 
 namespace Destiny.Tests
@@ -37,16 +42,63 @@ namespace Destiny.Tests
             Assert.Empty(listener.Seen[1].getArgs());
         }
 
-        private class Window : WindowListener
+        private class MessageWindow : WindowListener
         {
+            public List<Message> Seen = new List<Message>();
+
+            public override bool OnEvent(Observable<Message> notifier, Message msg)
+            {
+                Seen.Add(msg);
+                return true;
+            }
         }
 
         [Fact]
-        public void WindowListenerObservesMessagesAndLeavesThemUnhandled()
+        public void OpenWindowHearsRoutedServerMessagesUntilItCloses()
         {
-            IObserver<Message> window = new UnityEngine.GameObject().AddComponent<Window>();
+            var server = new GameServer(0, "{\"ArenaQuery\": [{\"Type\": \"ArenaQuery\", \"Int\": [3], \"Str\": [\"rival\"]}]}");
+            server.Start();
+            var host = new GameObject("client");
+            host.AddComponent<ClientModule>();
+            GameClient client = GameClient.Instance();
+            var connected = new ManualResetEventSlim();
+            client.Connect("127.0.0.1", server.Port, false, () => connected.Set());
+            string resources = Resources.root;
+            try
+            {
+                Assert.True(connected.Wait(5000));
+                WindowManager.CreateNUUIRoot(0);
+                // The window's prefab is only in this test's resources folder.
+                Resources.root = Path.Combine(Path.GetTempPath(), "window-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(Resources.root, "UI", "Windows"));
+                File.WriteAllText(Path.Combine(Resources.root, "UI", "Windows", "VoidWindow.prefab"), "{\"components\": [\"MessageWindow\"]}");
+                WindowManager.OpenWindow(WindowType.VoidWindow);
+                var window = GameObject.Find("NGUIRoot/VoidWindow").GetComponent<MessageWindow>();
+                Func<bool> answered = () => !client.UnResponsedRequestTable.Values.Any(r => r.RequestType == GameRequestType.ArenaQuery);
 
-            Assert.False(window.OnEvent(new Observable<Message>(), new Message(GameLogType.ChatMessage)));
+                ClientHelper.SendRequest(null, GameRequestType.ArenaQuery);
+                Assert.True(PlayerLoop.RunUntil(answered, 5));
+                GameObject back = WindowManager.ReturnButton.gameObject;
+                UIEventListener.Get(back).onClick(back);
+                ClientHelper.SendRequest(null, GameRequestType.ArenaQuery);
+                Assert.True(PlayerLoop.RunUntil(answered, 5));
+
+                Message msg = Assert.Single(window.Seen);
+                Assert.Equal((int)GameLogType.ArenaQuery, msg.Type);
+                Assert.Equal(3, Assert.Single(msg.Int));
+                Assert.Equal("rival", Assert.Single(msg.Str));
+            }
+            finally
+            {
+                client.Disconnect();
+                server.Stop();
+                UnityEngine.Object.Destroy(host);
+                if (Resources.root != resources)
+                {
+                    Directory.Delete(Resources.root, true);
+                    Resources.root = resources;
+                }
+            }
         }
     }
 }

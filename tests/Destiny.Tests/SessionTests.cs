@@ -24,12 +24,13 @@ namespace Destiny.Tests
         private class Listener
         {
             public List<GameLogType> Seen = new List<GameLogType>();
+            public GameEvent Hero;
 
             [Observer(GameLogType.GamerInfoQuery)]
             private void OnInfo(GameEvent evt) { Seen.Add(GameLogType.GamerInfoQuery); }
 
             [Observer(GameLogType.HeroAdd)]
-            private void OnHero(GameEvent evt) { Seen.Add(GameLogType.HeroAdd); }
+            private void OnHero(GameEvent evt) { Seen.Add(GameLogType.HeroAdd); Hero = evt; }
 
             [Observer(GameLogType.ReconnectShow)]
             private void OnReconnect(GameEvent evt) { Seen.Add(GameLogType.ReconnectShow); }
@@ -172,9 +173,11 @@ namespace Destiny.Tests
         [Fact]
         public void GeneratedDispatcherHandsItsMessageToTheObserver()
         {
-            _client.ProcessMessage(new Message(GameLogType.HeroAdd));
+            var msg = new Message(GameLogType.HeroAdd);
+            _client.ProcessMessage(msg);
 
             Assert.Equal(new[] { GameLogType.HeroAdd }, _listener.Seen);
+            Assert.Same(msg, Assert.Single(_listener.Hero.getArgs()));
         }
 
         [Fact]

@@ -38,18 +38,24 @@ namespace UnityEngine
 		/// <summary>This object's and its children's components, skipping inactive objects.</summary>
 		public T[] GetComponentsInChildren<T>()
 		{
+			return GetComponentsInChildren<T>(false);
+		}
+
+		/// <summary>As above, inactive objects too when includeInactive.</summary>
+		public T[] GetComponentsInChildren<T>(bool includeInactive)
+		{
 			List<T> found = new List<T>();
-			Collect(transform, found);
+			Collect(transform, found, includeInactive);
 			return found.ToArray();
 		}
 
-		static void Collect<T>(Transform t, List<T> found)
+		static void Collect<T>(Transform t, List<T> found, bool includeInactive)
 		{
-			if (!t.gameObject.activeInHierarchy)
+			if (!includeInactive && !t.gameObject.activeInHierarchy)
 				return;
 			found.AddRange(t.gameObject.components.OfType<T>());
 			foreach (Transform child in t.children)
-				Collect(child, found);
+				Collect(child, found, includeInactive);
 		}
 
 		internal virtual void Activate()
