@@ -1,12 +1,6 @@
-using UnityEngine;
-
 /// <summary>
-/// The dialog that asks the gamer's age.
+/// The dialog that asks the gamer's age: a confirm dialog on its own prefab.
 /// </summary>
-public class AgeSettingPanel : MonoBehaviour
+public class AgeSettingPanel : ConfirmPanel
 {
-    public void CloseConfirm()
-    {
-        gameObject.SetActive(false);
-    }
 }

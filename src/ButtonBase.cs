@@ -36,7 +36,7 @@ public class ButtonBase : MonoBehaviour
         if (normalColors == null)
         {
             normalColors = new Dictionary<UIWidget, Color>();
-            foreach (UIWidget widget in GetComponentsInChildren<UIWidget>())
+            foreach (UIWidget widget in GetComponentsInChildren<UIWidget>(true))
             {
                 normalColors[widget] = widget.color;
             }

@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The confirm dialog: a title, a content, an optional cost (a game value or an item) and two
-/// buttons. Pressing a button closes the dialog and runs that button's action.
+/// buttons, on the labels, cost icon and buttons its prefab names. Pressing a button closes the
+/// dialog and runs that button's action.
 /// </summary>
 public class ConfirmPanel : MonoBehaviour
 {
@@ -19,6 +20,14 @@ public class ConfirmPanel : MonoBehaviour
     public bool HasColor;
     public bool IsCost;
     public bool IsGain;
+
+    public UILabel txtTitle;
+    public UILabel txtContent;
+    public ItemIcon costIcon;
+    public ButtonBase btnOk;
+    public ButtonBase btnCancel;
+    public UILabel txtBtnOk;
+    public UILabel txtBtnCancel;
 
     private Action okAction;
     private Action cancelAction;
@@ -37,6 +46,12 @@ public class ConfirmPanel : MonoBehaviour
         okAction = cancelAction = null;
     }
 
+    void Start()
+    {
+        UIEventListener.Get(btnOk.gameObject).onClick = go => OnClickOk();
+        UIEventListener.Get(btnCancel.gameObject).onClick = go => OnClickCancel();
+    }
+
     public void ShowConfirm(string title, object content, Action okFun, Action cancelFun, string txtOk, string txtCancel, bool changeBtnPosition)
     {
         Title = title;
@@ -46,6 +61,12 @@ public class ConfirmPanel : MonoBehaviour
         TextOk = txtOk;
         TextCancel = txtCancel;
         ButtonPositionChanged = changeBtnPosition;
+        txtTitle.text = title;
+        txtContent.text = Convert.ToString(content);
+        txtBtnOk.text = txtOk;
+        txtBtnCancel.text = txtCancel;
+        // The cost overloads show their cost after this.
+        UnityHelper.SetGOActive(costIcon, false);
         gameObject.SetActive(true);
         Logger.Log("confirm: ", title, " - ", content, " [", txtOk, "/", txtCancel, "]");
     }
@@ -58,6 +79,8 @@ public class ConfirmPanel : MonoBehaviour
         IsCost = bCost;
         IsGain = bGain;
         ShowConfirm(title, content, okFun, cancelFun, txtOk, TranslationHelper.Translate("Msg_QX"), false);
+        costIcon.SetGameValue(new GameValue(costType, (int)costValue));
+        UnityHelper.SetGOActive(costIcon, true);
     }
 
     public void ShowConfirm(string title, object content, Item itemCost, Action okFun, Action cancelFun, string txtOk, bool hasColor, bool bCost)
@@ -66,6 +89,8 @@ public class ConfirmPanel : MonoBehaviour
         HasColor = hasColor;
         IsCost = bCost;
         ShowConfirm(title, content, okFun, cancelFun, txtOk, TranslationHelper.Translate("Msg_QX"), false);
+        costIcon.SetData(itemCost);
+        UnityHelper.SetGOActive(costIcon, true);
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using Destiny.Framework;
 using Destiny.Game;
 using UnityEngine;
 
@@ -6,14 +7,21 @@ using UnityEngine;
 /// </summary>
 public class HeroContentItem : MonoBehaviour
 {
+    public UISprite spIcon;
     public UILabel txtLevel;
 
     /// <summary>
-    /// Shows the icon for a hero and hides it for none.
+    /// Shows the icon of a hero, its mob's icon as enemies show it, and hides it for none.
     /// </summary>
     public void SetData(Hero_UI hero)
     {
         UnityHelper.SetGOActive(this, hero != null);
+        if (hero == null || spIcon == null)
+        {
+            return;
+        }
+        HeroSource data = SourceCache<HeroSource>.GetSource(hero.HeroID);
+        spIcon.spriteName = data != null && data.MobData != null ? data.MobData.Icon : "";
     }
 
     /// <summary>

@@ -78,6 +78,30 @@ namespace Destiny.Tests
         }
 
         [Fact]
+        public void AnimatorTestPlaysTheStateSetAtRunTimeAndGrayAndBoomSetsItsMaterial()
+        {
+            var go = new GameObject("model");
+            go.AddComponent<Animator>();
+            AnimatorEx ani = go.AddComponent<AnimatorEx>();
+            AnimatorTest test = go.AddComponent<AnimatorTest>();
+            UITexture texture = Make<UITexture>("texture", go);
+            texture.mainTexture = new Texture2D();
+            GrayAndBoom effect = texture.gameObject.AddComponent<GrayAndBoom>();
+            effect.gray = true;
+            effect.bloom = 0.3f;
+            PlayerLoop.Frame();
+            Assert.Equal("Idle", ani.state);
+            Assert.Equal((0f, 0.3f), (texture.DynamicMat.GetFloat("_gray"), texture.DynamicMat.GetFloat("_uvOffset")));
+            test.CurrentState = (int)ANimatorState.Attack;
+            PlayerLoop.Frame();
+            Assert.Equal("Attack01", ani.state);
+            test.CurrentState = (int)ANimatorState.Run;
+            PlayerLoop.Frame();
+            Assert.Equal("Run", ani.state);
+            Object.Destroy(go);
+        }
+
+        [Fact]
         public void InviteRowCountsDownOnTheReInviteButtonThenOffersTheInviteAgain()
         {
             PlayerLoop.Frame();
@@ -90,6 +114,7 @@ namespace Destiny.Tests
             row.btnInvite = Make<ButtonBase>("invite", go);
             row.btnReInvite = Make<ButtonBase>("reinvite", go);
             row.btnReInvite.txtNum = Make<UILabel>("num", row.btnReInvite.gameObject);
+            UISprite reInviteSprite = row.btnReInvite.gameObject.AddComponent<UISprite>();
 
             var friend = new RaidBossInvite_UI { FriendGamer = new SocialGamer { Level = 9 }, GamerID = Guid.NewGuid() };
             row.SetData(friend);
@@ -101,6 +126,8 @@ namespace Destiny.Tests
             row.RenewData(new RaidBossInvite_UI { NextInviteTime = TimeHelper.Now.AddSeconds(1.5) });
             Assert.False(row.btnInvite.gameObject.activeSelf);
             Assert.Equal("1s", row.btnReInvite.txtNum.text);
+            // Greyed while it was hidden, it is drawn grey.
+            Assert.Equal(new Color(0.5f, 0.5f, 0.5f, 1f), reInviteSprite.color);
             Assert.True(PlayerLoop.RunUntil(() => row.btnInvite.gameObject.activeSelf, 3));
             Assert.Equal("", row.btnReInvite.txtNum.text);
             Assert.False(row.btnReInvite.gameObject.activeSelf);
@@ -152,6 +179,24 @@ namespace Destiny.Tests
             GameClient.Instance().UnResponsedRequestTable.Clear();
             SourceCache<MobSource>.Renew(mobs);
             SourceCache<RaidBossSource>.Renew(bosses);
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void RecipeRowShowsTheIconOfTheHeroItMakes()
+        {
+            List<MobSource> mobs = SourceCache<MobSource>.GetSourceList();
+            List<HeroSource> heroes = SourceCache<HeroSource>.GetSourceList();
+            SourceCache<MobSource>.Renew(new List<MobSource> { new MobSource { MobID = 40, Icon = "knight" } });
+            SourceCache<HeroSource>.Renew(new List<HeroSource> { new HeroSource { HeroID = 5, MobID = 40 } });
+            var go = new GameObject("recipe");
+            HeroRecipeItem row = go.AddComponent<HeroRecipeItem>();
+            row.IconItem = Make<HeroContentItem>("hero", go);
+            row.IconItem.spIcon = Make<UISprite>("icon", row.IconItem.gameObject);
+            row.SetData(new HeroRecipeSource { TargetHeroID = 5 });
+            Assert.Equal("knight", row.IconItem.spIcon.spriteName);
+            SourceCache<MobSource>.Renew(mobs);
+            SourceCache<HeroSource>.Renew(heroes);
             Object.Destroy(go);
         }
 
@@ -384,7 +429,7 @@ namespace Destiny.Tests
         }
 
         [Fact]
-        public void ConfirmRunsAFreeCostAtOnceSendsAShortGamerToTheShopAndOkRunsThePlainDialogsAction()
+        public void ConfirmRunsAFreeCostAtOnceSendsAShortGamerToTheShopShowsTheCostAndItsButtonsAnswer()
         {
             LocalGamer gamer = LocalCache.Gamer;
             LocalCache.Gamer = new LocalGamer();
@@ -398,6 +443,8 @@ namespace Destiny.Tests
                 Confirm.Show("Buy", "gem", GameValueType.RMB, 0, () => done++);
                 Assert.Equal(1, done);
                 Confirm.Show("Buy", "gem", GameValueType.RMB, 6, () => done++);
+                Assert.Null(Object.FindObjectOfType<RmbCostConfirmPanel>());
+                Confirm.Show("Buy", "gem", GameValueType.RMB, 3);
             }
             finally
             {
@@ -406,15 +453,26 @@ namespace Destiny.Tests
             }
             Assert.Equal(1, done);
             Assert.Contains("UIManager.OpenRMBShop shortage=True", output.ToString());
-            Assert.Null(Object.FindObjectOfType<RmbCostConfirmPanel>());
+            ItemIcon cost = CacheManager.Confirm__rmbCostConfirmPanel.costIcon;
+            Assert.Equal(new[] { "RMB", "3" }, new[] { cost.spIcon.spriteName, cost.txtNum.text });
+            Object.Destroy(CacheManager.Confirm__rmbCostConfirmPanel.gameObject);
 
-            Confirm.Show("Sell", "Sure?", () => done++);
+            Confirm.Show("Sell", "Sure?", () => done++, () => done += 10, "Yes", "No");
             ConfirmPanel panel = CacheManager.Confirm__confirmPanel;
             Assert.True(Confirm.IsAlertDisplay);
             Assert.Same(UIManager.Root, panel.transform.parent);
-            Assert.Equal("Sure?", panel.Content);
-            panel.OnClickOk();
-            Assert.Equal(2, done);
+            Assert.Equal(new[] { "Sell", "Sure?", "Yes", "No" }, new[] { panel.txtTitle.text, panel.txtContent.text, panel.txtBtnOk.text, panel.txtBtnCancel.text });
+            Assert.False(panel.costIcon.gameObject.activeSelf);
+            PlayerLoop.Frame();
+            // NGUI calls the pressed object's listener.
+            GameObject cancel = panel.btnCancel.gameObject;
+            UIEventListener.Get(cancel).onClick(cancel);
+            Assert.Equal(11, done);
+            Assert.False(Confirm.IsAlertDisplay);
+            Confirm.Show("Sell", "Sure?", () => done += 100);
+            GameObject ok = panel.btnOk.gameObject;
+            UIEventListener.Get(ok).onClick(ok);
+            Assert.Equal(111, done);
             Assert.False(Confirm.IsAlertDisplay);
             Object.Destroy(panel.gameObject);
         }

@@ -89,13 +89,24 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>Nothing is drawn, so the shader values set are not kept.</summary>
+	/// <summary>Nothing is drawn; the shader's float values set are kept to be read back.</summary>
 	public class Material : Object
 	{
+		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+
 		public Texture mainTexture { get; set; }
 
 		public void SetFloat(string propertyName, float value)
 		{
+			floats[propertyName] = value;
+		}
+
+		/// <summary>The value last set, 0 for one never set.</summary>
+		public float GetFloat(string propertyName)
+		{
+			float value;
+			floats.TryGetValue(propertyName, out value);
+			return value;
 		}
 	}
 

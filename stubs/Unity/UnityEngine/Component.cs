@@ -35,21 +35,21 @@ namespace UnityEngine
 			return GetComponentsInChildren<T>().FirstOrDefault();
 		}
 
-		/// <summary>This object's and its children's components, skipping inactive objects.</summary>
-		public T[] GetComponentsInChildren<T>()
+		/// <summary>This object's and its children's components, skipping inactive objects unless includeInactive.</summary>
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
 			List<T> found = new List<T>();
-			Collect(transform, found);
+			Collect(transform, found, includeInactive);
 			return found.ToArray();
 		}
 
-		static void Collect<T>(Transform t, List<T> found)
+		static void Collect<T>(Transform t, List<T> found, bool includeInactive)
 		{
-			if (!t.gameObject.activeInHierarchy)
+			if (!includeInactive && !t.gameObject.activeInHierarchy)
 				return;
 			found.AddRange(t.gameObject.components.OfType<T>());
 			foreach (Transform child in t.children)
-				Collect(child, found);
+				Collect(child, found, includeInactive);
 		}
 
 		internal virtual void Activate()

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's player loop (not a Unity API): a host program or a test calls
-// Frame() to run one frame: Start for new scripts, Update, the coroutines, LateUpdate.
+// Frame() to run one frame: Start for new scripts, FixedUpdate (one physics step a frame), Update,
+// the coroutines, LateUpdate.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +14,7 @@ namespace UnityEngine
 		{
 			Time.BeginFrame();
 			Each(b => b.FrameStart());
+			Each(b => b.Send("FixedUpdate"));
 			Each(b => b.Send("Update"));
 			Each(b => b.StepCoroutines());
 			Each(b => b.Send("LateUpdate"));
