@@ -35,8 +35,8 @@ namespace UnityEngine
 			return GetComponentsInChildren<T>().FirstOrDefault();
 		}
 
-		/// <summary>This object's and its children's components, skipping inactive objects.</summary>
-		public T[] GetComponentsInChildren<T>()
+		/// <summary>This object's and its children's components, skipping inactive objects unless includeInactive.</summary>
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
 			return GetComponentsInChildren<T>(false);
 		}
