@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using Destiny.Framework;
 using Destiny.Game;
+using UnityEngine;
 
 /// <summary>
 /// 系统解锁助手: when each game system opens, by gamer level or by the copy (campaign) whose
@@ -8,15 +10,34 @@ using Destiny.Game;
 /// </summary>
 public static class SystemLockHelper
 {
+    private const string LOCK_LEVEL_PATH = "Data/SystemLockLevel";
+
     private static Dictionary<SystemType, int> _unlockCopies = new Dictionary<SystemType, int>();
+    private static Dictionary<SystemType, int> _lockLevels;
 
     /// <summary>
-    /// The gamer level at which system opens. None of the config tables in this client holds
-    /// unlock levels, so every system reads as open from level 0.
+    /// The gamer level at which system opens, read once from the settings file
+    /// Data/SystemLockLevel (a line a system: its SystemType name and its level); a system the
+    /// file does not list opens from level 0.
     /// </summary>
     public static int GetSystemLockedLevel(SystemType system)
     {
-        return 0;
+        if (_lockLevels == null)
+        {
+            _lockLevels = new Dictionary<SystemType, int>();
+            TextAsset asset = Resources.Load(LOCK_LEVEL_PATH) as TextAsset;
+            foreach (string line in asset.text.Split('\n'))
+            {
+                string[] parts = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length == 2)
+                {
+                    _lockLevels[(SystemType)Enum.Parse(typeof(SystemType), parts[0])] = int.Parse(parts[1]);
+                }
+            }
+        }
+        int level;
+        _lockLevels.TryGetValue(system, out level);
+        return level;
     }
 
     /// <summary>

@@ -35,6 +35,7 @@ namespace Destiny.Tests
         public void Dispose()
         {
             _http.Close();
+            AssetBundleLoader.EnableAssetbundle = false;
         }
 
         private static int FreePort()
@@ -82,35 +83,51 @@ namespace Destiny.Tests
             _files["v/1_0/Android/" + path] = Encoding.UTF8.GetBytes(text);
         }
 
-        /// <summary>The patch of bundle folder "main": files a0..a(n-1), each with its MD5 text.</summary>
+        /// <summary>
+        /// The patch of resources folder "UI" in bundle folder "main": bundles u_a0..u_a(n-1), as
+        /// AssetBundleManager names the bundle of asset UI/a(i), each holding text asset a(i).
+        /// Zipped, it comes in two parts.
+        /// </summary>
         private void PublishPatch(int fileCount, bool zipped)
         {
-            Serve("list.xml", "<Root><File src=\"Resources/UI/Main\" assetbundle=\"true\" assetbundleName=\"Main\"/></Root>");
-            _files["v/1_0/Android/ui/main_manifest"] = AssetBundle.Build(new Dictionary<string, string> { { "AssetBundleManifest", "" } });
+            Serve("list.xml", "<Root><File src=\"Resources/UI\" assetbundle=\"true\" assetbundleName=\"Main\"/></Root>");
+            string[] names = Enumerable.Range(0, fileCount).Select(i => "u_a" + i).ToArray();
+            _files["v/1_0/Android/ui_manifest"] = AssetBundle.Build(new Dictionary<string, string> { { "AssetBundleManifest", string.Join("\n", names) } });
             Serve("main/VersionNum/updateMD5.xml", "<Files><File FileName=\"all\" MD5=\"m1\" VER=\"2\"/></Files>");
-            string md5 = "<Files>" + string.Concat(Enumerable.Range(0, fileCount).Select(i => "<File FileName=\"main/a" + i + "\" MD5=\"h" + i + "\"/>")) + "</Files>";
+            string md5 = "<Files>" + string.Concat(names.Select((n, i) => "<File FileName=\"main/" + n + "\" MD5=\"h" + i + "\"/>")) + "</Files>";
             _files["v/1_0/Android/main/VersionNum/versionmd5"] = AssetBundle.Build(new Dictionary<string, string> { { "VersionMD5", md5 } });
+            Func<int, byte[]> bundle = i => AssetBundle.Build(new Dictionary<string, string> { { "a" + i, "content " + i } });
             if (!zipped)
             {
                 for (int i = 0; i < fileCount; i++)
                 {
-                    Serve("main/a" + i, "content " + i);
+                    _files["v/1_0/Android/main/" + names[i]] = bundle(i);
                 }
                 return;
             }
-            Serve("main_count.txt", "1");
-            var zip = new MemoryStream();
-            using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+            Serve("main_count.txt", "2");
+            for (int part = 0; part < 2; part++)
             {
-                for (int i = 0; i < fileCount; i++)
+                var zip = new MemoryStream();
+                using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
                 {
-                    using (var w = new StreamWriter(archive.CreateEntry("a" + i).Open()))
+                    for (int i = part; i < fileCount; i += 2)
                     {
-                        w.Write("content " + i);
+                        using (Stream w = archive.CreateEntry(names[i]).Open())
+                        {
+                            w.Write(bundle(i));
+                        }
                     }
                 }
+                _files["v/1_0/Android/main_" + part + ".zp"] = zip.ToArray();
             }
-            _files["v/1_0/Android/main_0.zp"] = zip.ToArray();
+        }
+
+        /// <summary>The text asset at path as AssetBundleLoader gives it with the bundles on.</summary>
+        private static string Asset(string path)
+        {
+            AssetBundleLoader.EnableAssetbundle = true;
+            return (AssetBundleLoader.getInstance().GetLoadGameObject(path) as TextAsset).text;
         }
 
         private CheckResult? Check(string patchUrl)
@@ -127,7 +144,7 @@ namespace Destiny.Tests
         {
             lock (_requests)
             {
-                int n = _requests.Count(p => p.StartsWith("v/1_0/Android/main/a") || p.EndsWith(".zp"));
+                int n = _requests.Count(p => p.StartsWith("v/1_0/Android/main/u_a") || p.EndsWith(".zp"));
                 _requests.Clear();
                 return n;
             }
@@ -140,7 +157,7 @@ namespace Destiny.Tests
 
             Assert.Equal(CheckResult.NONEEDUPDATE, Check(_root + "v/"));
             Assert.Equal(3, Downloads());
-            Assert.Equal("content 2", BundleFileUtils.loadFile("main/a2"));
+            Assert.Equal("content 2", Asset("UI/a2"));
 
             Assert.Equal(CheckResult.NONEEDUPDATE, Check(_root + "v/"));
             Assert.Equal(0, Downloads());
@@ -152,11 +169,21 @@ namespace Destiny.Tests
             PublishPatch(51, true);
 
             Assert.Equal(CheckResult.NONEEDUPDATE, Check(_root + "v/"));
-            Assert.Equal(1, Downloads());
-            Assert.Equal("content 50", BundleFileUtils.loadFile("main/a50"));
+            Assert.Equal(2, Downloads());
+            Assert.Equal("content 50", Asset("UI/a50"));
 
             Assert.Equal(CheckResult.NONEEDUPDATE, Check(_root + "v/"));
             Assert.Equal(0, Downloads());
+        }
+
+        [Fact]
+        public void LoaderReadsTheDownloadedBundleOnlyWithBundlesOn()
+        {
+            PublishPatch(2, false);
+            Assert.Equal(CheckResult.NONEEDUPDATE, Check(_root + "v/"));
+
+            Assert.Null(AssetBundleLoader.getInstance().GetLoadGameObject("UI/a1"));
+            Assert.Equal("content 1", Asset("UI/a1"));
         }
 
         [Fact]

@@ -140,11 +140,13 @@ namespace Destiny.Tests
             Assert.True(stored.NextRequestTime > TimeHelper.Now.AddSeconds(50));
             Assert.Same(stored, LocalCache.Gamer.GetRaidBoss(id));
 
-            // A friend already in the invite list is retargeted, not listed again.
+            // A friend already in the invite list is retargeted, not listed again; one under the
+            // raid boss level is left out.
             var invited = new SocialGamer { GamerID = Guid.NewGuid(), Level = 30 };
             var fresh = new SocialGamer { GamerID = Guid.NewGuid(), Level = 30 };
+            var low = new SocialGamer { GamerID = Guid.NewGuid(), Level = 24 };
             LocalCache.Gamer.RaidBossData.InvitePlayerList.Add(new RaidBossInvite_UI { GamerID = invited.GamerID });
-            var rows = new List<SocialGamer> { invited, fresh }.ToRaidBossInviteList(id);
+            var rows = new List<SocialGamer> { invited, fresh, low }.ToRaidBossInviteList(id);
             Assert.Single(rows);
             Assert.Equal(fresh.GamerID, rows[0].GamerID);
             Assert.Equal(id, LocalCache.Gamer.RaidBossData.InvitePlayerList[0].BossUniqueID);

@@ -114,6 +114,23 @@ namespace Destiny.Tests
         }
 
         [Fact]
+        public void LevelUpPastASystemsLevelSendsItsUnlockRequests()
+        {
+            LocalCache.Gamer = new LocalGamer();
+            // The battle takes the gamer from level 9 to 10, where Social opens (Data/SystemLockLevel).
+            _server = new GameServer(0, "{\"FinishBattle\": [{\"Type\": \"GamerGainExp\", \"Int\": [10, 1, 0], \"Dbl\": [500, 20]}]}");
+            _server.Start();
+            _scene = new GameObject("client");
+            _scene.AddComponent<ClientModule>();
+            _scene.AddComponent<DataListener>();
+            GameClient.Instance().Connect("127.0.0.1", _server.Port, false,
+                () => ClientHelper.SendRequest(this, GameRequestType.FinishBattle));
+
+            Assert.True(PlayerLoop.RunUntil(() => Seen().Contains("QueryMyRaidBossData"), 10f));
+            Assert.Equal(new[] { "FinishBattle", "SocialFriendQuery", "QueryMyRaidBossData" }, Seen());
+        }
+
+        [Fact]
         public void NoServerIsLoggedAndDoesNotThrow()
         {
             var output = new StringWriter();

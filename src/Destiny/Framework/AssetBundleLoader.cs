@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 namespace Destiny.Framework
@@ -13,9 +14,8 @@ namespace Destiny.Framework
         private static AssetBundleLoader instance;
 
         /// <summary>
-        /// The server's switch for reading assets out of the downloaded asset bundles. The bundles
-        /// of this build hold the patch lists only (AssetBundleManager), so assets are read from
-        /// the resources folder either way.
+        /// The server's switch for reading assets out of the asset bundles AssetBundleManager
+        /// downloaded, before the resources folder.
         /// </summary>
         public static bool EnableAssetbundle;
 
@@ -47,7 +47,14 @@ namespace Destiny.Framework
             UnityEngine.Object asset;
             if (!dictAsset.TryGetValue(path, out asset) || asset == null)
             {
-                asset = Resources.Load(path);
+                if (EnableAssetbundle)
+                {
+                    asset = LoadFromBundle(path);
+                }
+                if (asset == null)
+                {
+                    asset = Resources.Load(path);
+                }
                 if (asset == null)
                 {
                     Debug.LogError("AssetBundleLoader: no asset " + path);
@@ -60,6 +67,40 @@ namespace Destiny.Framework
                 return null;
             }
             return asset;
+        }
+
+        /// <summary>
+        /// The asset at path out of its downloaded bundle: the bundle list's entry for the folder
+        /// holding path, whose manifest lists the bundle AssetBundleManager names after path;
+        /// null when no downloaded bundle holds it.
+        /// </summary>
+        private UnityEngine.Object LoadFromBundle(string path)
+        {
+            AssetBundleManager manager = AssetBundleManager.getInstance();
+            if (manager.listLoadInfoAll.Count == 0)
+            {
+                // The bundle list and manifests that the patch check saved.
+                manager.GetAllLoadList(null, null, true);
+            }
+            string bundleName = AssetBundleManager.GetShortNameByFilePath(path);
+            foreach (AssetBundleLoadInfo info in manager.listLoadInfoAll)
+            {
+                AssetBundleManifest manifest;
+                if (!path.StartsWith(info.Src + "/") || !manager.Mainfest.TryGetValue(info.Src, out manifest)
+                    || manifest == null || Array.IndexOf(manifest.GetAllAssetBundles(), bundleName) < 0)
+                {
+                    continue;
+                }
+                AssetBundle bundle = AssetBundle.LoadFromFile(BundleFileUtils.GetFilePath(info.AssetBundleName + "/" + bundleName), 0);
+                if (bundle == null)
+                {
+                    continue;
+                }
+                UnityEngine.Object asset = bundle.LoadAsset(Path.GetFileName(path));
+                bundle.Unload(false);
+                return asset;
+            }
+            return null;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's WWW download, AssetBundle and Caching. Not the engine: WWW
 // fetches over .NET's HttpClient (or reads a file:// URL); an asset bundle here is a zip archive
-// whose entries are its assets by name (text assets, and an entry "AssetBundleManifest").
+// whose entries are its assets by name (text assets, and an entry "AssetBundleManifest" naming
+// the build's bundles, one a line).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -101,6 +102,12 @@ namespace UnityEngine
 
 	public sealed class AssetBundleManifest : Object
 	{
+		internal string[] bundles;
+
+		public string[] GetAllAssetBundles()
+		{
+			return bundles;
+		}
 	}
 
 	public sealed class AssetBundle : Object
@@ -150,12 +157,12 @@ namespace UnityEngine
 			ZipArchiveEntry entry = archive == null ? null : archive.GetEntry(name);
 			if (entry == null)
 				return null;
-			if (name == ManifestName)
-				return new AssetBundleManifest { name = name };
 			using (Stream s = entry.Open())
 			using (MemoryStream m = new MemoryStream())
 			{
 				s.CopyTo(m);
+				if (name == ManifestName)
+					return new AssetBundleManifest { name = name, bundles = Encoding.UTF8.GetString(m.ToArray()).Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries) };
 				return new TextAsset(m.ToArray()) { name = name };
 			}
 		}
