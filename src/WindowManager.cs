@@ -56,6 +56,14 @@ public static class WindowManager
     }
 
     /// <summary>
+    /// True while the window of type is open.
+    /// </summary>
+    public static bool IsWindowOpened(WindowType type)
+    {
+        return listOpened.Exists(w => w.Key == type && w.Value != null);
+    }
+
+    /// <summary>
     /// Makes the NGUI root (kept while it lives, so a second call keeps the first) with its panel
     /// at the given depth, and binds its return button.
     /// </summary>

@@ -96,6 +96,43 @@ namespace Destiny.Tests
             typeof(ClientModule).GetField("_LastHearBeatTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_module, time);
         }
 
+        /// <summary>
+        /// Points Resources at a new folder whose pack holds the one table.
+        /// </summary>
+        private static void WritePack(string type, byte[] data)
+        {
+            Resources.root = Path.Combine(Path.GetTempPath(), "session-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Resources.root, "Data"));
+            var pack = new SourcePack();
+            pack.SourceList.Add(new SourceData { Type = type, Data = data });
+            File.WriteAllBytes(Path.Combine(Resources.root, "Data", "SourcePack.bytes"), SerializationHelper.Serialize(pack));
+        }
+
+        /// <summary>
+        /// Runs the data-load sequence over a pack of these guides, each run once, in id order.
+        /// </summary>
+        private void LoadGuides(params NoviceSource[] guides)
+        {
+            WritePack("NoviceSource", new SourceLoader_Custom().SaveSource_NoviceSource(guides.ToList()));
+            // The pack is read as the load starts; prefabs then come from the program's folder.
+            _module.StartCoroutine(ClientModule.LoadSource(_module));
+            Directory.Delete(Resources.root, true);
+            Resources.root = _resources;
+            Assert.True(PlayerLoop.RunUntil(() => _listener.Seen.Contains(GameLogType.CrossServer_Connect), 5));
+        }
+
+        private static NoviceSource Guide(int id, NoviceTriggerType trigger, params NoviceStep[] steps)
+        {
+            var node = new NoviceNode { TriggerType = trigger, RunOnce = true, Index = id };
+            node.StepList.AddRange(steps);
+            return new NoviceSource { NoviceID = id, Node = node };
+        }
+
+        private static string DoneGuides()
+        {
+            return LocalStorage.Load<string>(LocalStorageType.NoviceData, LocalCache.Gamer.GamerID);
+        }
+
         private void Connect()
         {
             var connected = new ManualResetEventSlim();
@@ -248,11 +285,7 @@ namespace Destiny.Tests
         [Fact]
         public void PackWithATruncatedTableThrowsAndLeavesHasLoadFalse()
         {
-            Resources.root = Path.Combine(Path.GetTempPath(), "session-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(Resources.root, "Data"));
-            var pack = new SourcePack();
-            pack.SourceList.Add(new SourceData { Type = "CampSource", Data = new byte[] { 1, 0, 0, 0, 1, 0 } });
-            File.WriteAllBytes(Path.Combine(Resources.root, "Data", "SourcePack.bytes"), SerializationHelper.Serialize(pack));
+            WritePack("CampSource", new byte[] { 1, 0, 0, 0, 1, 0 });
 
             Assert.ThrowsAny<Exception>(() => SourceLoader.LoadSourcesSync(false));
             Assert.False(SourceLoader.hasLoad);
@@ -286,13 +319,68 @@ namespace Destiny.Tests
             Assert.Equal(new[] { 4, 8, 12, 16, 21, 22, 24, 26, 28, 29 }, progress.Distinct());
             Assert.Equal(100, Calculation.Instance().GetLevelExp(2, ExpType.Gamer));
             Assert.Same(SourceCache<ChapterSource>.GetSource(1), LocalCache.DicCopyChapterTable[102]);
-            Assert.Equal("5", LocalStorage.Load<string>(LocalStorageType.NoviceData, LocalCache.Gamer.GamerID));
+            Assert.Equal("5", DoneGuides());
             Assert.Equal(new[] { GameLogType.CrossServer_Connect }, _listener.Seen);
             List<GameRequestType> sent = _client.UnResponsedRequestTable.Select(_ => (GameRequestType)ReadRequest(_peer).Type).ToList();
             Assert.Equal(GameRequestType.CopyQuery, sent[0]);
             Assert.Contains(GameRequestType.QueryDailyActivity, sent);
             // Copy 101 opens the dungeon, and its boss is not killed yet.
             Assert.DoesNotContain(GameRequestType.QueryDungeon, sent);
+        }
+
+        [Fact]
+        public void GuideOfTheDataLoadTalksWaitsAndEndsThenFirstEnterTowerStartsTheNext()
+        {
+            bool hadRoot = GameObject.Find("NGUIRoot") != null;
+            LanguageManager.Pack.GlobalTranslationTable["Msg_NoviceHello"] = "Hello, hero";
+            LocalCache.Gamer.Level = 3;
+            var talk = new NoviceStep();
+            talk.ConditionList.Add(new NoviceCondition { Type = NoviceConditionType.LevelUpperThen, Params1 = "3" });
+            talk.ActionList.Add(new NoviceAction { Type = NoviceActionType.Talk, Param1 = "Msg_NoviceHello" });
+            var wait = new NoviceStep();
+            wait.ActionList.Add(new NoviceAction { Type = NoviceActionType.WaitTime, Param1 = "0.3" });
+
+            LoadGuides(Guide(1, NoviceTriggerType.EnterGameAfterData, talk, wait), Guide(2, NoviceTriggerType.FirstEnterTower));
+            PlayerLoop.Frame();
+            Assert.Null(UnityEngine.Object.FindObjectOfType<NoviceTalk>());
+            LocalCache.Gamer.Level = 4;
+            NoviceTalk shown = null;
+            Assert.True(PlayerLoop.RunUntil(() => (shown = UnityEngine.Object.FindObjectOfType<NoviceTalk>()) != null, 2));
+            Assert.Equal("Hello, hero", shown.ContentLabel.text);
+            Assert.Equal("NGUIRoot", shown.transform.parent.name);
+            // One guide at a time.
+            NoviceManager.Controller.NoviceTrigger(NoviceTriggerType.FirstEnterTower);
+            Assert.Equal("1", DoneGuides());
+
+            PlayerLoop.Frame();
+            ClientNotifier.GetInstance().NotifyAll(GameLogType.NoviceTalkHide);
+            PlayerLoop.Frame();
+            NoviceManager.Controller.NoviceTrigger(NoviceTriggerType.FirstEnterTower);
+            Assert.Equal("1", DoneGuides());
+            Assert.True(PlayerLoop.RunUntil(() =>
+            {
+                NoviceManager.Controller.NoviceTrigger(NoviceTriggerType.FirstEnterTower);
+                return DoneGuides() == "1,2";
+            }, 2));
+            LanguageManager.Pack.GlobalTranslationTable.Remove("Msg_NoviceHello");
+            if (!hadRoot)
+            {
+                UnityEngine.Object.Destroy(GameObject.Find("NGUIRoot"));
+            }
+        }
+
+        [Fact]
+        public void GuideWhoseEnterConditionFailsWaitsAndTheNextOfItsTriggerStarts()
+        {
+            LocalCache.Gamer.Level = 5;
+            NoviceSource high = Guide(1, NoviceTriggerType.EnterGameAfterData);
+            high.Node.EnterConditionList.Add(new NoviceCondition { Type = NoviceConditionType.LevelUpperThen, Params1 = "10" });
+
+            LoadGuides(high, Guide(2, NoviceTriggerType.EnterGameAfterData));
+            Assert.Equal("2", DoneGuides());
+            LocalCache.Gamer.Level = 11;
+            NoviceManager.Controller.NoviceTrigger(NoviceTriggerType.EnterGameAfterData);
+            Assert.Equal("2,1", DoneGuides());
         }
     }
 }

@@ -24,6 +24,11 @@ namespace UnityEngine
 			return c;
 		}
 
+		public void StopCoroutine(Coroutine routine)
+		{
+			routine.done = true;
+		}
+
 		internal object Send(string message)
 		{
 			MethodInfo m;
