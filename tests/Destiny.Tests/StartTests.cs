@@ -20,6 +20,7 @@ namespace Destiny.Tests
 
         public StartTests()
         {
+            LocalCache.Gamer = new LocalGamer();
             _patch.Prefixes.Add("http://127.0.0.1:" + _patchPort + "/");
             _patch.Start();
             new Thread(() =>
@@ -89,7 +90,6 @@ namespace Destiny.Tests
         [Fact]
         public void StartChecksThePatchLogsInAndReceivesTheGamer()
         {
-            LocalCache.Gamer = new LocalGamer();
             StartServer("http://127.0.0.1:" + _patchPort + "/");
             StartClient(_server.Port);
             var output = new StringWriter();

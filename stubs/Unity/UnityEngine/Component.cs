@@ -38,12 +38,6 @@ namespace UnityEngine
 		/// <summary>This object's and its children's components, skipping inactive objects unless includeInactive.</summary>
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
-			return GetComponentsInChildren<T>(false);
-		}
-
-		/// <summary>As above, inactive objects too when includeInactive.</summary>
-		public T[] GetComponentsInChildren<T>(bool includeInactive)
-		{
 			List<T> found = new List<T>();
 			Collect(transform, found, includeInactive);
 			return found.ToArray();
