@@ -16,23 +16,32 @@ namespace Destiny.Tests
     public class MediaTests : IDisposable
     {
         private static readonly string streaming = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
-        private readonly List<SoundConfigSource> _configs = SourceCache<SoundConfigSource>.GetSourceList();
-        private readonly List<SoundSource> _sounds = SourceCache<SoundSource>.GetSourceList();
+        private readonly bool _hasLoad = SourceLoader.hasLoad;
+        private Action _restoreTables = () => { };
 
+        /// <summary>Loads the shipped tables as the program does, keeping the ones they replace for Dispose.</summary>
         public MediaTests()
         {
             DropSoundPool();
+            foreach (SourceData data in SerializationHelper.Deserialize<SourcePack>(((TextAsset)Resources.Load("Data/SourcePack")).bytes).SourceList)
+            {
+                Type cache = typeof(SourceCache<>).MakeGenericType(typeof(SourceLoader).Assembly.GetType("Destiny.Game." + data.Type));
+                object list = cache.GetMethod("GetSourceList").Invoke(null, null);
+                _restoreTables += () => cache.GetMethod("Renew").Invoke(null, new[] { list });
+            }
+            SourceLoader.LoadSourcesSync(false);
         }
 
         public void Dispose()
         {
             DropSoundPool();
-            foreach (string sheet in new[] { "Battle", "BGM", "H-7" })
+            foreach (string sheet in new[] { "Battle", "H-7" })
                 CriAtom.RemoveCueSheet(sheet);
-            if (Directory.Exists(streaming))
-                Directory.Delete(streaming, true);
-            SourceCache<SoundConfigSource>.Renew(_configs);
-            SourceCache<SoundSource>.Renew(_sounds);
+            string voiceSheets = Path.Combine(streaming, "GF_work", "SFX", "Character");
+            if (Directory.Exists(voiceSheets))
+                Directory.Delete(voiceSheets, true);
+            _restoreTables();
+            SourceLoader.hasLoad = _hasLoad;
         }
 
         /// <summary>The next SoundManager.Instance makes a new SoundPool, which reads the tables anew.</summary>
@@ -64,32 +73,49 @@ namespace Destiny.Tests
         }
 
         [Fact]
-        public void TriggerTypePlaysTheCueItsConfigNamesAndTheNextCallTakesOverThePlayer()
+        public void ShippedTriggersPlayTheBattleSoundOfRow2ThenTheClickOnTheSamePlayer()
         {
-            Sheet("GF_work/SFX/Battle.acb",
-                new SoundSource { SoundID = 11, CueSheet = "Battle", CueName = "hit" },
-                new SoundSource { SoundID = 12, CueSheet = "Battle", CueName = "slash" });
-            SourceCache<SoundConfigSource>.Renew(new List<SoundConfigSource> { new SoundConfigSource { SoundConfigID = 1, ConfigList = {
-                new SoundConfig { Type = SoundTriggerType.Button1, Param = null, SoundID = 11 },
-                new SoundConfig { Type = SoundTriggerType.Button1, Param = "2", SoundID = 12 } } } });
             SoundManager sound = SoundManager.Instance;
 
-            Assert.Equal("hit", sound.PlaySoundReturnUniqueByType(SoundTriggerType.Button1));
-            Assert.True(sound.CheckUnique("hit"));
-            Assert.Equal("slash", sound.PlaySoundReturnUniqueByType(SoundTriggerType.Button1, false, "2"));
-            Assert.False(sound.CheckUnique("hit"));
-            Assert.Equal(CriAtomSource.Status.Playing, Player("Audio:Battle#slash").status);
+            Assert.Equal("Attack", sound.PlaySoundReturnUniqueByType(SoundTriggerType.TakeAttack));
+            Assert.True(sound.CheckUnique("Attack"));
+            Assert.Equal("Button1", sound.PlaySoundReturnUniqueByType(SoundTriggerType.Button1));
+            Assert.False(sound.CheckUnique("Attack"));
+            Assert.Equal(CriAtomSource.Status.Playing, Player("Audio:UI#Button1").status);
+        }
+
+        [Fact]
+        public void MainTownStartsTheTownMusicAndAmbienceOnTheSheetsOfTheCriwareObject()
+        {
+            // The shipped tables name the town's cue (row 3) but not MainTown's music 1251 or a
+            // TowerAmbient trigger: here both take row 3's cue.
+            SourceCache<SoundSource>.Renew(SourceCache<SoundSource>.GetSourceList().Append(new SoundSource { SoundID = 1251, CueSheet = "BGM", CueName = "Town" }).ToList());
+            SourceCache<SoundConfigSource>.GetSource(1).ConfigList.Add(new SoundConfig { Type = SoundTriggerType.TowerAmbient, SoundID = 3 });
+            GameObject uiRoot = GameObject.Find("NGUIRoot");
+            int progress = LoadManager.LoadRoot.GetProgress();
+            var town = new GameObject("town");
+            town.AddComponent<MainTown>();
+            try
+            {
+                Assert.True(PlayerLoop.RunUntil(() => SoundManager.Instance.CheckUnique("Town"), 2f));
+                Assert.Equal(CriAtomSource.Status.Playing, Player("Audio:BGM#Town").status);
+                Assert.Equal(CriAtomSource.Status.Playing, Player("BGM#Town").status);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(town);
+                if (uiRoot == null)
+                    UnityEngine.Object.Destroy(GameObject.Find("NGUIRoot"));
+                LoadManager.SetProgress(progress, false);
+            }
         }
 
         [Fact]
         public void MusicFadeStepsDownToZero()
         {
-            Sheet("BGM.acb", new SoundSource { SoundID = 21, CueSheet = "BGM", CueName = "theme" });
-            // The BGM sheet is one the CRIWARE object registers at start.
-            CriAtom.AddCueSheet("BGM", "BGM.acb", "");
             SoundManager sound = SoundManager.Instance;
-            sound.PlayMusicUnique(21);
-            CriAtomSource music = Player("BGM#theme");
+            sound.PlayMusicUnique(3);
+            CriAtomSource music = Player("BGM#Town");
             Assert.Equal(1f, music.volume);
 
             sound.FadeForUniqueMusic(0);
@@ -114,8 +140,10 @@ namespace Destiny.Tests
         }
 
         [Fact]
-        public void VoiceChatUploadsAGoodRecordingWithRequest772AndRefusesAShortOne()
+        public void VoiceChatUploadsAGoodRecordingWithRequest772PlaysItUnderADipOfTheMusicAndRefusesAShortOne()
         {
+            SoundManager.Instance.PlayMusicUnique(3);
+            CriAtomSource music = Player("BGM#Town");
             GameClient client = GameClient.Instance();
             client.UnResponsedRequestTable.Clear();
             var go = new GameObject("voice");
@@ -138,6 +166,12 @@ namespace Destiny.Tests
                 var message = SerializationHelper.Deserialize<ChatSoundMessage>(request.ObjectTable[1]);
                 Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "GCloudVoiceStore", message.SoundUniqueID)));
                 Assert.InRange(message.Time, 1.2, 3.0);
+
+                float start = Time.realtimeSinceStartup;
+                ChatVoiceHelper.DownloadAndPlay(message.SoundUniqueID);
+                Assert.True(PlayerLoop.RunUntil(() => music.volume == 0f, 2f));
+                Assert.True(PlayerLoop.RunUntil(() => music.volume == 1f, 5f));
+                Assert.InRange(Time.realtimeSinceStartup - start, message.Time, message.Time + 3);
 
                 Press(go);
                 Assert.True(ChatVoiceHelper.Recording);

@@ -1,7 +1,9 @@
 // Stand-in for the CRI ADX2 audio plug-in (CriAtom, CriAtomSource, cue sheets): no sound device,
 // it keeps the cue sheets added and what each source plays, loops, pauses and stops. A cue sheet's
 // .acb file is, in this stand-in's plain form, a text file under the program's StreamingAssets
-// folder with one cue a line: its name and, optionally, its length in seconds.
+// folder with one cue a line: its name and, optionally, its length in seconds (a cue without one,
+// such as music, plays until stopped). The CriAtom component, as on the CRIWARE object, registers
+// the cue sheets listed in it when it wakes.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,11 +23,15 @@ public class CriAtomExAcb
 public class CriAtomCueSheet
 {
 	public string name;
+	public string acbFile;
+	public string awbFile;
 	public CriAtomExAcb acb;
 }
 
-public static class CriAtom
+public class CriAtom : MonoBehaviour
 {
+	public CriAtomCueSheet[] cueSheets = new CriAtomCueSheet[0];
+
 	static readonly Dictionary<string, CriAtomCueSheet> sheets = new Dictionary<string, CriAtomCueSheet>();
 
 	public static CriAtomCueSheet GetCueSheet(string name)
@@ -57,6 +63,12 @@ public static class CriAtom
 	public static void RemoveCueSheet(string name)
 	{
 		sheets.Remove(name);
+	}
+
+	void Awake()
+	{
+		foreach (CriAtomCueSheet sheet in cueSheets)
+			AddCueSheet(sheet.name, sheet.acbFile, sheet.awbFile);
 	}
 }
 

@@ -1,7 +1,8 @@
 // Stand-in for the GCloud voice SDK's offline voice messages: no voice service and no microphone.
 // A recording is a silent WAV file as long as the recording took; an upload keeps the file under
-// a new id in a local folder, a download copies it back, and playing raises its completion. As
-// in the SDK, completions are raised from Poll. It asks no app key.
+// a new id in a local folder, a download copies it back, and playing raises its completion once
+// the recording's length has passed (a new play ends the one before). As in the SDK, completions
+// are raised from Poll. It asks no app key.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -47,6 +48,8 @@ namespace gcloud_voice
 		public event PlayRecordFilCompleteHandler OnPlayRecordFilComplete;
 
 		readonly Queue<Action> completions = new Queue<Action>();
+		Action playing;
+		DateTime playEnd;
 		string recordPath;
 		DateTime recordStart;
 		bool paused;
@@ -92,11 +95,17 @@ namespace gcloud_voice
 			return 0;
 		}
 
-		/// <summary>Raises the completions of the calls made since the last Poll.</summary>
+		/// <summary>Raises the completions of the calls made since the last Poll, and of the play once it has ended.</summary>
 		public int Poll()
 		{
 			while (!paused && completions.Count > 0)
 				completions.Dequeue()();
+			if (!paused && playing != null && DateTime.Now >= playEnd)
+			{
+				Action done = playing;
+				playing = null;
+				done();
+			}
 			return 0;
 		}
 
@@ -154,7 +163,8 @@ namespace gcloud_voice
 		{
 			if (!File.Exists(downloadFilePath))
 				return 1;
-			completions.Enqueue(() => OnPlayRecordFilComplete?.Invoke(GCloudVoiceCompleteCode.GV_ON_PLAYFILE_DONE, downloadFilePath));
+			playing = () => OnPlayRecordFilComplete?.Invoke(GCloudVoiceCompleteCode.GV_ON_PLAYFILE_DONE, downloadFilePath);
+			playEnd = DateTime.Now.AddSeconds(Seconds(downloadFilePath));
 			return 0;
 		}
 
@@ -162,6 +172,15 @@ namespace gcloud_voice
 		public int SpeechToText(string fileID, int language, int msTimeout)
 		{
 			return 1;
+		}
+
+		/// <summary>A WAV file's length: its data size over its byte rate.</summary>
+		static double Seconds(string path)
+		{
+			byte[] header = new byte[44];
+			using (FileStream f = File.OpenRead(path))
+				f.ReadExactly(header, 0, header.Length);
+			return BitConverter.ToInt32(header, 40) / (double)BitConverter.ToInt32(header, 28);
 		}
 
 		/// <summary>An 8 kHz, 16-bit mono WAV file of silence.</summary>
