@@ -93,6 +93,7 @@ namespace Destiny.Tests
                 client.Disconnect();
                 server.Stop();
                 UnityEngine.Object.Destroy(host);
+                UnityEngine.Object.Destroy(GameObject.Find("NGUIRoot"));
                 if (Resources.root != resources)
                 {
                     Directory.Delete(Resources.root, true);

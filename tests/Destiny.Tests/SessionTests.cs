@@ -308,7 +308,7 @@ namespace Destiny.Tests
             Assert.Equal(new[] { 101, 102 }, SourceCache<ChapterSource>.GetSource(1).CopyList.Select(c => c.CopyID));
             Assert.NotNull(SourceCache<CopySource>.GetSource(102));
             Assert.NotNull(SourceCache<SoundConfigSource>.GetSource(1));
-            Assert.Equal(new[] { 1, 2, 3 }, SourceCache<SoundSource>.GetSourceList().Select(s => s.SourceID));
+            Assert.Equal(new[] { 1, 2, 3, 4, 1251 }, SourceCache<SoundSource>.GetSourceList().Select(s => s.SourceID));
             // The sample profile's heroes and items.
             Assert.Equal(new[] { 1, 2 }, new[] { 1, 2 }.Select(id => SourceCache<HeroSource>.GetSource(id).BasicRoleID));
             Assert.NotNull(SourceCache<ItemSource>.GetSource(1001));
