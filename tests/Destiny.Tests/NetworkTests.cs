@@ -21,6 +21,8 @@ namespace Destiny.Tests
         {
             _server.Start();
             _client.UnResponsedRequestTable.Clear();
+            // Handles what an earlier test's server sent late, so the counts below are this test's.
+            _client.ProcessMessage();
         }
 
         public void Dispose()
