@@ -9,8 +9,8 @@ using UnityEngine;
 
 /// <summary>
 /// 新手引导控制: which guide of the novice table runs, and running it. A trigger starts the first
-/// waiting guide of its type whose TriggerValue (when it has one) is the trigger's and whose enter
-/// conditions hold; one guide at a time. A guide that runs once is saved as done for the gamer
+/// waiting guide of its type whose enter conditions hold (the triggers carry no value, so a guide
+/// with a TriggerValue waits); one guide at a time. A guide that runs once is saved as done for the gamer
 /// (LocalStorageType.NoviceData) as it starts, and does not wait again. The steps run in order in
 /// a coroutine on the client object: a step waits until its conditions hold, then runs its actions
 /// in order; after the last step the guide is over.
@@ -47,14 +47,14 @@ public class NoviceController
     /// <summary>
     /// Nothing starts while a guide runs or while the guide is switched off.
     /// </summary>
-    public void NoviceTrigger(NoviceTriggerType type, string value = null)
+    public void NoviceTrigger(NoviceTriggerType type)
     {
         if (current != null || LocalStorage.Load<int>(LocalStorageType.NoviceClosed) == 1)
         {
             return;
         }
         NoviceSource source = waitingList.Find(t => t.Node.TriggerType == type
-            && (string.IsNullOrEmpty(t.Node.TriggerValue) || t.Node.TriggerValue == value)
+            && string.IsNullOrEmpty(t.Node.TriggerValue)
             && t.Node.EnterConditionList.TrueForAll(isMet));
         if (source == null)
         {
