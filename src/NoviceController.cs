@@ -107,7 +107,8 @@ public class NoviceController
                 WindowManager.CreateNUUIRoot(0);
                 NoviceTalk talk = UnityHelper.CreateContent<NoviceTalk>(AssetBundleLoader.getInstance(), TALK_PATH, GameObject.Find(UI_ROOT).transform);
                 talk.Refresh(TranslationHelper.Translate(action.Param1));
-                // NoviceTalkHide destroys the talk.
+                // A tap on the talk notifies NoviceTalkHide, which destroys it.
+                UIEventListener.Get(talk.gameObject).onClick = go => ClientNotifier.GetInstance().NotifyAll(GameLogType.NoviceTalkHide);
                 while (talk != null)
                 {
                     yield return null;

@@ -371,7 +371,7 @@ namespace Destiny.Tests
             talk.ConditionList.Add(new NoviceCondition { Type = NoviceConditionType.LevelUpperThen, Params1 = "3" });
             talk.ActionList.Add(new NoviceAction { Type = NoviceActionType.Talk, Param1 = "Msg_NoviceHello" });
             var wait = new NoviceStep();
-            wait.ActionList.Add(new NoviceAction { Type = NoviceActionType.WaitTime, Param1 = "0.3" });
+            wait.ActionList.Add(new NoviceAction { Type = NoviceActionType.WaitTime, Param1 = "1" });
 
             LoadGuides(Guide(1, NoviceTriggerType.EnterGameAfterData, talk, wait), Guide(2, NoviceTriggerType.FirstEnterTower));
             PlayerLoop.Frame();
@@ -386,7 +386,8 @@ namespace Destiny.Tests
             Assert.Equal("1", DoneGuides());
 
             PlayerLoop.Frame();
-            ClientNotifier.GetInstance().NotifyAll(GameLogType.NoviceTalkHide);
+            UIEventListener.Get(shown.gameObject).onClick(shown.gameObject);
+            Assert.True(shown == null);
             PlayerLoop.Frame();
             NoviceManager.Controller.NoviceTrigger(NoviceTriggerType.FirstEnterTower);
             Assert.Equal("1", DoneGuides());
@@ -394,7 +395,7 @@ namespace Destiny.Tests
             {
                 NoviceManager.Controller.NoviceTrigger(NoviceTriggerType.FirstEnterTower);
                 return DoneGuides() == "1,2";
-            }, 2));
+            }, 3));
             LanguageManager.Pack.GlobalTranslationTable.Remove("Msg_NoviceHello");
             if (!hadRoot)
             {
