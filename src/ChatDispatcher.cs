@@ -14,12 +14,13 @@ public static class ChatDispatcher
         // Every message gets a fresh client-side ID here, because the payload carries none that
         // the cache can use.
         list.ForEach(t => t.UniquerID = Guid.NewGuid());
-        // Any channel name containing "g:" counts as guild; the guild list is only cleared here,
-        // and the received messages go to listeners without being cached.
+        // Any channel name containing "g:" counts as guild; the guild list is replaced by the
+        // received messages.
         if (text.IndexOf("g:") != -1)
         {
         list.ForEach(t => t.UniquerID = Guid.NewGuid());
         ChatCache.Instance.GuildChatMessageList.Clear();
+        list.ForEach(ChatCache.Instance.AddGuildChatMsg);
         }
         else if (text == GlobalVar.ChannelWorld)
         {

@@ -1011,23 +1011,29 @@ public class ClientModule : MonoBehaviour
             return;
         }
 
-        for(int i=0;i<_ActionList.Count;i++)
+        lock (_ActionList)
         {
-            _ActionList[i]();
-        }
+            for(int i=0;i<_ActionList.Count;i++)
+            {
+                _ActionList[i]();
+            }
 
-        _ActionList.Clear();
+            _ActionList.Clear();
+        }
     }
 
     /// <summary>
     /// Queues an action for the next Update on this component. Callbacks from other threads, such
     /// as the cross-server connect callback and the cross-server tick observer, use it so their
-    /// work runs on Unity's main thread. The list is static and not locked, so callers rely on Add
-    /// not racing with the loop in Update_ActionList.
+    /// work runs on Unity's main thread. The list is static and locked, so Add does not race with
+    /// the loop in Update_ActionList.
     /// </summary>
     public static void RunOnUIThread(Action act)
     {
-        _ActionList.Add(act);
+        lock (_ActionList)
+        {
+            _ActionList.Add(act);
+        }
     }
 
     /// <summary>

@@ -331,7 +331,11 @@ public class DataListener : MonoBehaviour
     {
         // A calendar day has passed if the local-midnight dates differ by at least one day,
         // measured from the moment the app was paused; pauseTime is reset below so a later refresh
-        // cannot count the same day change twice.
+        // cannot count the same day change twice. With no pause pending there is nothing to decide.
+        if (pauseTime == DateTime.MinValue)
+        {
+            return;
+        }
         if ((DateTimeHelper.GetTodayZero(TimeHelper.Now) - DateTimeHelper.GetTodayZero(pauseTime)).TotalDays >= 1)
         {
             Logger.Log("DailyRenew!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!");

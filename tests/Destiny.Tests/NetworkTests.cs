@@ -119,6 +119,22 @@ namespace Destiny.Tests
         }
 
         [Fact]
+        public void EmptyFrameIsSkippedAndFrameLargerThanTheReadBufferArrivesWhole()
+        {
+            Connect();
+            Message received = null;
+            _client.RenewRoute((int)GameLogType.Tick, m => received = m);
+
+            _peer.GetStream().Write(new byte[4], 0, 4);
+            var reply = new Message(GameLogType.Tick);
+            reply.Obj.Add(new byte[3 * 1024 * 1024]);
+            Reply(reply);
+
+            Assert.Equal(1, ProcessUntilSomething());
+            Assert.Equal(3 * 1024 * 1024, received.Obj[0].Length);
+        }
+
+        [Fact]
         public void UnroutedMessageIsOnlyLogged()
         {
             Connect();

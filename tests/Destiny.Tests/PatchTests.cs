@@ -130,12 +130,12 @@ namespace Destiny.Tests
             return (AssetBundleLoader.getInstance().GetLoadGameObject(path) as TextAsset).text;
         }
 
-        private CheckResult? Check(string patchUrl)
+        private CheckResult? Check(string patchUrl, bool withProgress = true)
         {
             CheckResult? result = null;
             AssetBundleManager manager = AssetBundleManager.getInstance();
             manager.InitializePatch(patchUrl, "1.0");
-            manager.checkUpdate((text, done, total) => { }, (r, xml) => result = r, "list.xml", false, "7");
+            manager.checkUpdate(withProgress ? (text, done, total) => { } : (UpdatePrograss)null, (r, xml) => result = r, "list.xml", false, "7");
             PlayerLoop.RunUntil(() => result != null, 20f);
             return result;
         }
@@ -187,9 +187,34 @@ namespace Destiny.Tests
         }
 
         [Fact]
+        public void PatchWithoutAProgressCallbackInstallsPlainAndZipped()
+        {
+            PublishPatch(51, true);
+            Assert.Equal(CheckResult.NONEEDUPDATE, Check(_root + "v/", false));
+            Assert.Equal("content 50", Asset("UI/a50"));
+
+            Directory.Delete(Application.persistentDataPath, true);
+            PublishPatch(3, false);
+            Assert.Equal(CheckResult.NONEEDUPDATE, Check(_root + "v/", false));
+            Assert.Equal("content 2", Asset("UI/a2"));
+        }
+
+        [Fact]
         public void UnreachablePatchServerFails()
         {
             Assert.Equal(CheckResult.FAILURE, Check("http://127.0.0.1:" + FreePort() + "/v/"));
+        }
+
+        [Fact]
+        public void MissingBundleOrPartCountFailsTheCheck()
+        {
+            PublishPatch(51, true);
+            _files.Remove("v/1_0/Android/main_count.txt");
+            Assert.Equal(CheckResult.FAILURE, Check(_root + "v/"));
+
+            PublishPatch(3, false);
+            _files.Remove("v/1_0/Android/main/u_a1");
+            Assert.Equal(CheckResult.FAILURE, Check(_root + "v/"));
         }
 
         [Fact]
@@ -201,6 +226,12 @@ namespace Destiny.Tests
             Assert.True(BundleFileUtils.checkFileExist("dir/f"));
             BundleFileUtils.deleteFile("dir/f");
             Assert.Null(BundleFileUtils.loadFile("dir/f"));
+
+            BundleFileUtils.writeFile("dir/f.ab", "bundle");
+            BundleFileUtils.writeFile(BundleFileUtils.UPDATEMD5_FILE, "m1");
+            BundleFileUtils.DeleteAllAssetbundle(".ab");
+            Assert.False(BundleFileUtils.checkFileExist("dir/f.ab"));
+            Assert.Equal("m1", BundleFileUtils.loadFile(BundleFileUtils.UPDATEMD5_FILE));
 
             IOHelper.ValidatePath(Application.persistentDataPath + "/x/y/");
             Assert.True(Directory.Exists(Application.persistentDataPath + "/x/y"));

@@ -150,6 +150,13 @@ namespace Destiny.Tests
             Assert.Equal(friend.GamerID, ChatCache.Instance.GuildChatMessageList.Single().GamerID);
             Assert.Equal(2, _listener.Seen.Count);
             Assert.Equal(GlobalVar.ChannelWorld, _listener.Args(0)[0]);
+
+            var history = new Message(GameLogType.ChatMessageQuery);
+            history.Str.Add("g:guild");
+            history.Int.Add(0);
+            history.Obj.Add(SerializationHelper.Serialize(new List<ChatMessage> { blocked, friend }));
+            Route(history);
+            Assert.Equal(new[] { blocked.GamerID, friend.GamerID }, ChatCache.Instance.GuildChatMessageList.Select(m => m.GamerID));
         }
 
         [Fact]

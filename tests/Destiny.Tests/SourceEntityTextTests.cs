@@ -69,5 +69,17 @@ namespace Destiny.Tests
             Assert.False(odd.AllowDate(new DateTime(2026, 12, 7)));
             Assert.True(odd.AllowDate(new DateTime(2026, 12, 14)));
         }
+
+        [Fact]
+        public void PeriodLastDayOfMonthAndFixedDateInALeapYear()
+        {
+            var lastDay = new List<Period> { new Period { DayOfMonth = -1 } };
+            Assert.True(lastDay.AllowDate(new DateTime(2026, 4, 30)));
+            Assert.False(lastDay.AllowDate(new DateTime(2026, 4, 29)));
+
+            var firstOfMarch = new List<Period> { new Period { Date = "2027-03-01" } };
+            Assert.True(firstOfMarch.AllowDate(new DateTime(2028, 3, 1)));
+            Assert.False(firstOfMarch.AllowDate(new DateTime(2028, 2, 29)));
+        }
     }
 }

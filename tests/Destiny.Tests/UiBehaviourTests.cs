@@ -510,6 +510,17 @@ namespace Destiny.Tests
             GameClient.Instance().UnResponsedRequestTable.Clear();
             try
             {
+                // A server time with no pause pending (as after a relogin) renews no day.
+                PlayerLoop.Frame();
+                var router = new GameObject("router");
+                router.AddComponent<ClientModule>().InitializeDispatcherRouteTable();
+                playing.DailyBuyMoneyTimes = 2;
+                var time = new Message(GameLogType.RefreshServerTime);
+                time.Dat.Add(DateTime.Now);
+                GameClient.Instance().ProcessMessage(time);
+                Object.Destroy(router);
+                Assert.Equal(2, playing.DailyBuyMoneyTimes);
+
                 pause.Invoke(listener, new object[] { true });
                 pause.Invoke(listener, new object[] { false });
                 Assert.Equal(new[] { GameRequestType.QueryServerTime }, Tracked());

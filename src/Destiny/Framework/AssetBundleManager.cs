@@ -289,7 +289,7 @@ namespace Destiny.Framework
                     {
                         verID = int.Parse(verStr);
                     }
-                    string localmd5 = BundleFileUtils.loadFile(BundleFileUtils.UPDATEMD5_FILE);
+                    string localmd5 = BundleFileUtils.loadFile(listLoadInfo[j].AssetBundleName.ToLower() + "/" + BundleFileUtils.UPDATEMD5_FILE);
 
                     if (verID > Version.VERSION_CODE)
                     {
@@ -299,10 +299,20 @@ namespace Destiny.Framework
                             Logger.Log("download md5file");
                             Caching.ClearCache();
                             Logger.Timer(2);
+                            bool saved = false;
                             yield return StartCoroutine(downLoadAssetList(progress, listLoadInfo[j].AssetBundleName.ToLower(), () =>
                             {
-                                BundleFileUtils.writeFile(BundleFileUtils.UPDATEMD5_FILE, MD5String);
+                                BundleFileUtils.writeFile(listLoadInfo[j].AssetBundleName.ToLower() + "/" + BundleFileUtils.UPDATEMD5_FILE, MD5String);
+                                saved = true;
                             }));
+                            if (!saved)
+                            {
+                                if (updateResult != null)
+                                {
+                                    updateResult(CheckResult.FAILURE, xmlName);
+                                }
+                                yield break;
+                            }
                         }
                     }
                     if (verID <= Version.VERSION_CODE)
@@ -407,7 +417,8 @@ namespace Destiny.Framework
                 yield return www;
                 if (www.error != null)
                 {
-                    throw new Exception("WWW download:" + www.error );
+                    Logger.Log("WWW download:" + www.error);
+                    yield break;
                 }
                 TextAsset asset = www.assetBundle.LoadAsset(VERTION_LIST) as TextAsset;
                 string MD5String = asset.text;
@@ -456,7 +467,14 @@ namespace Destiny.Framework
                         string dataurl = URL + assetbundleDir + ".zp";
                         WWW www_count = new WWW(URL + assetbundleDir + "_count.txt?t=" + versionStr);
                         yield return www_count;
+                        if (www_count.error != null)
+                        {
+                            Logger.Log("WWW download:" + www_count.error);
+                            www_count.Dispose();
+                            yield break;
+                        }
                         int count = Convert.ToInt32(www_count.text);
+                        www_count.Dispose();
                         for (int i = 0; i < count; i++)
                         {
                             string path = dataurl.Replace(".zp", "_" + i +".zp");
@@ -475,11 +493,15 @@ namespace Destiny.Framework
                                 }
                                 if (www1.error != null)
                                 {
-                                    throw new Exception("WWW download:" + www1.error + " filepath:" + dataurl);
+                                    Logger.Log("WWW download:" + www1.error + " filepath:" + dataurl);
+                                    yield break;
                                 }
-                                progress(TranslationHelper.Translate("Msg_ResourceDecompressing"),
-                                    (int)(100.0f * (i + 1) / count),
-                                    100);
+                                if (progress != null)
+                                {
+                                    progress(TranslationHelper.Translate("Msg_ResourceDecompressing"),
+                                        (int)(100.0f * (i + 1) / count),
+                                        100);
+                                }
                                 yield return new WaitForSeconds(0.05f); 
                                 Logger.Log("size :" + www1.size);
                                 BundleFileUtils.writeFileByByte(assetbundleDir + "_" + i +".zp", www1.bytes);
@@ -586,7 +608,10 @@ namespace Destiny.Framework
                 string dataurl = _baseUrl + data;
                 if (islocal)
                 {
-                    progress(TranslationHelper.Translate("Msg_ResourceDecompressing"), currentFinished, currentTotalToFinish * 2);
+                    if (progress != null)
+                    {
+                        progress(TranslationHelper.Translate("Msg_ResourceDecompressing"), currentFinished, currentTotalToFinish * 2);
+                    }
                     Logger.Log("path:" + dataurl + " PrograssUpdateMD5:" + currentPercent);
                     string targetPath = BundleFileUtils.GetFilePath(data);
                     if (File.Exists(targetPath))
@@ -605,11 +630,15 @@ namespace Destiny.Framework
                         yield return www;
                         if (www.error != null)
                         {
-                            throw new Exception("WWW download:" + www.error + " filepath:" + dataurl);
+                            Logger.Log("WWW download:" + www.error + " filepath:" + dataurl);
+                            yield break;
                         }
                         currentPercent = www.progress;
 
-                        progress(TranslationHelper.Translate("Msg_ResourceDownloading"), currentFinished, currentTotalToFinish * 2);
+                        if (progress != null)
+                        {
+                            progress(TranslationHelper.Translate("Msg_ResourceDownloading"), currentFinished, currentTotalToFinish * 2);
+                        }
                         Logger.Log("path:" + dataurl + " size :" + www.size + " PrograssUpdateMD5:" + currentPercent);
                         BundleFileUtils.writeFileByByte(data, www.bytes);
                         currentFinished++;

@@ -115,7 +115,14 @@ namespace Destiny.Framework
 
         public static void DeleteAllAssetbundle(string suffix)
         {
-            DeleteAllFiles(new DirectoryInfo(Application.persistentDataPath));
+            DirectoryInfo dir = new DirectoryInfo(Application.persistentDataPath);
+            if (dir.Exists)
+            {
+                foreach (FileInfo file in dir.GetFiles("*" + suffix, SearchOption.AllDirectories))
+                {
+                    file.Delete();
+                }
+            }
         }
 
         public static void DeleteAllFiles(FileSystemInfo info)

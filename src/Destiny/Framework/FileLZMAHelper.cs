@@ -32,8 +32,8 @@ namespace Destiny.Framework
         public static void DecompressFileLZMA( string inFile, string outFile, SevenZip.ICodeProgress progress = null )
         {
             SevenZip.Compression.LZMA.Decoder decoder = new SevenZip.Compression.LZMA.Decoder();
-            FileStream input = File.OpenRead(inFile);
-            FileStream output = new FileStream(outFile, FileMode.Create);
+            using FileStream input = File.OpenRead(inFile);
+            using FileStream output = new FileStream(outFile, FileMode.Create);
 
             // Read the decoder properties
             // 读取解码器的属性

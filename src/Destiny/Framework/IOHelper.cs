@@ -30,7 +30,10 @@ namespace Destiny.Framework
                     }
                 }
             }
-            catch { }
+            catch ( Exception e )
+            {
+                Logger.Log( e.ToString() );
+            }
         }
 
         public static byte[] GetResource( this Assembly assembly, string resourceName )

@@ -35,11 +35,12 @@ namespace Destiny.Framework
             byte[] tmp = new byte[offset + 4];
             Array.Copy(data, 0, tmp, 0, offset);
             Array.Copy(lenBytes, 0, tmp, offset, 4);
-            return tmp;
+            return m_rsaObj.Encrypt(tmp, RSAEncryptionPadding.OaepSHA1);
         }
 
         public byte[] Decrypt(byte[] data)
         {
+            data = m_rsaObj.Decrypt(data, RSAEncryptionPadding.OaepSHA1);
             if (data.Length > 4)
             {
                 int contentLen = bytesToInt(data, data.Length - 4);

@@ -193,8 +193,8 @@ namespace Destiny.Framework
 
         /// <summary>
         /// Each send gets its own SocketAsyncEventArgs, disposed in OnSendCompleted. If SendAsync
-        /// completes synchronously, Completed is not raised and that handler does not run.
-        /// Exceptions, including a null socket, are swallowed.
+        /// completes synchronously, Completed is not raised, so that handler is called here.
+        /// Exceptions, including a null socket, go to OnError.
         /// </summary>
         public void SendAsyncData(byte[] data)
         {
@@ -206,10 +206,14 @@ namespace Destiny.Framework
             // send async
             try
             {
-                _socket.SendAsync(initArgs);
+                if (!_socket.SendAsync(initArgs)) OnSendCompleted(_socket, initArgs);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (OnError != null)
+                {
+                    OnError(initArgs, ex);
+                }
             }
         }
 

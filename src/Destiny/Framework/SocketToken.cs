@@ -54,10 +54,9 @@ namespace Destiny.Framework
         {
             if (count > 0)
             {
-                // A chunk that would run past the end of _buffer is not copied; only
-                // LastKeepAliveTime is updated.
+                // A chunk that would run past the end of _buffer makes it grow to hold it.
                 if (bufferEnd + count > _buffer.Length)
-                    return;
+                    Array.Resize(ref _buffer, bufferEnd + count);
 
                 // The source offset is ReceivePoolIndex * _bufferSize. SocketClient sets the index
                 // to 0, so copying starts at the beginning.
@@ -80,9 +79,16 @@ namespace Destiny.Framework
                 packageLength = EncryptHelper.GetBigEndianInt(_buffer, bufferStart) + 4;// total length
             }
 
-            // Returns false until a whole frame is buffered. A header giving a total of 4, meaning
-            // no body, is never returned.
-            if (packageLength <= 0 || packageLength == _headerLength || bufferCount < packageLength)
+            // A header giving a total of 4, meaning no body, is skipped.
+            if (packageLength == _headerLength)
+            {
+                bufferStart += packageLength;
+                packageLength = 0;
+                return ProcessData();
+            }
+
+            // Returns false until a whole frame is buffered.
+            if (packageLength <= 0 || bufferCount < packageLength)
                 return false;
 
             _data = new byte[packageLength];

@@ -202,18 +202,19 @@ namespace Destiny.Framework
                 return true;
             }
 
-            // 0 on the last day of the month and negative before it: on 28 April it is 28 - 30 =
-            // -2.
-            int lastDay = today.Day - DateTime.DaysInMonth(today.Year, today.Month);
+            // -1 on the last day of the month and lower before it: on 28 April it is 28 - 30 - 1 =
+            // -3.
+            int lastDay = today.Day - DateTime.DaysInMonth(today.Year, today.Month) - 1;
             int weekOfMonth = today.WeekOfMonth();
             int weeks = today.WeekInMonth();
             foreach (var p in periodList)
             {
                 if (!string.IsNullOrEmpty(p.Date))
                 {
-                    // Only the day of the year is compared, so the year in Date is ignored; text
+                    // Only the month and day are compared, so the year in Date is ignored; text
                     // Convert.ToDateTime cannot parse throws.
-                    if (Convert.ToDateTime(p.Date).DayOfYear != today.DayOfYear)
+                    DateTime date = Convert.ToDateTime(p.Date);
+                    if (date.Month != today.Month || date.Day != today.Day)
                     {
                         continue;
                     }

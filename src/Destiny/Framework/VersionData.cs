@@ -25,7 +25,7 @@ namespace Destiny.Framework
         /// </summary>
         public VersionData Clone()
         {
-            VersionData version = new VersionData() { Version = this.Version };
+            VersionData version = new VersionData() { Version = this.Version, BaseUrl = this.BaseUrl };
             foreach (KeyValueString info in InfoList)
             {
                 version.InfoList.Add(new KeyValueString(info.Key, info.Value));
