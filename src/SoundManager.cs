@@ -350,8 +350,9 @@ public class SoundManager : MonoBehaviour {
 
     /// <summary>
     /// Frees every voice sheet recorded by AddSheet. Per-object players are destroyed first, so the
-    /// only player that can still hold a voice sheet is the shared voicePlayer. A sheet it is
-    /// playing is deferred to listRemoveSheet and freed later by RemoveSheetByList.
+    /// only players that can still hold a voice sheet are the shared voicePlayer and audioPlayer. A
+    /// sheet that either is playing is deferred to listRemoveSheet and freed later by
+    /// RemoveSheetByList.
     /// </summary>
     public void RemoveVoiceSheet()
     {
@@ -361,7 +362,8 @@ public class SoundManager : MonoBehaviour {
 		// Walks backwards so RemoveAt(i) does not shift entries that are still to be visited.
 		for (int i = listSheetNames.Count - 1; i >= 0; i--)
 		{
-			if(voicePlayer != null && voicePlayer.cueSheet == listSheetNames[i] && voicePlayer.status == CriAtomSource.Status.Playing)
+			if((voicePlayer != null && voicePlayer.cueSheet == listSheetNames[i] && voicePlayer.status == CriAtomSource.Status.Playing)
+				|| (audioPlayer != null && audioPlayer.cueSheet == listSheetNames[i] && audioPlayer.status == CriAtomSource.Status.Playing))
 			{
                 //标记等待回收
 				listRemoveSheet.Add(listSheetNames[i]);
@@ -396,6 +398,8 @@ public class SoundManager : MonoBehaviour {
         {
             var player = this.dictNameToSource["Voice_" + sourceName];
 			dictNameToSource.Remove("Voice_" + sourceName);
+			if (player != null)
+				Object.Destroy(player.gameObject);
                            
         }
     }
@@ -779,6 +783,7 @@ public class SoundManager : MonoBehaviour {
         if (this.musicPlayer != null)
         {
             this.musicPlayer.Stop();
+            this.CurrentBGMCueName = null;
         }
     }
 
@@ -788,7 +793,7 @@ public class SoundManager : MonoBehaviour {
     /// <returns></returns>
     public bool IsMusicPlaying()
     {
-        return this.musicPlayer != null && !this.musicPlayer.IsPaused();
+        return this.musicPlayer != null && this.musicPlayer.status == CriAtomSource.Status.Playing && !this.musicPlayer.IsPaused();
     }
 
     /// <summary>
@@ -872,7 +877,7 @@ public class SoundManager : MonoBehaviour {
         if (source == null)
             return;
 
-        if (source.cueSheet == SheetIncludeBattle)
+        if (source.cueSheet == SheetIncludeBattle && volume == 0)
         {
 			source.Stop();
         }
@@ -1016,9 +1021,9 @@ public class SoundManager : MonoBehaviour {
 
     void Update()
     {
-        // Assumes a fixed 30 frames per second rather than reading the real frame time; at other
-        // frame rates both the one-second check and the fade speeds drift.
-        waitTime += 0.03333f;
+        // The one-second check reads the real frame time; the fade steps assume a fixed 30 frames
+        // per second, so at other frame rates their speeds drift.
+        waitTime += Time.deltaTime;
         //降低执行频率，1秒检查一次
         if (waitTime >= 1f)
         {
@@ -1041,15 +1046,15 @@ public class SoundManager : MonoBehaviour {
             bool complete = false;
             if (masterFadeVolume > masterFadeDestVolume)
             {
-                // Both directions use fadeOutSpeed; for example, a full fade from 1 to 0 takes 1 /
-                // (0.03333 × 2), or about 15 frames.
+                // Fading out uses fadeOutSpeed and fading in fadeInSpeed; for example, a full fade
+                // from 1 to 0 takes 1 / (0.03333 × 2), or about 15 frames.
                 masterFadeVolume -= 0.03333f * fadeOutSpeed;
                 musicPlayer.volume = masterFadeVolume * masterVolume;
                 if (masterFadeVolume <= masterFadeDestVolume) complete = true;
             }
             else if (masterFadeVolume < masterFadeDestVolume)
             {
-                masterFadeVolume += 0.03333f * fadeOutSpeed;
+                masterFadeVolume += 0.03333f * fadeInSpeed;
                 musicPlayer.volume = masterFadeVolume * masterVolume;
                 if (masterFadeVolume >= masterFadeDestVolume) complete = true;
             }
@@ -1083,7 +1088,7 @@ public class SoundManager : MonoBehaviour {
             }
             else if (soundFadeVolume < soundFadeDestVolume)
             {
-                soundFadeVolume += 0.03333f * fadeOutSpeed;
+                soundFadeVolume += 0.03333f * fadeInSpeed;
                 audioLoopPlayer.volume = soundFadeVolume * soundVolume;
                 if (soundFadeVolume >= soundFadeDestVolume) complete = true;
             }
@@ -1098,16 +1103,17 @@ public class SoundManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Frees voice sheets that were deferred because the shared voice player was using them. A
-    /// sheet is only freed once the voice player still points at it and has stopped playing; if the
-    /// voice player has moved to another sheet, the entry stays in the list.
+    /// Frees voice sheets that were deferred because the shared voice or effect player was using
+    /// them. A sheet is freed once neither player is still playing from it, whether it has stopped
+    /// or moved to another sheet.
     /// </summary>
     void RemoveSheetByList()
     {
         for(int i = listRemoveSheet.Count - 1; i >= 0; i--)
         {
 			//语音播放器当前的Sheet不在播放中时才回收资源
-			if(this.voicePlayer != null && this.voicePlayer.cueSheet == listRemoveSheet[i] && this.voicePlayer.status != CriAtomSource.Status.Playing)
+			if((this.voicePlayer == null || this.voicePlayer.cueSheet != listRemoveSheet[i] || this.voicePlayer.status != CriAtomSource.Status.Playing)
+				&& (this.audioPlayer == null || this.audioPlayer.cueSheet != listRemoveSheet[i] || this.audioPlayer.status != CriAtomSource.Status.Playing))
 			{
                 RemoveCacheSoundID(this.listRemoveSheet[i]);
                 CriAtom.RemoveCueSheet(this.listRemoveSheet[i]);

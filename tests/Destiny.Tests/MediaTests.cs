@@ -123,6 +123,16 @@ namespace Destiny.Tests
         }
 
         [Fact]
+        public void MusicStoppedThenAskedForAgainPlaysAgain()
+        {
+            SoundManager sound = SoundManager.Instance;
+            sound.PlayMusicUnique(3);
+            sound.StopMusicByUnique();
+            sound.PlayMusicUnique(3);
+            Assert.Equal(CriAtomSource.Status.Playing, Player("BGM#Town").status);
+        }
+
+        [Fact]
         public void VoiceSheetCuePlaysAsVoiceAndItsSCuesAsEffects()
         {
             Sheet("GF_work/SFX/Character/yingxiong/H-7.acb",
