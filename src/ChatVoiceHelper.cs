@@ -138,6 +138,7 @@ public class ChatVoiceHelper : MonoBehaviour
         else
         {
             UIManager.ShowMessage(TranslationHelper.Translate("Msg_Voice_Download_Fail"), false);
+            fileId_guid.Remove(fileid);
         }
     }
 
@@ -213,8 +214,9 @@ public class ChatVoiceHelper : MonoBehaviour
 
     public static void StartRecord( string channel, string targetGamerId)
     {
-        // -1 means no key was ever requested; 0 means a request is pending; 1 means applied.
-        if (IsApply == -1)
+        // -1 means no key was ever requested; 0 means a request is pending, or failed when
+        // applyError is set; 1 means applied. A failed request is made again.
+        if (IsApply == -1 || applyError)
         {
             voiceObject.StartCoroutine(voiceObject._StartRecord(channel,targetGamerId));
         }
@@ -224,8 +226,8 @@ public class ChatVoiceHelper : MonoBehaviour
         }
     }
     /// <summary>
-    /// A failed apply leaves IsApply at 0, so the next StartRecord takes the direct path and
-    /// returns without recording instead of retrying.
+    /// A failed apply leaves IsApply at 0 with applyError set, so the next StartRecord comes here
+    /// again and retries.
     /// </summary>
     IEnumerator _StartRecord( string channel, string targetGamerId)
     {
@@ -245,10 +247,10 @@ public class ChatVoiceHelper : MonoBehaviour
         Recording = true;
         LogHelper.Log("_StartRecord");
         TimeSpan ts = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0);
-        // The file name is whole Unix seconds, so two recordings started in the same second map to
-        // one key; the duplicate check below then returns without recording, with Recording
-        // already set to true.
-        currentRecordFileName = Convert.ToInt64(ts.TotalSeconds).ToString();
+        // The file name is whole Unix milliseconds, so only two recordings started in the same
+        // millisecond map to one key; the duplicate check below then returns without recording,
+        // with Recording already set to true.
+        currentRecordFileName = Convert.ToInt64(ts.TotalMilliseconds).ToString();
         UnityEngine.Debug.Log(currentRecordFileName);
         // fileName_record is never cleared, so any earlier key in this session blocks reuse of the
         // same name.
@@ -348,9 +350,9 @@ public class ChatVoiceHelper : MonoBehaviour
         {
             yield break;
         }
-        // Each fileId is downloaded once per session and later requests replay the cached copy
-        // under the same guid; the guid is stored before the download finishes, so a repeat
-        // request in that window plays a file that may not exist yet.
+        // Each fileId is downloaded once per session (again after a failed download) and later
+        // requests replay the cached copy under the same guid; the guid is stored before the
+        // download finishes, so a repeat request in that window plays a file that may not exist yet.
         if (fileId_guid.ContainsKey(fileId))
         {
             string guid = fileId_guid.Get(fileId);

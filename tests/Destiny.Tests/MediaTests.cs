@@ -149,6 +149,7 @@ namespace Destiny.Tests
         [Fact]
         public void VoiceChatUploadsAGoodRecordingWithRequest772PlaysItUnderADipOfTheMusicAndRefusesAShortOne()
         {
+            string store = Path.Combine(Application.persistentDataPath, "GCloudVoiceStore");
             SoundManager.Instance.PlayMusicUnique(3);
             CriAtomSource music = Player("BGM#Town");
             GameClient client = GameClient.Instance();
@@ -161,6 +162,11 @@ namespace Destiny.Tests
             try
             {
                 PlayerLoop.Frame();
+                // A key apply that fails, as with no network, is made again on the next press.
+                gcloud_voice.IGCloudVoice.NetworkDown = true;
+                Press(go);
+                Assert.True(PlayerLoop.RunUntil(() => UIManager.Messages.Contains("Msg_Voice_Init_Fail"), 2f));
+                gcloud_voice.IGCloudVoice.NetworkDown = false;
                 Press(go);
                 Assert.True(PlayerLoop.RunUntil(() => ChatVoiceHelper.Recording, 2f));
                 PlayerLoop.RunUntil(() => false, 1.4f);
@@ -173,6 +179,12 @@ namespace Destiny.Tests
                 var message = SerializationHelper.Deserialize<ChatSoundMessage>(request.ObjectTable[1]);
                 Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "GCloudVoiceStore", message.SoundUniqueID)));
                 Assert.InRange(message.Time, 1.2, 3.0);
+
+                // A failed download is made again on the next tap.
+                gcloud_voice.IGCloudVoice.NetworkDown = true;
+                ChatVoiceHelper.DownloadAndPlay(message.SoundUniqueID);
+                Assert.True(PlayerLoop.RunUntil(() => UIManager.Messages.Contains("Msg_Voice_Download_Fail"), 2f));
+                gcloud_voice.IGCloudVoice.NetworkDown = false;
 
                 float start = Time.realtimeSinceStartup;
                 ChatVoiceHelper.DownloadAndPlay(message.SoundUniqueID);
@@ -187,13 +199,22 @@ namespace Destiny.Tests
                 Assert.Equal("Msg_Voice_Too_Short", UIManager.Messages.Last());
                 PlayerLoop.Frame();
                 Assert.Single(client.UnResponsedRequestTable);
+
+                // The next recording, in the same second as the short one, is recorded and sent whole.
+                Press(go);
+                PlayerLoop.RunUntil(() => false, 1.4f);
+                Press(go);
+                Assert.True(PlayerLoop.RunUntil(() => client.UnResponsedRequestTable.Count == 2, 2f));
+                var next = SerializationHelper.Deserialize<ChatSoundMessage>(client.UnResponsedRequestTable.Values.Single(r => r != request).ObjectTable[1]);
+                byte[] wav = File.ReadAllBytes(Path.Combine(store, next.SoundUniqueID));
+                Assert.InRange(BitConverter.ToInt32(wav, 40) / (double)BitConverter.ToInt32(wav, 28), 1.2, 3.0);
             }
             finally
             {
+                gcloud_voice.IGCloudVoice.NetworkDown = false;
                 UnityEngine.Object.Destroy(go);
                 client.UnResponsedRequestTable.Clear();
                 UIManager.Messages.Clear();
-                string store = Path.Combine(Application.persistentDataPath, "GCloudVoiceStore");
                 if (Directory.Exists(store))
                     Directory.Delete(store, true);
             }

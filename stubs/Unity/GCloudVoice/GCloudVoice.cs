@@ -2,7 +2,8 @@
 // A recording is a silent WAV file as long as the recording took; an upload keeps the file under
 // a new id in a local folder, a download copies it back, and playing raises its completion once
 // the recording's length has passed (a new play ends the one before). As in the SDK, completions
-// are raised from Poll. It asks no app key.
+// are raised from Poll. It asks no app key. A test can take the network down (NetworkDown): a key
+// apply or a download then fails.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,6 +31,7 @@ namespace gcloud_voice
 		public enum GCloudVoiceCompleteCode
 		{
 			GV_ON_MESSAGE_KEY_APPLIED_SUCC,
+			GV_ON_MESSAGE_KEY_APPLIED_TIMEOUT,
 			GV_ON_UPLOAD_RECORD_DONE,
 			GV_ON_UPLOAD_RECORD_ERROR,
 			GV_ON_DOWNLOAD_RECORD_DONE,
@@ -46,6 +48,9 @@ namespace gcloud_voice
 		public event UploadReccordFileCompleteHandler OnUploadReccordFileComplete;
 		public event DownloadRecordFileCompleteHandler OnDownloadRecordFileComplete;
 		public event PlayRecordFilCompleteHandler OnPlayRecordFilComplete;
+
+		/// <summary>For tests only: while set, a key apply times out and a download fails.</summary>
+		public static bool NetworkDown;
 
 		readonly Queue<Action> completions = new Queue<Action>();
 		Action playing;
@@ -111,7 +116,8 @@ namespace gcloud_voice
 
 		public int ApplyMessageKey(int msTimeout)
 		{
-			completions.Enqueue(() => OnApplyMessageKeyComplete?.Invoke(GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_SUCC));
+			GCloudVoiceCompleteCode code = NetworkDown ? GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_TIMEOUT : GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_SUCC;
+			completions.Enqueue(() => OnApplyMessageKeyComplete?.Invoke(code));
 			return 0;
 		}
 
@@ -148,7 +154,7 @@ namespace gcloud_voice
 		public int DownloadRecordedFile(string fileID, string downloadFilePath, int msTimeout)
 		{
 			string stored = Path.Combine(Store, fileID);
-			bool ok = File.Exists(stored);
+			bool ok = !NetworkDown && File.Exists(stored);
 			if (ok)
 			{
 				Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(downloadFilePath)));
