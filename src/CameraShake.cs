@@ -84,6 +84,7 @@ public class CameraShake : MonoBehaviour, ISoundPlay
             if ((this.state == 1) && (pstate == 2))
             {
                 this.state = 0;
+                this.shakes = -1;
                 return;
             }
         }

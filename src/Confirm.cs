@@ -302,14 +302,14 @@ public class Confirm
     }
 
     /// <summary>
-    /// Moves the panel to a custom layer and position, at (targetX, 0, targetZ).
+    /// Moves the current panel, shown or not, to a custom layer and position, at (targetX, 0, targetZ).
     /// </summary>
     public static void SetConfirmLayer(int layer, int targetX, int targetZ)
     {
-        ConfirmPanel confirm = getConfirmPanel();
-        // GetComponentsInChildren includes the panel's own transform. By default it skips inactive
-        // children, which keep their old layer.
-        Transform[] childTransform = confirm.GetComponentsInChildren<Transform>();
+        ConfirmPanel confirm = _confirmPanel != null ? _confirmPanel : getConfirmPanel();
+        // GetComponentsInChildren includes the panel's own transform and, asked to, its inactive
+        // children, so a part shown later is on the same layer.
+        Transform[] childTransform = confirm.GetComponentsInChildren<Transform>(true);
         int i = 0;
         int count = childTransform.Length;
         while (i < count)
@@ -334,7 +334,7 @@ public class Confirm
         {
             layer = Layer.NGUI;
         }
-        Transform[] childTransform = confirm.GetComponentsInChildren<Transform>();
+        Transform[] childTransform = confirm.GetComponentsInChildren<Transform>(true);
         int i = 0;
         int count = childTransform.Length;
         while (i < count)

@@ -23,9 +23,8 @@ public class GodAbilityBoard : MonoBehaviour {
 	}
 
 	public void RenewData(Destiny.Game.Pet pet) {
-		// Hides this panel's object even though it has just been refreshed; the pet argument is
-		// never read.
-		UnityHelper.SetGOActive (this, false);
+		// Shows this panel's object with the refreshed texts; the pet argument is never read.
+		UnityHelper.SetGOActive (this, true);
 		txtDesc1.text = TranslationHelper.Translate ("Msg_DZJJDJJS");
 		txtDesc2.text = TranslationHelper.Translate ("Msg_DZJJSM");
 		// Labels change size after the text is set, so the table is laid out again here to keep

@@ -33,7 +33,7 @@ public class RaidBossPointRewardItem : MonoBehaviour
         GameValue gameValue = null;
         for (int i = 0; i < count; i++)
         {
-            if (listRewardIcon.Count - 1 > numIndex)
+            if (listRewardIcon.Count > numIndex)
             {
                 gameValue = CollectionHelper.Get(gameValueList, i);
                 ItemIcon icon = CollectionHelper.Get(listRewardIcon, numIndex);
@@ -49,7 +49,7 @@ public class RaidBossPointRewardItem : MonoBehaviour
         Item item = null;
         for (int i = 0; i < count; i++)
         {
-            if (listRewardIcon.Count - 1 > numIndex)
+            if (listRewardIcon.Count > numIndex)
             {
                 item = CollectionHelper.Get(itemList, i);
                 ItemIcon icon = CollectionHelper.Get(listRewardIcon, numIndex);

@@ -4,15 +4,16 @@ using UnityEngine;
 public class RendererBecame : MonoBehaviour
 {
     /// <summary>
-    /// Unity calls these when this object's renderer enters or leaves any camera view.
+    /// Unity calls these when this object's renderer enters or leaves any camera view. Only the
+    /// children are turned off, so this object's renderer stays on and is told when it is seen again.
     /// </summary>
     void OnBecameVisible()
     {
-        NGUITools.SetActive(this.gameObject, true);
+        NGUITools.SetActiveChildren(this.gameObject, true);
     }
 
     void OnBecameInvisible()
     {
-        NGUITools.SetActive(this.gameObject, false);
+        NGUITools.SetActiveChildren(this.gameObject, false);
     }
 }

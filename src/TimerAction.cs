@@ -25,12 +25,12 @@ public class TimerAction {
         get { return _timerTick; }
         set {
             _timerTick = value;
-            // On a match the counter resets to 1 and the run count still increases, even after the
+            // On a match the counter resets to 0 and the run count still increases, even after the
             // limit stops the callback.
             if(_timerTick % Interval == 0) {
                 if(_invokeNum < InvokeTimes || InvokeTimes == 0)
                     TaskFun.Invoke();
-                _timerTick = 1;
+                _timerTick = 0;
                 _invokeNum++;
             }
         }

@@ -44,6 +44,10 @@ namespace Destiny.Tests
             Assert.False(BlackListHelper.Contains(id));
             Assert.True(BlackListHelper.Contains(other.GamerID.ToString()));
             Assert.Equal(other.GamerID, BlackListHelper.blackList.datas.Single().GamerID);
+
+            // Another gamer logging in reads his own list, not the one cached before.
+            LocalCache.Gamer = new LocalGamer { GamerID = Guid.NewGuid().ToString() };
+            Assert.False(BlackListHelper.Contains(other.GamerID.ToString()));
         }
 
         [Fact]
@@ -71,7 +75,21 @@ namespace Destiny.Tests
         }
 
         [Fact]
-        public void LoopScrollViewFillsAtMostMaxRowsReusesThemAndRecyclesARowLeavingView()
+        public void DailyActivityQuestIsCompleteWhenReachedAndNotYetHandedIn()
+        {
+            var source = new DailyActivitySource { DailyActivityID = 7 };
+            source.ObjectiveList.Add(new Objective { Group = 1, MaxStatus = 3 });
+            SourceCache<DailyActivitySource>.Renew(new List<DailyActivitySource> { source });
+            var progress = new DailyActivityProgress { SourceID = 7, Group = 1 };
+            progress.ObjectiveList.Add(new ProgressObjective { Status = 3 });
+            var quest = new DailyActivityQuest_UI(progress);
+
+            Assert.True(quest.IsComplete);
+            progress.ObjectiveList.Clear();
+            Assert.False(quest.IsComplete);
+        }
+
+        private static LoopScrollView LoopView(UIGrid.Arrangement arrangement)
         {
             var scroll = new GameObject("scroll");
             scroll.AddComponent<UIPanel>();
@@ -79,8 +97,8 @@ namespace Destiny.Tests
             var gridObject = new GameObject("grid");
             gridObject.transform.parent = scroll.transform;
             var grid = gridObject.AddComponent<UIGrid>();
-            grid.arrangement = UIGrid.Arrangement.Vertical;
-            grid.cellHeight = 100f;
+            grid.arrangement = arrangement;
+            grid.cellWidth = grid.cellHeight = 100f;
             var prefab = new GameObject("row");
             prefab.AddComponent<UIWidget>();
             prefab.AddComponent<Row>();
@@ -89,10 +107,18 @@ namespace Destiny.Tests
             var view = gridObject.AddComponent<LoopScrollView>();
             view.MaxCreateItemCount = 10;
             view.ItemPrefab = prefab;
-            var changed = new List<object>();
-            view.ItemChangeEvent = changed.Add;
             view.Init();
             view.UpdateListItem(Enumerable.Range(0, 100).Select(i => (object)("d" + i)).ToList());
+            return view;
+        }
+
+        [Fact]
+        public void LoopScrollViewFillsAtMostMaxRowsReusesThemAndRecyclesARowLeavingView()
+        {
+            var view = LoopView(UIGrid.Arrangement.Vertical);
+            GameObject gridObject = view.gameObject, scroll = gridObject.transform.parent.gameObject;
+            var changed = new List<object>();
+            view.ItemChangeEvent = changed.Add;
 
             List<UIWidget> rows = view.GetItemList().ToList();
             Assert.Equal(10, gridObject.transform.childCount);
@@ -118,7 +144,24 @@ namespace Destiny.Tests
             Assert.Equal(lastPosition.y - 100f, first.cachedTransform.localPosition.y, 3);
             Assert.Equal(new object[] { first.gameObject }, changed);
 
+            // A shorter list hides the rows it does not fill.
+            view.UpdateListItem(Enumerable.Range(0, 3).Select(i => (object)("f" + i)).ToList());
+            Assert.Equal(3, view.GetItemList().Count(r => r.gameObject.activeSelf));
+
             UnityEngine.Object.Destroy(scroll);
+        }
+
+        [Fact]
+        public void LoopScrollViewRecyclesAHorizontalRowPastTheRightEnd()
+        {
+            var view = LoopView(UIGrid.Arrangement.Horizontal);
+            List<UIWidget> rows = view.GetItemList().ToList();
+            Vector3 lastPosition = rows[9].cachedTransform.localPosition;
+            rows[0].alpha = 0f;
+            PlayerLoop.Frame();
+
+            Assert.Equal(lastPosition.x + 100f, rows[0].cachedTransform.localPosition.x, 3);
+            UnityEngine.Object.Destroy(view.transform.parent.gameObject);
         }
     }
 }

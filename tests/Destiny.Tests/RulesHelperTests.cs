@@ -60,8 +60,10 @@ namespace Destiny.Tests
             LocalCache.Gamer.ItemData.ItemPackage = bag;
             bag.BuyBagNum = 0;
             Assert.False(BagPackageHelper.IsPackageEnough(BagPackageType.Item, needNum: 1));
+            Assert.False(BagPackageHelper.IsAllPackageEnough());
             bag.BuyBagNum = 30;
             Assert.True(BagPackageHelper.IsPackageEnough(BagPackageType.Item, needNum: 5));
+            Assert.True(BagPackageHelper.IsAllPackageEnough());
         }
 
         [Fact]
@@ -90,6 +92,14 @@ namespace Destiny.Tests
             Assert.Single(LocalCache.Gamer.PvEData.CopyHistoryList);
             Assert.True(CopyHelper.CheckCopyChapterUnlocked(second));
             Assert.True(CopyHelper.CheckDiffcultChapterUnlocked(2));
+
+            // A copy with no required copy still asks for its level.
+            List<CopySource> copies = SourceCache<CopySource>.GetSourceList();
+            SetTable(new CopySource { CopyID = 301, RequireLevel = 10 });
+            Assert.False(CopyHelper.CheckCopyUnlocked(301));
+            LocalCache.Gamer.Level = 10;
+            Assert.True(CopyHelper.CheckCopyUnlocked(301));
+            SourceCache<CopySource>.Renew(copies);
         }
 
         [Fact]

@@ -223,9 +223,12 @@ namespace Destiny.Tests
                 Assert.Equal(new[] { "Money", "x1500", "sword", "x2" }, new[] { icons[0].spIcon.spriteName, icons[0].txtNum.text, icons[1].spIcon.spriteName, icons[1].txtNum.text });
                 Assert.Equal(new[] { true, true, false, false }, icons.Select(i => i.gameObject.activeSelf));
                 Assert.Equal(point.gridRewardOuter.cellWidth, icons[1].transform.localPosition.x);
+                // Rewards that fill the whole pool use its last icon too.
+                point.listRewardIcon = icons.Take(2).ToList();
                 point.SetData(new RaidBossRankReward_UI { Group = 4, RewardList = rewards }, 2, new RaidBossRankReward_UI { Group = 3 });
                 Assert.Equal("Rank 4", point.txtRank.text);
                 Assert.Equal(0.2f, point.spBottom.alpha);
+                Assert.True(icons[1].gameObject.activeSelf);
 
                 RaidBossRewardItem ladder = Make<RaidBossRewardItem>("ladder", go);
                 ladder.txtLadder = Make<UILabel>("rank", ladder.gameObject);
@@ -474,6 +477,17 @@ namespace Destiny.Tests
             UIEventListener.Get(ok).onClick(ok);
             Assert.Equal(111, done);
             Assert.False(Confirm.IsAlertDisplay);
+
+            // A layer set while the dialog shows moves that dialog, hidden parts too; the next
+            // dialog puts them all back.
+            Confirm.Show("Sell", "Sure?", () => done++);
+            Confirm.SetConfirmLayer(9, 10, 0);
+            Assert.True(Confirm.IsAlertDisplay);
+            Assert.Same(panel, CacheManager.Confirm__confirmPanel);
+            Assert.Equal((9, 9, 10f), (panel.txtTitle.gameObject.layer, panel.costIcon.gameObject.layer, panel.transform.localPosition.x));
+            panel.CloseConfirm();
+            Confirm.Show("Buy", "gem", GameValueType.Money, 3);
+            Assert.Equal((Layer.NGUI, Layer.NGUI), (panel.txtTitle.gameObject.layer, panel.costIcon.gameObject.layer));
             Object.Destroy(panel.gameObject);
         }
 
@@ -490,6 +504,34 @@ namespace Destiny.Tests
             Assert.True(Time.realtimeSinceStartup - start >= 1f);
             PlayerLoop.RunUntil(() => fired > 1, 1.2f);
             Assert.Equal(1, fired);
+            Object.Destroy(go);
+
+            // A repeating task runs every Interval ticks, the first time and after.
+            var every3 = new TimerAction(3, () => fired++);
+            for (int i = 0; i < 5; i++)
+            {
+                every3.TimerTick++;
+            }
+            Assert.Equal(2, fired);
+            every3.TimerTick++;
+            Assert.Equal(3, fired);
+        }
+
+        [Fact]
+        public void RendererBecameHidesTheChildrenOffScreenAndShowsThemAgain()
+        {
+            var go = new GameObject("far");
+            go.AddComponent<Renderer>();
+            RendererBecame became = go.AddComponent<RendererBecame>();
+            var child = new GameObject("model");
+            child.transform.parent = go.transform;
+            // The engine calls these as the renderer leaves and enters a camera's view; it has to
+            // stay on to be told.
+            typeof(RendererBecame).GetMethod("OnBecameInvisible", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(became, null);
+            Assert.True(go.activeSelf);
+            Assert.False(child.activeSelf);
+            typeof(RendererBecame).GetMethod("OnBecameVisible", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(became, null);
+            Assert.True(child.activeSelf);
             Object.Destroy(go);
         }
 

@@ -125,5 +125,20 @@ namespace Destiny.Tests
             UnityEngine.Object.Destroy(tipObject);
             UnityEngine.Object.Destroy(normalObject);
         }
+
+        [Fact]
+        public void GodAbilityBoardShowsItselfWithItsRefreshedTexts()
+        {
+            var boardObject = new GameObject("board");
+            boardObject.SetActive(false);
+            GodAbilityBoard board = boardObject.AddComponent<GodAbilityBoard>();
+            board.tableDesc = Make<UITable>("table", boardObject);
+            board.txtDesc1 = Make<UILabel>("desc1", board.tableDesc.gameObject);
+            board.txtDesc2 = Make<UILabel>("desc2", board.tableDesc.gameObject);
+            board.RenewData(null);
+            Assert.True(boardObject.activeSelf);
+            Assert.Equal(-board.txtDesc1.height, board.txtDesc2.transform.localPosition.y);
+            UnityEngine.Object.Destroy(boardObject);
+        }
     }
 }

@@ -200,8 +200,8 @@ namespace Destiny.Game
 		    int increaseNum = 0;
 		    int buyCost = 10;
 		    string promptText = "";
-		    // bType is a static field read later by the confirm callbacks, so it is reset on every
-		    // call and a later call changes what an open dialog will buy.
+		    // bType is a static field reset on every call; the confirm callbacks read their own copy,
+		    // so a later call does not change what an open dialog will buy.
 		    bType = BagPackageType.None;
 		    if (LocalCache.Gamer.HeroData.HeroBagPackage.GetEmptyNum() <= 0)//英雄包大小 剩余
 		    {
@@ -246,10 +246,10 @@ namespace Destiny.Game
 			    buyCost = LocalCache.Gamer.ItemData.EnchantStoneList.GetBuyBagCost();
 		    }
 			
-		    // Returns false only when prompting; with prompt false the result is always true, even
-		    // if a bag is full.
+		    // Returns false when a bag is full, prompting only when asked.
 		    if (prompt && bType!=BagPackageType.None)
 		    {
+			    BagPackageType buyType = bType;
 				    Confirm.Show(TranslationHelper.Translate("BAG_SPACE_NOT_EMPTY"), promptText, () =>
 				    {
 					    // The first dialog only offers to expand; the cost dialog opens after the
@@ -257,7 +257,7 @@ namespace Destiny.Game
 					    string content = promptText + "\n" + string.Format(TranslationHelper.Translate("Msg_BagBuyTip"), buyCost, increaseNum);
 					    Confirm.Show(title, content, GameValueType.RMB, buyCost, () =>
 						{
-							if (bType == BagPackageType.Hero)
+							if (buyType == BagPackageType.Hero)
 							{
 								// Hero bag purchase uses its own request type, the others pass the
 								// bag type.
@@ -265,14 +265,14 @@ namespace Destiny.Game
 							}
 							else
 							{
-								ClientHelper.SendRequest(ClientListener.getInstance(), GameRequestType.BuyBagNumber, bType);
+								ClientHelper.SendRequest(ClientListener.getInstance(), GameRequestType.BuyBagNumber, buyType);
 							}
 
 						}, null, "",false,true);
 				    }, null, TranslationHelper.Translate("BAG_KUOZ"), TranslationHelper.Translate("Msg_QX"));
 				    return false;
 		    }
-		    return true;
+		    return bType == BagPackageType.None;
 	    }
 	    /// <summary>
 	    /// 检测包是否足够

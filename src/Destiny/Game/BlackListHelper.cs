@@ -15,14 +15,15 @@ namespace Destiny.Game
     public static class BlackListHelper
     {
         /// <summary>
-        /// Lazily loaded from local storage on first access; always loaded per current GamerID.
+        /// Lazily loaded from local storage on first access and again when the current GamerID changes.
         /// </summary>
         static BlackList _blackList;
+        static string _gamerID;
         public static BlackList blackList
         {
             get
             {
-                if (_blackList == null)
+                if (_blackList == null || _gamerID != LocalCache.Gamer.GamerID)
                 {
                     Init();
                 }
@@ -34,7 +35,8 @@ namespace Destiny.Game
 
         private static void ReadFromLocal()
         {
-            string text = (string)LocalStorage.Load<string>(LocalStorageType.BlackList, LocalCache.Gamer.GamerID);
+            _gamerID = LocalCache.Gamer.GamerID;
+            string text = (string)LocalStorage.Load<string>(LocalStorageType.BlackList, _gamerID);
             if (text != null)
             {
                 _blackList = JsonUtility.FromJson<BlackList>(text);
@@ -133,7 +135,7 @@ namespace Destiny.Game
 
         private static void Init()
         {
-            if (_blackList == null)
+            if (_blackList == null || _gamerID != LocalCache.Gamer.GamerID)
             {
                 ReadFromLocal();
             }

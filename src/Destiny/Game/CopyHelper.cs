@@ -77,11 +77,6 @@ namespace Destiny.Game
 		public static bool CheckCopyUnlocked(int copyID)
 		{
 			CopySource source = SourceCache<CopySource>.GetSource(copyID);
-			// A copy with no required copy is open regardless of level or fighting power.
-			if (source.RequireCopyID == 0)
-			{
-				return true;
-			}
 			if (source.RequireLevel > 0 && LocalCache.Gamer.Level < source.RequireLevel)
 			{
 				return false;
@@ -89,6 +84,11 @@ namespace Destiny.Game
 			if (source.RequireFighting > 0 && LocalCache.Gamer.Fighting < source.RequireFighting)
 			{
 				return false;
+			}
+			// A copy with no required copy is open once level and fighting power are met.
+			if (source.RequireCopyID == 0)
+			{
+				return true;
 			}
 			CopyHistory h = GetCopyHistory(source.RequireCopyID);
 			if (h == null || !h.IsBossKilled)

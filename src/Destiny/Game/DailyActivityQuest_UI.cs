@@ -70,9 +70,8 @@ namespace Destiny.Game
         {
             get
             {
-                // Despite the name, this is true only when the status is AlreadySubmited, which
-                // means the task has already been handed in.
-                return QuestUIHelper.GetDailyActivityStatus(this) == QuestHelper.QuestStatus.AlreadySubmited;
+                // True when every objective is reached but the task is not yet handed in.
+                return QuestUIHelper.GetDailyActivityStatus(this) == QuestHelper.QuestStatus.CanSubmit;
             }
         }
     }

@@ -60,7 +60,7 @@ namespace Destiny.Game
 		{
 			get
 			{
-				return Data.EquipID != 0;
+				return Data != null && Data.EquipID != 0;
 			}
 		}
 
@@ -68,7 +68,7 @@ namespace Destiny.Game
 		{
 			get
 			{
-				return Data.Type == ItemType.HeroFragment;
+				return Data != null && Data.Type == ItemType.HeroFragment;
 			}
 		}
 

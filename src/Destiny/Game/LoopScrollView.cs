@@ -86,6 +86,11 @@ namespace Destiny.Game
 					item.GetComponent<LoopItem>().SetData(dataList[i]);
 					NGUITools.SetActive(item.gameObject, (i < m_MaxCount));
 				}
+				// Items left from an earlier, longer list are hidden.
+				for (int i = m_MaxCount; i < cache_itemList.Count; i++)
+				{
+					NGUITools.SetActive(cache_itemList[i].gameObject, false);
+				}
 			}
 			m_uigrid.Reposition();
 		}
@@ -154,9 +159,9 @@ namespace Destiny.Game
 
 			var item = cache_itemList[changeIndex];
 
-			var delta = new Vector2(deltaSignal * m_posParam.x * m_posParam.z, deltaSignal * m_posParam.y * m_posParam.w);
+			var delta = new Vector2(-deltaSignal * m_posParam.x * m_posParam.z, deltaSignal * m_posParam.y * m_posParam.w);
 			// The moved item is placed one cell beyond the opposite end; with cellHeight 100
-			// vertical, it lands 100 past that item.
+			// vertical, it lands 100 past that item. Rows run toward +x, columns toward -y.
 			item.cachedTransform.localPosition = cache_itemList[equalIndex].cachedTransform.localPosition + (Vector3)delta;
 			cache_itemList.RemoveAt(changeIndex);
 			cache_itemList.Insert(equalIndex, item);

@@ -218,4 +218,10 @@ public static class NGUITools
 		if (go != null)
 			go.SetActive(state);
 	}
+
+	public static void SetActiveChildren(GameObject go, bool state)
+	{
+		for (int i = 0; i < go.transform.childCount; i++)
+			go.transform.GetChild(i).gameObject.SetActive(state);
+	}
 }
