@@ -178,7 +178,7 @@ namespace Destiny.Framework
         public object ToJSON()
         {
             // Values keep the same order as Serialize.
-            return new j<int, int, int, int, string>((int)WeekMode, DayOfWeek, Month, DayOfMonth, Date);
+            return new PeriodJSON<int, int, int, int, string>((int)WeekMode, DayOfWeek, Month, DayOfMonth, Date);
         }
     }
 

@@ -46,7 +46,7 @@ namespace Destiny.Framework
 
         public object ToJSON()
         {
-            return new aa<string, string>(Tag, Text);
+            return new TagTextJSON<string, string>(Tag, Text);
         }
     }
 
