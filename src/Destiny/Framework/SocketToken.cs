@@ -76,7 +76,7 @@ namespace Destiny.Framework
             if (packageLength == 0 && bufferCount >= _headerLength)
             {
                 // read package length
-                packageLength = EncryptHelper.GetBigEndianInt(_buffer, bufferStart) + 4;// total length
+                packageLength = EncryptHelper.GetBigEndianInt(_buffer, bufferStart) + _headerLength;// total length
             }
 
             // A header giving a total of 4, meaning no body, is skipped.
