@@ -315,17 +315,17 @@ namespace Destiny.Framework
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                #region lastTicket
+                #region ticket
                 //获取一个不在未响应请求队列中的Ticket
-                int lastTicket = 0;
+                int tries = 0;
                 // Ticket 0 is never used, and a ticket still awaiting a reply is skipped. After
                 // 1000 failed draws the pending table is dropped, so those requests are no longer
                 // tracked or resent.
                 while (currentTicket == 0 || UnResponsedRequestTable.ContainsKey(currentTicket))
                 {
                     currentTicket = MathHelper.GetRandom(1, 1000000,random);
-                    lastTicket++;
-                    if (lastTicket >= 1000)
+                    tries++;
+                    if (tries >= 1000)
                     {
                         //如果超过了1000次都没有成功，则直接重置未响应队列
                         UnResponsedRequestTable = new Dictionary<int, RequestData>();
@@ -359,9 +359,9 @@ namespace Destiny.Framework
                     return;
                 }
                 byte[] requestBuffer = SerializationHelper.Serialize(requestData);
-                byte[] idbuffer = EncryptHelper.GetBigEndianBytes(requestBuffer.Length + 8);
+                byte[] lengthBuffer = EncryptHelper.GetBigEndianBytes(requestBuffer.Length + 8);
                 byte[] ticketBuffer = EncryptHelper.GetBigEndianBytes(requestData.Ticket);
-                ms.Write(idbuffer, 0, 4);
+                ms.Write(lengthBuffer, 0, 4);
                 ms.Write(ticketBuffer, 0, 4);
                 ms.Write(requestBuffer, 0, requestBuffer.Length);
 
