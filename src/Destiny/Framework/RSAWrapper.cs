@@ -57,12 +57,12 @@ namespace Destiny.Framework
 
         public static byte[] intToByte(int i)
         {
-            byte[] abyte0 = new byte[4];
-            abyte0[0] = (byte)((0x000000FF & i));
-            abyte0[1] = (byte)((0x0000FF00 & i) >> 8);
-            abyte0[2] = (byte)((0x00FF0000 & i) >> 16);
-            abyte0[3] = (byte)((0xFF000000 & i) >> 24);
-            return abyte0;
+            byte[] bytes = new byte[4];
+            bytes[0] = (byte)((0x000000FF & i));
+            bytes[1] = (byte)((0x0000FF00 & i) >> 8);
+            bytes[2] = (byte)((0x00FF0000 & i) >> 16);
+            bytes[3] = (byte)((0xFF000000 & i) >> 24);
+            return bytes;
         }
 
         public static int bytesToInt(byte[] bytes, int offset = 0)
