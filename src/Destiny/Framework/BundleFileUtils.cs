@@ -21,14 +21,14 @@ namespace Destiny.Framework
         public static void writeFile(string path, string content)
         {
             StreamWriter sw;
-            FileInfo t = new FileInfo(Application.persistentDataPath + FILE_SEPERATOR + path);
-            if (!t.Exists)
+            FileInfo file = new FileInfo(Application.persistentDataPath + FILE_SEPERATOR + path);
+            if (!file.Exists)
             {
-                sw = t.CreateText();
+                sw = file.CreateText();
             }
             else
             {
-                sw = t.CreateText();
+                sw = file.CreateText();
             }
             sw.WriteLine(content);
             sw.Close();
