@@ -47,28 +47,28 @@ public class GamerDispatcher
 	{
 		// A full profile reply turns heartbeats back on.
 		LocalCache.StopHeartBeat = false;
-		int num = 0;
-		LocalCache.Gamer.GamerID = CollectionHelper.Get<string>(msg.Str, num++);
-		LocalCache.Gamer.GamerName = CollectionHelper.Get<string>(msg.Str, num++);
-		LocalCache.Gamer.UniqueCode = CollectionHelper.Get<string>(msg.Str, num++);
-		LocalCache.Gamer.Version = CollectionHelper.Get<string>(msg.Str, num++);
-		LocalCache.Gamer.UserName = CollectionHelper.Get<string>(msg.Str, num++);
+		int index = 0;
+		LocalCache.Gamer.GamerID = CollectionHelper.Get<string>(msg.Str, index++);
+		LocalCache.Gamer.GamerName = CollectionHelper.Get<string>(msg.Str, index++);
+		LocalCache.Gamer.UniqueCode = CollectionHelper.Get<string>(msg.Str, index++);
+		LocalCache.Gamer.Version = CollectionHelper.Get<string>(msg.Str, index++);
+		LocalCache.Gamer.UserName = CollectionHelper.Get<string>(msg.Str, index++);
 		// Each payload array has its own read position, so the counter restarts at zero for the
 		// Int array. The order of reads must match the order in which the server writes values.
-		num = 0;
-		LocalCache.Gamer.Level = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.Avatar = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.AvatarAura = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.Fighting = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.DailyBuyMoneyTimes = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.ServerWebPort = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.RewardOnlineTime = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.LoginDays = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.ExtraData.ModifyNameTimes = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.ExtraData.NoviceRewardTimes = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.ExtraData.Girl = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.PvEData.AFKData.TotalGetValueRewardTimes = CollectionHelper.Get<int>(msg.Int, num++);
-		LocalCache.Gamer.ExtraData.GirlSetTimes = CollectionHelper.Get<int>(msg.Int, num++);
+		index = 0;
+		LocalCache.Gamer.Level = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.Avatar = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.AvatarAura = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.Fighting = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.DailyBuyMoneyTimes = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.ServerWebPort = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.RewardOnlineTime = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.LoginDays = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.ExtraData.ModifyNameTimes = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.ExtraData.NoviceRewardTimes = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.ExtraData.Girl = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.PvEData.AFKData.TotalGetValueRewardTimes = CollectionHelper.Get<int>(msg.Int, index++);
+		LocalCache.Gamer.ExtraData.GirlSetTimes = CollectionHelper.Get<int>(msg.Int, index++);
 
 		// Experience arrives as a double and is truncated toward zero by the cast. For example,
 		// 1234.9 becomes 1234.
@@ -93,45 +93,44 @@ public class GamerDispatcher
 		{
 			// Blobs are read strictly by position. Inserting or removing one shifts every field
 			// after it.
-			num = 0;
-			LocalCache.Gamer.Passport = SerializationHelper.Deserialize<PassportInfo>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.ValueList = SerializationHelper.Deserialize<List<GameValue>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.ItemData = SerializationHelper.Deserialize<GamerItemData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.PetData = SerializationHelper.Deserialize<GamerPetData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.QuestData = SerializationHelper.Deserialize<GamerQuestData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.FormationList = SerializationHelper.Deserialize<List<Formation>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			MailHelper.RenewMailIDList(SerializationHelper.Deserialize<List<Guid>>(CollectionHelper.Get<byte[]>(msg.Obj, num++)));
-			NoticeManager.RenewAllNotice(SerializationHelper.Deserialize<List<GameNotice>>(CollectionHelper.Get<byte[]>(msg.Obj, num++)));
-			LocalCache.Gamer.RewardList = SerializationHelper.Deserialize<List<Reward>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.RewardHistoryList = SerializationHelper.Deserialize<List<RewardHistory>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.SignData = SerializationHelper.Deserialize<GamerSignData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.HeroData = SerializationHelper.Deserialize<GamerHeroData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.VIPData = SerializationHelper.Deserialize<GamerVIPData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.GuildData = SerializationHelper.Deserialize<GamerGuildData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.OnlineRewardData = SerializationHelper.Deserialize<GamerOnLineRewardData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.AdventureGuideData = SerializationHelper.Deserialize<GamerAdventureGuideData>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.CollectionList = SerializationHelper.Deserialize<List<Collection>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.ListADPicture = SerializationHelper.Deserialize<List<ADPicture>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.GirlList = SerializationHelper.Deserialize<List<int>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.ShopBuyHistoryList = SerializationHelper.Deserialize<List<ShopBuyHistory>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
-			LocalCache.Gamer.PvEData.CopyHistoryList = SerializationHelper.Deserialize<List<CopyHistory>>(CollectionHelper.Get<byte[]>(msg.Obj, num++));
+			index = 0;
+			LocalCache.Gamer.Passport = SerializationHelper.Deserialize<PassportInfo>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.ValueList = SerializationHelper.Deserialize<List<GameValue>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.ItemData = SerializationHelper.Deserialize<GamerItemData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.PetData = SerializationHelper.Deserialize<GamerPetData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.QuestData = SerializationHelper.Deserialize<GamerQuestData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.FormationList = SerializationHelper.Deserialize<List<Formation>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			MailHelper.RenewMailIDList(SerializationHelper.Deserialize<List<Guid>>(CollectionHelper.Get<byte[]>(msg.Obj, index++)));
+			NoticeManager.RenewAllNotice(SerializationHelper.Deserialize<List<GameNotice>>(CollectionHelper.Get<byte[]>(msg.Obj, index++)));
+			LocalCache.Gamer.RewardList = SerializationHelper.Deserialize<List<Reward>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.RewardHistoryList = SerializationHelper.Deserialize<List<RewardHistory>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.SignData = SerializationHelper.Deserialize<GamerSignData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.HeroData = SerializationHelper.Deserialize<GamerHeroData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.VIPData = SerializationHelper.Deserialize<GamerVIPData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.GuildData = SerializationHelper.Deserialize<GamerGuildData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.OnlineRewardData = SerializationHelper.Deserialize<GamerOnLineRewardData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.AdventureGuideData = SerializationHelper.Deserialize<GamerAdventureGuideData>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.CollectionList = SerializationHelper.Deserialize<List<Collection>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.ListADPicture = SerializationHelper.Deserialize<List<ADPicture>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.GirlList = SerializationHelper.Deserialize<List<int>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.ShopBuyHistoryList = SerializationHelper.Deserialize<List<ShopBuyHistory>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
+			LocalCache.Gamer.PvEData.CopyHistoryList = SerializationHelper.Deserialize<List<CopyHistory>>(CollectionHelper.Get<byte[]>(msg.Obj, index++));
 			// These two assignments depend on QuestData having been deserialized just above. They
 			// point at the lists inside QuestData rather than building new ones.
 			LocalCache.Gamer.QuestList = LocalCache.Gamer.QuestData.ProgressList;
 			LocalCache.Gamer.QuestHistoryList = LocalCache.Gamer.QuestData.QuestHistory;
-			num = 0;
+			index = 0;
 			// Hero attributes are recomputed only after the guild and hero data above are loaded,
 			// because the guild tech bonus is read from the fresh state.
-			while (num < LocalCache.Gamer.HeroList.Count)
+			while (index < LocalCache.Gamer.HeroList.Count)
 			{
-				Hero hero = LocalCache.Gamer.HeroList[num];
+				Hero hero = LocalCache.Gamer.HeroList[index];
 				HeroHelper.RenewAttribute(hero, AttributeHelper.TechAttribute(LocalCache.Gamer, hero.Data.BasicRoleID));
-				num++;
+				index++;
 			}
 		}
-		catch (Exception ex)
+		catch (Exception e)
 		{
-			Exception e = ex;
 			Logger.Log(e.ToString());
 		}
 		// The chat cache is cleared on every full profile load, so entries from an earlier profile
@@ -143,26 +142,26 @@ public class GamerDispatcher
 
 	public static void GainExp(Message msg)
 	{
-		int num = CollectionHelper.Get<int>(msg.Int, 0);
-		int num2 = CollectionHelper.Get<int>(msg.Int, 1);
+		int level = CollectionHelper.Get<int>(msg.Int, 0);
+		int gainLevel = CollectionHelper.Get<int>(msg.Int, 1);
 		int num3 = CollectionHelper.Get<int>(msg.Int, 2);
-		long num4 = (long)CollectionHelper.Get<double>(msg.Dbl, 0);
+		long exp = (long)CollectionHelper.Get<double>(msg.Dbl, 0);
 		long num5 = (long)CollectionHelper.Get<double>(msg.Dbl, 1);
-		LocalCache.Gamer.Level = num;
-		LocalCache.Gamer.Exp = num4;
+		LocalCache.Gamer.Level = level;
+		LocalCache.Gamer.Exp = exp;
 		// This is the new level minus the second int. For example, level 12 with 3 gives 9.
-		int num6 = LocalCache.Gamer.Level - num2;
+		int lastLevel = LocalCache.Gamer.Level - gainLevel;
 		GameEvent e = new GameEvent();
-		e.addArgs(num);
-		e.addArgs(num2);
+		e.addArgs(level);
+		e.addArgs(gainLevel);
 		e.addArgs(num5);
 		e.addArgs(num3);
-		e.addArgs(num4);
-		e.addArgs(num6);
+		e.addArgs(exp);
+		e.addArgs(lastLevel);
 		MessageHelper.NotifyAll(msg, e);
 		// The SDK call and level ladder refresh run only when the second int is positive, and only
 		// after listeners have received the event.
-		if (num2 > 0)
+		if (gainLevel > 0)
 		{
 			SDK.Instance.GamerLevelUp();
 			RankHelper.RenewLevelLadder(LocalCache.Gamer);
@@ -174,16 +173,16 @@ public class GamerDispatcher
 		Formation formation = SerializationHelper.Deserialize<Formation>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
 		// Formations are matched by type and id. An unknown one is appended. A known one is
 		// updated in place, so existing references see the new heroes, pet and stone.
-		Formation formation2 = FormationHelper.GetFormation(LocalCache.Gamer, formation.Type, formation.FormationID);
-		if (formation2 == null)
+		Formation cachedFormation = FormationHelper.GetFormation(LocalCache.Gamer, formation.Type, formation.FormationID);
+		if (cachedFormation == null)
 		{
 			LocalCache.Gamer.FormationList.Add(formation);
 		}
 		else
 		{
-			formation2.HeroList = formation.HeroList;
-			formation2.PetID = formation.PetID;
-			formation2.StoneID = formation.StoneID;
+			cachedFormation.HeroList = formation.HeroList;
+			cachedFormation.PetID = formation.PetID;
+			cachedFormation.StoneID = formation.StoneID;
 		}
 		GameEvent e = new GameEvent();
 		e.addArgs((int)formation.Type);
@@ -192,15 +191,15 @@ public class GamerDispatcher
 
 	public static void GamerFightingChange(Message msg)
 	{
-		int num = CollectionHelper.Get<int>(msg.Int, 0);
+		int newFighting = CollectionHelper.Get<int>(msg.Int, 0);
 		bool flag = CollectionHelper.Get<bool>(msg.Bool, 0);
 		// The previous value is kept to report the change. For example, going from 1500 to 1800
 		// sends 300 and 1500.
-		int fighting = LocalCache.Gamer.Fighting;
-		LocalCache.Gamer.Fighting = num;
+		int lastFighting = LocalCache.Gamer.Fighting;
+		LocalCache.Gamer.Fighting = newFighting;
 		GameEvent gameEvent = new GameEvent();
-		gameEvent.addArgs(num - fighting);
-		gameEvent.addArgs(fighting);
+		gameEvent.addArgs(newFighting - lastFighting);
+		gameEvent.addArgs(lastFighting);
 		gameEvent.addArgs(flag);
 		// The ladder is refreshed before listeners are notified.
 		RankHelper.RenewFightingLadder(LocalCache.Gamer);
@@ -209,16 +208,16 @@ public class GamerDispatcher
 
 	public static void GamerAddAvatar(Message msg)
 	{
-		int item = CollectionHelper.Get<int>(msg.Int, 0);
+		int avatar = CollectionHelper.Get<int>(msg.Int, 0);
 		// The value is appended without a duplicate check.
-		LocalCache.Gamer.AvatarList.Add(item);
+		LocalCache.Gamer.AvatarList.Add(avatar);
 		MessageHelper.NotifyAll(msg);
 	}
 
 	public static void GamerAddAura(Message msg)
 	{
-		int item = CollectionHelper.Get<int>(msg.Int, 0);
-		LocalCache.Gamer.AvatarAuraList.Add(item);
+		int aura = CollectionHelper.Get<int>(msg.Int, 0);
+		LocalCache.Gamer.AvatarAuraList.Add(aura);
 		MessageHelper.NotifyAll(msg);
 	}
 
@@ -264,31 +263,31 @@ public class GamerDispatcher
 
 	public static void GamerLicenceDisplayQuery(Message msg)
 	{
-		string text = CollectionHelper.Get<string>(msg.Str, 0);
+		string gamerID = CollectionHelper.Get<string>(msg.Str, 0);
 		string slogan = CollectionHelper.Get<string>(msg.Str, 1);
 		SocialGamer socialGamer = SerializationHelper.Deserialize<SocialGamer>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
 		List<HeroDisplay> listHeroDisplay = SerializationHelper.Deserialize<List<HeroDisplay>>(CollectionHelper.Get<byte[]>(msg.Obj, 1));
 		GamerLicenceDisplay gamerLicenceDisplay = new GamerLicenceDisplay();
-		gamerLicenceDisplay.GamerID = text;
+		gamerLicenceDisplay.GamerID = gamerID;
 		gamerLicenceDisplay.Slogan = slogan;
 		gamerLicenceDisplay.SocialGamer = socialGamer;
 		gamerLicenceDisplay.ListHeroDisplay = listHeroDisplay;
-		ChatCache.Instance.AddGamerLicenece(text, gamerLicenceDisplay);
+		ChatCache.Instance.AddGamerLicenece(gamerID, gamerLicenceDisplay);
 		MessageHelper.NotifyAll(msg);
 	}
 
 	public static void GamerGainReward(Message msg)
 	{
 		DepositType dt = (DepositType)CollectionHelper.Get<int>(msg.Int, 0);
-		List<Item> list = SerializationHelper.Deserialize<List<Item>>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
-		List<GameValue> list2 = SerializationHelper.Deserialize<List<GameValue>>(CollectionHelper.Get<byte[]>(msg.Obj, 1));
-		List<MoJing> list3 = SerializationHelper.Deserialize<List<MoJing>>(CollectionHelper.Get<byte[]>(msg.Obj, 2));
-		int count = list.Count;
-		List<Item> list4 = new List<Item>();
+		List<Item> itemList = SerializationHelper.Deserialize<List<Item>>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
+		List<GameValue> valueList = SerializationHelper.Deserialize<List<GameValue>>(CollectionHelper.Get<byte[]>(msg.Obj, 1));
+		List<MoJing> moJingList = SerializationHelper.Deserialize<List<MoJing>>(CollectionHelper.Get<byte[]>(msg.Obj, 2));
+		int count = itemList.Count;
+		List<Item> rewardItems = new List<Item>();
 		Item item = null;
 		for (int i = 0; i < count; i++)
 		{
-			item = CollectionHelper.Get(list, i);
+			item = CollectionHelper.Get(itemList, i);
 			// Entries that are null or lack Data are left out of the event.
 			if (item != null && item.Data != null)
 			{
@@ -299,47 +298,47 @@ public class GamerDispatcher
 				{
 					for (int j = 0; j < item.Number; j++)
 					{
-						list4.Add(new Item(item.ItemID, 1));
+						rewardItems.Add(new Item(item.ItemID, 1));
 					}
 				}
 				else
 				{
-					ItemHelper.AddItem(list4, item);
+					ItemHelper.AddItem(rewardItems, item);
 				}
 			}
 		}
 		GameEvent gameEvent = new GameEvent();
-		gameEvent.addArgs(list4);
-		gameEvent.addArgs(list2);
+		gameEvent.addArgs(rewardItems);
+		gameEvent.addArgs(valueList);
 		gameEvent.addArgs(dt);
-		gameEvent.addArgs(list3);
+		gameEvent.addArgs(moJingList);
 		MessageHelper.NotifyAll(msg, gameEvent);
 	}
 
 	public static void GamerOnlineRewardGet(Message msg)
 	{
 		GamerOnLineRewardData onlineRewardData = SerializationHelper.Deserialize<GamerOnLineRewardData>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
-		List<Item> list = SerializationHelper.Deserialize<List<Item>>(CollectionHelper.Get<byte[]>(msg.Obj, 1));
-		List<GameValue> list2 = SerializationHelper.Deserialize<List<GameValue>>(CollectionHelper.Get<byte[]>(msg.Obj, 2));
-		int num = CollectionHelper.Get<int>(msg.Int, 0);
+		List<Item> itemList = SerializationHelper.Deserialize<List<Item>>(CollectionHelper.Get<byte[]>(msg.Obj, 1));
+		List<GameValue> valueList = SerializationHelper.Deserialize<List<GameValue>>(CollectionHelper.Get<byte[]>(msg.Obj, 2));
+		int rewardOnlineTime = CollectionHelper.Get<int>(msg.Int, 0);
 		int num2 = CollectionHelper.Get<int>(msg.Int, 1);
 		LocalCache.Gamer.OnlineRewardData = onlineRewardData;
-		LocalCache.Gamer.RewardOnlineTime = num;
+		LocalCache.Gamer.RewardOnlineTime = rewardOnlineTime;
 		GameEvent gameEvent = new GameEvent();
-		gameEvent.addArgs(list);
-		gameEvent.addArgs(list2);
+		gameEvent.addArgs(itemList);
+		gameEvent.addArgs(valueList);
 		gameEvent.addArgs(num2);
 		MessageHelper.NotifyAll(msg, gameEvent);
 	}
 
 	public static void GamerBuyMoney(Message msg)
 	{
-		int num = CollectionHelper.Get<int>(msg.Int, 0);
+		int dailyBuyMoneyTimes = CollectionHelper.Get<int>(msg.Int, 0);
 		int num2 = CollectionHelper.Get<int>(msg.Int, 1);
-		LocalCache.Gamer.DailyBuyMoneyTimes = num;
+		LocalCache.Gamer.DailyBuyMoneyTimes = dailyBuyMoneyTimes;
 		GameEvent gameEvent = new GameEvent();
 		gameEvent.addArgs(num2);
-		gameEvent.addArgs(num);
+		gameEvent.addArgs(dailyBuyMoneyTimes);
 		MessageHelper.NotifyAll(msg, gameEvent);
 	}
 
@@ -375,17 +374,17 @@ public class GamerDispatcher
 
 	public static void GamerSign(Message msg)
 	{
-		int num = CollectionHelper.Get<int>(msg.Int, 0);
-		int num2 = CollectionHelper.Get<int>(msg.Int, 1);
-		int num3 = CollectionHelper.Get<int>(msg.Int, 2);
+		int dailySignRewardTimes = CollectionHelper.Get<int>(msg.Int, 0);
+		int monthlySignTimes = CollectionHelper.Get<int>(msg.Int, 1);
+		int signIndex = CollectionHelper.Get<int>(msg.Int, 2);
 		DateTime lastSignTime = CollectionHelper.Get<DateTime>(msg.Dat, 0);
-		LocalCache.Gamer.SignData.DailySignRewardTimes = num;
-		LocalCache.Gamer.SignData.MonthlySignTimes = num2;
+		LocalCache.Gamer.SignData.DailySignRewardTimes = dailySignRewardTimes;
+		LocalCache.Gamer.SignData.MonthlySignTimes = monthlySignTimes;
 		LocalCache.Gamer.SignData.LastSignTime = lastSignTime;
 		// The sign index is appended without a duplicate check.
-		LocalCache.Gamer.SignData.SignIndexList.Add(num3);
+		LocalCache.Gamer.SignData.SignIndexList.Add(signIndex);
 		GameEvent gameEvent = new GameEvent();
-		gameEvent.addArgs(num3);
+		gameEvent.addArgs(signIndex);
 		MessageHelper.NotifyAll(msg, gameEvent);
 	}
 
@@ -398,10 +397,10 @@ public class GamerDispatcher
 
 	public static void GamerSignFill(Message msg)
 	{
-		int monthlySignTimes = CollectionHelper.Get<int>(msg.Int, 0);
-		LocalCache.Gamer.SignData.FillSignTimes = monthlySignTimes;
+		int fillSignTimes = CollectionHelper.Get<int>(msg.Int, 0);
+		LocalCache.Gamer.SignData.FillSignTimes = fillSignTimes;
 		GameEvent gameEvent = new GameEvent();
-		gameEvent.addArgs(monthlySignTimes);
+		gameEvent.addArgs(fillSignTimes);
 		MessageHelper.NotifyAll(msg, gameEvent);
 	}
 
@@ -441,11 +440,11 @@ public class GamerDispatcher
 
 	public static void GamerLimitTimeRewardGet(Message msg)
 	{
-		int item = CollectionHelper.Get<int>(msg.Int, 0);
+		int signIndex = CollectionHelper.Get<int>(msg.Int, 0);
 		// The index is appended without a duplicate check.
-		LocalCache.Gamer.SignData.LimitSignIndexList.Add(item);
+		LocalCache.Gamer.SignData.LimitSignIndexList.Add(signIndex);
 		GameEvent gameEvent = new GameEvent();
-		gameEvent.addArgs(item);
+		gameEvent.addArgs(signIndex);
 		MessageHelper.NotifyAll(msg, gameEvent);
 	}
 }
