@@ -249,43 +249,43 @@ public class DataListener : MonoBehaviour
         int newLevel = evt.GetInt(0);
         // When the second event argument is zero no unlock check is done.
         if (evt.GetInt(1) == 0) { return; }
-        int newMapID = evt.GetInt(5);
+        int lastLevel = evt.GetInt(5);
 
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.SignDaily, newLevel, newMapID))
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.SignDaily, newLevel, lastLevel))
         {
             ClientHelper.SendRequest(this, GameRequestType.QuerySign);
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Social, newLevel, newMapID))
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Social, newLevel, lastLevel))
         {
             ClientHelper.SendRequest(this, GameRequestType.SocialFriendQuery);
             ClientHelper.SendRequest(this, GameRequestType.QueryMyRaidBossData);
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Copy, newLevel, newMapID))
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Copy, newLevel, lastLevel))
         {
             ClientHelper.SendRequest(this, GameRequestType.CopyQuery);
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Treasuremap, newLevel, newMapID))
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Treasuremap, newLevel, lastLevel))
         {
             ClientHelper.SendRequest(this, GameRequestType.TreasuremapListQuery);
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Rank, newLevel, newMapID)) {
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Rank, newLevel, lastLevel)) {
             RankCache.Instance.QueryLadder();
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Arena, newLevel, newMapID)) {
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Arena, newLevel, lastLevel)) {
             ClientHelper.SendRequest(this, GameRequestType.ArenaQuery);
             var shopsource = SourceCache<ShopSource>.GetSourceList().Find(s => s.Type == ShopType.Arena);
             // With no arena shop in the source table the query is sent with shop id 0.
             var shopid = shopsource == null ? 0 : shopsource.ShopID;
             ClientHelper.SendRequest(this, GameRequestType.ShopQuery, shopid);
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.VoidTest, newLevel, newMapID)) {
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.VoidTest, newLevel, lastLevel)) {
             VoidTestCache.Instance.Init(this);
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Guild, newLevel, newMapID)) {
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Guild, newLevel, lastLevel)) {
             ClientHelper.SendRequest(this, GameRequestType.QueryLadder, LinqHelper.ToInt(LadderType.Guild));
         }
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.RaidBoss, newLevel, newMapID)) {} 
-        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Dungeon, newLevel, newMapID)) {} 
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.RaidBoss, newLevel, lastLevel)) {} 
+        if (SystemLockHelper.IsSystemJustUnlock(SystemType.Dungeon, newLevel, lastLevel)) {} 
     }
 
     /// <summary>
