@@ -12,9 +12,9 @@ public class AdventureGuideDispatcher
         {
             LocalCache.Gamer.AdventureGuideData.HistoryList.Add(questID);
         }
-        GameEvent item = new GameEvent();
-        item.addArgs(questID);
-        MessageHelper.NotifyAll(msg, item, false);
+        GameEvent gameEvent = new GameEvent();
+        gameEvent.addArgs(questID);
+        MessageHelper.NotifyAll(msg, gameEvent, false);
     }
 
     public static void AdventureGuideQuestFinish(Message msg)
@@ -23,8 +23,8 @@ public class AdventureGuideDispatcher
         // Drops every progress entry for this quest. If none match, nothing changes. Listeners are
         // notified after removal, so they see the updated list.
         LocalCache.Gamer.AdventureGuideData.ProgressList.RemoveAll(a => a.SourceID == questID);
-        GameEvent item = new GameEvent();
-        item.addArgs(questID);
-        MessageHelper.NotifyAll(msg, item, false);
+        GameEvent gameEvent = new GameEvent();
+        gameEvent.addArgs(questID);
+        MessageHelper.NotifyAll(msg, gameEvent, false);
     }
 }

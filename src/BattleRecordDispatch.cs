@@ -12,17 +12,17 @@ public static class BattleRecordDispatch
 {
     public static void QueryBattleRecord(Message msg)
     {
-        List<DateTime> obj = SerializationHelper.Deserialize<List<DateTime>>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
+        List<DateTime> recordTimeList = SerializationHelper.Deserialize<List<DateTime>>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
         GameEvent arg = new GameEvent();
-        arg.addArgs(obj);
+        arg.addArgs(recordTimeList);
         MessageHelper.NotifyAll(msg, arg, false);
     }
 
     public static void SaveBattleRecord(Message msg)
     {
-        bool obj = CollectionHelper.Get<bool>(msg.Bool, 0);
+        bool saved = CollectionHelper.Get<bool>(msg.Bool, 0);
         GameEvent arg = new GameEvent();
-        arg.addArgs(obj);
+        arg.addArgs(saved);
         MessageHelper.NotifyAll(msg, arg, false);
     }
 

@@ -14,8 +14,8 @@ public static class BattleVerificationDispatch
         GameEvent gameEvent = new GameEvent();
         try
         {
-            BattleReplay obj = SerializationHelper.Deserialize<BattleReplay>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
-            gameEvent.addArgs(obj);
+            BattleReplay battleReplay = SerializationHelper.Deserialize<BattleReplay>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
+            gameEvent.addArgs(battleReplay);
         }
         catch (Exception ex)
         {

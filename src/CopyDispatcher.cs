@@ -12,12 +12,12 @@ public static class CopyDispatcher
     public static void CopyHistoryQuery(Message msg)
     {
         List<CopyHistory> list = SerializationHelper.Deserialize<List<CopyHistory>>(CollectionHelper.Get<byte[]>(msg.Obj, 0));
-        CopyAFKData aFKData = SerializationHelper.Deserialize<CopyAFKData>(CollectionHelper.Get<byte[]>(msg.Obj, 1));
+        CopyAFKData afkData = SerializationHelper.Deserialize<CopyAFKData>(CollectionHelper.Get<byte[]>(msg.Obj, 1));
         LocalCache.Gamer.PvEData.CopyHistoryList = list;
-        LocalCache.Gamer.PvEData.AFKData = aFKData;
+        LocalCache.Gamer.PvEData.AFKData = afkData;
         // The item count is taken from the list length at query time; later replies overwrite this
         // count directly without touching the list.
-        LocalCache.Gamer.PvEData.AFKData.AFKItemCount = aFKData.AFKItemList.Count;
+        LocalCache.Gamer.PvEData.AFKData.AFKItemCount = afkData.AFKItemList.Count;
         MessageHelper.NotifyAll(msg, null, false);
     }
     public static void CopyEnter(Message msg)

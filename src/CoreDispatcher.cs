@@ -616,9 +616,9 @@ public static class CoreDispatcher
     public static void GamerToogleNovice(Message msg)
     {
         // Inverted flag: a server true (novice on) is stored as NoviceClosed 0.
-        int switch2 = CollectionHelper.Get(msg.Bool, 0) ? 0 : 1;
-        LocalStorage.Save<int>(LocalStorageType.NoviceClosed, switch2);
-        if (switch2 == 1)
+        int noviceClosed = CollectionHelper.Get(msg.Bool, 0) ? 0 : 1;
+        LocalStorage.Save<int>(LocalStorageType.NoviceClosed, noviceClosed);
+        if (noviceClosed == 1)
         {
             UnityEngine.Debug.Log("新手引导关");
         }

@@ -15,9 +15,9 @@ public static class DEBUGDispatcher
     public static void CheckHeroAttriute(Message msg)
     {
         // Expects the hero in slot 0 and its attribute values in slot 1.
-        var his = SerializationHelper.Deserialize<Hero>(CollectionHelper.Get(msg.Obj, 0));
+        var hero = SerializationHelper.Deserialize<Hero>(CollectionHelper.Get(msg.Obj, 0));
         var values = SerializationHelper.Deserialize<List<AttributeValue>>(CollectionHelper.Get(msg.Obj, 1));
-        Logger.Log(his.HeroID);
+        Logger.Log(hero.HeroID);
         foreach (var attr in values)
         {
             // Logs each attribute as "Type:value", with the value computed by Calculate2 using 0

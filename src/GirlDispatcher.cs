@@ -25,11 +25,11 @@ public static class GirlDispatcher
 
 	public static void GirlAdd(Message msg)
 	{
-		int item = CollectionHelper.Get<int>(msg.Int, 0);
+		int girl = CollectionHelper.Get<int>(msg.Int, 0);
 		// An id already in the list is not added again, but listeners are notified either way.
-		if (LocalCache.Gamer.ExtraData.GirlList.IndexOf(item) == -1)
+		if (LocalCache.Gamer.ExtraData.GirlList.IndexOf(girl) == -1)
 		{
-			LocalCache.Gamer.ExtraData.GirlList.Add(item);
+			LocalCache.Gamer.ExtraData.GirlList.Add(girl);
 		}
 		MessageHelper.NotifyAll(msg);
 	}
