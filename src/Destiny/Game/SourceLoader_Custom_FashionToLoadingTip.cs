@@ -33,9 +33,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count2 = fashionSource.UnlockRequireList.Count;
+				int unlockRequireCount = fashionSource.UnlockRequireList.Count;
 				write(fashionSource.UnlockRequireList.Count);
-				for (int j = 0; j < count2; j++)
+				for (int j = 0; j < unlockRequireCount; j++)
 				{
 					FashionUnlockRequire fashionUnlockRequire = fashionSource.UnlockRequireList[j];
 					// Enums are stored as their int value, so renumbering
@@ -49,9 +49,9 @@ public partial class SourceLoader_Custom
 						// after this zero count.
 						continue;
 					}
-					int count3 = fashionUnlockRequire.TextList.Count;
+					int requireTextCount = fashionUnlockRequire.TextList.Count;
 					write(fashionUnlockRequire.TextList.Count);
-					for (int k = 0; k < count3; k++)
+					for (int k = 0; k < requireTextCount; k++)
 					{
 						TagText tagText = fashionUnlockRequire.TextList[k];
 						write(tagText.Tag);
@@ -68,9 +68,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count4 = fashionSource.GameValueList.Count;
+				int gameValueCount = fashionSource.GameValueList.Count;
 				write(fashionSource.GameValueList.Count);
-				for (int l = 0; l < count4; l++)
+				for (int l = 0; l < gameValueCount; l++)
 				{
 					GameValue gameValue = fashionSource.GameValueList[l];
 					write((int)gameValue.Type);
@@ -83,9 +83,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count5 = fashionSource.FashionAppendixList.Count;
+				int fashionAppendixCount = fashionSource.FashionAppendixList.Count;
 				write(fashionSource.FashionAppendixList.Count);
-				for (int m = 0; m < count5; m++)
+				for (int m = 0; m < fashionAppendixCount; m++)
 				{
 					FashionAppendix fashionAppendix = fashionSource.FashionAppendixList[m];
 					write(fashionAppendix.AppendixName);
@@ -99,9 +99,9 @@ public partial class SourceLoader_Custom
 				// fashion record, since nothing follows TextList.
 				continue;
 			}
-			int count6 = fashionSource.TextList.Count;
+			int textCount = fashionSource.TextList.Count;
 			write(fashionSource.TextList.Count);
-			for (int n = 0; n < count6; n++)
+			for (int n = 0; n < textCount; n++)
 			{
 				TagText tagText2 = fashionSource.TextList[n];
 				write(tagText2.Tag);
@@ -128,8 +128,8 @@ public partial class SourceLoader_Custom
 		pos = 0;
 		List<FeatureSource> list = new List<FeatureSource>();
 		// A zero or negative count makes the loop run zero times and returns an empty list.
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			FeatureSource item = null;
 			FeatureSource featureSource = new FeatureSource();
@@ -144,8 +144,8 @@ public partial class SourceLoader_Custom
 			// Always creates the list, even when the stored count is 0, so loaded records never
 			// carry a null TextList.
 			featureSource.TextList = new List<TagText>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int textCount = rint();
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText item2 = null;
 				item2 = new TagText
@@ -186,9 +186,9 @@ public partial class SourceLoader_Custom
 				// TextList is the last field, so a null list ends this record.
 				continue;
 			}
-			int count2 = featureSource.TextList.Count;
+			int textCount = featureSource.TextList.Count;
 			write(featureSource.TextList.Count);
-			for (int j = 0; j < count2; j++)
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText tagText = featureSource.TextList[j];
 				write(tagText.Tag);
@@ -210,8 +210,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<GameValueSource> list = new List<GameValueSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			GameValueSource item = null;
 			GameValueSource gameValueSource = new GameValueSource();
@@ -219,8 +219,8 @@ public partial class SourceLoader_Custom
 			gameValueSource.GameValueID = rint();
 			gameValueSource.Name = rstring();
 			gameValueSource.TextList = new List<TagText>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int textCount = rint();
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText item2 = null;
 				item2 = new TagText
@@ -234,8 +234,8 @@ public partial class SourceLoader_Custom
 			// SaveSource_GameValueSource.
 			gameValueSource.Type = (GameValueType)rint();
 			gameValueSource.FromList = new List<Redirection>();
-			int num3 = rint();
-			for (int k = 0; k < num3; k++)
+			int fromCount = rint();
+			for (int k = 0; k < fromCount; k++)
 			{
 				Redirection item3 = null;
 				item3 = new Redirection
@@ -272,9 +272,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count2 = gameValueSource.TextList.Count;
+				int textCount = gameValueSource.TextList.Count;
 				write(gameValueSource.TextList.Count);
-				for (int j = 0; j < count2; j++)
+				for (int j = 0; j < textCount; j++)
 				{
 					TagText tagText = gameValueSource.TextList[j];
 					write(tagText.Tag);
@@ -287,9 +287,9 @@ public partial class SourceLoader_Custom
 				write(0);
 				continue;
 			}
-			int count3 = gameValueSource.FromList.Count;
+			int fromCount = gameValueSource.FromList.Count;
 			write(gameValueSource.FromList.Count);
-			for (int k = 0; k < count3; k++)
+			for (int k = 0; k < fromCount; k++)
 			{
 				Redirection redirection = gameValueSource.FromList[k];
 				write((int)redirection.Type);
@@ -310,8 +310,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<GirlSource> list = new List<GirlSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			GirlSource item = null;
 			GirlSource girlSource = new GirlSource();
@@ -319,8 +319,8 @@ public partial class SourceLoader_Custom
 			girlSource.GirlID = rint();
 			girlSource.Name = rstring();
 			girlSource.TextList = new List<TagText>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int textCount = rint();
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText item2 = null;
 				item2 = new TagText
@@ -331,8 +331,8 @@ public partial class SourceLoader_Custom
 				girlSource.TextList.Add(item2);
 			}
 			girlSource.DialogList = new List<GirlDialog>();
-			int num3 = rint();
-			for (int k = 0; k < num3; k++)
+			int dialogCount = rint();
+			for (int k = 0; k < dialogCount; k++)
 			{
 				GirlDialog item3 = null;
 				item3 = new GirlDialog
@@ -375,9 +375,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count2 = girlSource.TextList.Count;
+				int textCount = girlSource.TextList.Count;
 				write(girlSource.TextList.Count);
-				for (int j = 0; j < count2; j++)
+				for (int j = 0; j < textCount; j++)
 				{
 					TagText tagText = girlSource.TextList[j];
 					write(tagText.Tag);
@@ -390,9 +390,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count3 = girlSource.DialogList.Count;
+				int dialogCount = girlSource.DialogList.Count;
 				write(girlSource.DialogList.Count);
-				for (int k = 0; k < count3; k++)
+				for (int k = 0; k < dialogCount; k++)
 				{
 					GirlDialog girlDialog = girlSource.DialogList[k];
 					write((int)girlDialog.Type);
@@ -420,8 +420,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<GuildTechnologySource> list = new List<GuildTechnologySource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			GuildTechnologySource item = null;
 			GuildTechnologySource guildTechnologySource = new GuildTechnologySource();
@@ -431,8 +431,8 @@ public partial class SourceLoader_Custom
 			guildTechnologySource.GuidTechnologyID = rint();
 			guildTechnologySource.Name = rstring();
 			guildTechnologySource.TextList = new List<TagText>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int textCount = rint();
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText item2 = null;
 				item2 = new TagText
@@ -444,8 +444,8 @@ public partial class SourceLoader_Custom
 			}
 			guildTechnologySource.BasicRoleID = rint();
 			guildTechnologySource.LevelConfigList = new List<GuildTechnologyConfig>();
-			int num3 = rint();
-			for (int k = 0; k < num3; k++)
+			int levelConfigCount = rint();
+			for (int k = 0; k < levelConfigCount; k++)
 			{
 				GuildTechnologyConfig item3 = null;
 				GuildTechnologyConfig guildTechnologyConfig = new GuildTechnologyConfig();
@@ -453,8 +453,8 @@ public partial class SourceLoader_Custom
 				guildTechnologyConfig.CostGuildPoint = rint();
 				guildTechnologyConfig.CostMoney = rint();
 				guildTechnologyConfig.AttributeTable = new List<AttributeValue>();
-				int num4 = rint();
-				for (int l = 0; l < num4; l++)
+				int attributeCount = rint();
+				for (int l = 0; l < attributeCount; l++)
 				{
 					AttributeValue item4 = null;
 					item4 = new AttributeValue
@@ -502,9 +502,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count2 = guildTechnologySource.TextList.Count;
+				int textCount = guildTechnologySource.TextList.Count;
 				write(guildTechnologySource.TextList.Count);
-				for (int j = 0; j < count2; j++)
+				for (int j = 0; j < textCount; j++)
 				{
 					TagText tagText = guildTechnologySource.TextList[j];
 					write(tagText.Tag);
@@ -518,9 +518,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count3 = guildTechnologySource.LevelConfigList.Count;
+				int levelConfigCount = guildTechnologySource.LevelConfigList.Count;
 				write(guildTechnologySource.LevelConfigList.Count);
-				for (int k = 0; k < count3; k++)
+				for (int k = 0; k < levelConfigCount; k++)
 				{
 					GuildTechnologyConfig guildTechnologyConfig = guildTechnologySource.LevelConfigList[k];
 					write(guildTechnologyConfig.Level);
@@ -533,9 +533,9 @@ public partial class SourceLoader_Custom
 						// Icon/MaxLevel fields still follow.
 						continue;
 					}
-					int count4 = guildTechnologyConfig.AttributeTable.Count;
+					int attributeCount = guildTechnologyConfig.AttributeTable.Count;
 					write(guildTechnologyConfig.AttributeTable.Count);
-					for (int l = 0; l < count4; l++)
+					for (int l = 0; l < attributeCount; l++)
 					{
 						AttributeValue attributeValue = guildTechnologyConfig.AttributeTable[l];
 						write((int)attributeValue.Type);
@@ -567,8 +567,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<HeroRecipeSource> list = new List<HeroRecipeSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			HeroRecipeSource item = null;
 			HeroRecipeSource heroRecipeSource = new HeroRecipeSource();
@@ -578,8 +578,8 @@ public partial class SourceLoader_Custom
 			heroRecipeSource.TargetHeroID = rint();
 			heroRecipeSource.TargetHeroLevel = rint();
 			heroRecipeSource.HeroRequireList = new List<HeroRequireConfig>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int heroRequireCount = rint();
+			for (int j = 0; j < heroRequireCount; j++)
 			{
 				HeroRequireConfig item2 = null;
 				item2 = new HeroRequireConfig
@@ -620,9 +620,9 @@ public partial class SourceLoader_Custom
 				write(0);
 				continue;
 			}
-			int count2 = heroRecipeSource.HeroRequireList.Count;
+			int heroRequireCount = heroRecipeSource.HeroRequireList.Count;
 			write(heroRecipeSource.HeroRequireList.Count);
-			for (int j = 0; j < count2; j++)
+			for (int j = 0; j < heroRequireCount; j++)
 			{
 				HeroRequireConfig heroRequireConfig = heroRecipeSource.HeroRequireList[j];
 				write((int)heroRequireConfig.Type);
@@ -647,8 +647,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<HeroSource> list = new List<HeroSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			HeroSource item = null;
 			HeroSource heroSource = new HeroSource();
@@ -657,8 +657,8 @@ public partial class SourceLoader_Custom
 			heroSource.Name = rstring();
 			heroSource.MobID = rint();
 			heroSource.TextList = new List<TagText>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int textCount = rint();
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText item2 = null;
 				item2 = new TagText
@@ -671,8 +671,8 @@ public partial class SourceLoader_Custom
 			heroSource.Gender = (Gender)rint();
 			heroSource.InitialStarLevel = rint();
 			heroSource.RoleAbilityList = new List<RoleAbility>();
-			int num3 = rint();
-			for (int k = 0; k < num3; k++)
+			int roleAbilityCount = rint();
+			for (int k = 0; k < roleAbilityCount; k++)
 			{
 				RoleAbility item3 = null;
 				item3 = new RoleAbility
@@ -684,8 +684,8 @@ public partial class SourceLoader_Custom
 			}
 			heroSource.WikiPath = rstring();
 			heroSource.TraitList = new List<HeroTrait>();
-			int num4 = rint();
-			for (int l = 0; l < num4; l++)
+			int traitCount = rint();
+			for (int l = 0; l < traitCount; l++)
 			{
 				HeroTrait item4 = null;
 				item4 = new HeroTrait
@@ -698,16 +698,16 @@ public partial class SourceLoader_Custom
 			// FashionList and FeatureList hold plain ints: a count followed by that many rint()
 			// values.
 			heroSource.FashionList = new List<int>();
-			int num5 = rint();
-			for (int m = 0; m < num5; m++)
+			int fashionCount = rint();
+			for (int m = 0; m < fashionCount; m++)
 			{
 				heroSource.FashionList.Add(rint());
 			}
 			heroSource.AvatarID = rint();
 			heroSource.BaseFighting = rint();
 			heroSource.FeatureList = new List<int>();
-			int num6 = rint();
-			for (int n = 0; n < num6; n++)
+			int featureCount = rint();
+			for (int n = 0; n < featureCount; n++)
 			{
 				heroSource.FeatureList.Add(rint());
 			}
@@ -715,8 +715,8 @@ public partial class SourceLoader_Custom
 			heroSource.ShowImg = rbool();
 			heroSource.RootID = rint();
 			heroSource.StarImageList = new List<HeroStarImage>();
-			int num7 = rint();
-			for (int num8 = 0; num8 < num7; num8++)
+			int starImageCount = rint();
+			for (int starImageIndex = 0; starImageIndex < starImageCount; starImageIndex++)
 			{
 				HeroStarImage item5 = null;
 				item5 = new HeroStarImage
@@ -727,8 +727,8 @@ public partial class SourceLoader_Custom
 				heroSource.StarImageList.Add(item5);
 			}
 			heroSource.AttributeTable = new List<AttributeValue>();
-			int num9 = rint();
-			for (int num10 = 0; num10 < num9; num10++)
+			int attributeCount = rint();
+			for (int attributeIndex = 0; attributeIndex < attributeCount; attributeIndex++)
 			{
 				AttributeValue item6 = null;
 				item6 = new AttributeValue
@@ -769,9 +769,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count2 = heroSource.TextList.Count;
+				int textCount = heroSource.TextList.Count;
 				write(heroSource.TextList.Count);
-				for (int j = 0; j < count2; j++)
+				for (int j = 0; j < textCount; j++)
 				{
 					TagText tagText = heroSource.TextList[j];
 					write(tagText.Tag);
@@ -786,9 +786,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count3 = heroSource.RoleAbilityList.Count;
+				int roleAbilityCount = heroSource.RoleAbilityList.Count;
 				write(heroSource.RoleAbilityList.Count);
-				for (int k = 0; k < count3; k++)
+				for (int k = 0; k < roleAbilityCount; k++)
 				{
 					RoleAbility roleAbility = heroSource.RoleAbilityList[k];
 					write(roleAbility.AbilityID);
@@ -802,9 +802,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count4 = heroSource.TraitList.Count;
+				int traitCount = heroSource.TraitList.Count;
 				write(heroSource.TraitList.Count);
-				for (int l = 0; l < count4; l++)
+				for (int l = 0; l < traitCount; l++)
 				{
 					HeroTrait heroTrait = heroSource.TraitList[l];
 					write(heroTrait.TraitText);
@@ -817,9 +817,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count5 = heroSource.FashionList.Count;
+				int fashionCount = heroSource.FashionList.Count;
 				write(heroSource.FashionList.Count);
-				for (int m = 0; m < count5; m++)
+				for (int m = 0; m < fashionCount; m++)
 				{
 					write(heroSource.FashionList[m]);
 				}
@@ -832,9 +832,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count6 = heroSource.FeatureList.Count;
+				int featureCount = heroSource.FeatureList.Count;
 				write(heroSource.FeatureList.Count);
-				for (int n = 0; n < count6; n++)
+				for (int n = 0; n < featureCount; n++)
 				{
 					write(heroSource.FeatureList[n]);
 				}
@@ -847,11 +847,11 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count7 = heroSource.StarImageList.Count;
+				int starImageCount = heroSource.StarImageList.Count;
 				write(heroSource.StarImageList.Count);
-				for (int num = 0; num < count7; num++)
+				for (int starImageIndex = 0; starImageIndex < starImageCount; starImageIndex++)
 				{
-					HeroStarImage heroStarImage = heroSource.StarImageList[num];
+					HeroStarImage heroStarImage = heroSource.StarImageList[starImageIndex];
 					write(heroStarImage.Star);
 					write(heroStarImage.Image);
 				}
@@ -862,11 +862,11 @@ public partial class SourceLoader_Custom
 				write(0);
 				continue;
 			}
-			int count8 = heroSource.AttributeTable.Count;
+			int attributeCount = heroSource.AttributeTable.Count;
 			write(heroSource.AttributeTable.Count);
-			for (int num2 = 0; num2 < count8; num2++)
+			for (int attributeIndex = 0; attributeIndex < attributeCount; attributeIndex++)
 			{
-				AttributeValue attributeValue = heroSource.AttributeTable[num2];
+				AttributeValue attributeValue = heroSource.AttributeTable[attributeIndex];
 				write((int)attributeValue.Type);
 				write(attributeValue.Value);
 				write(attributeValue.PercentageValue);
@@ -887,8 +887,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<ItemDropGroupSource> list = new List<ItemDropGroupSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			ItemDropGroupSource item = null;
 			ItemDropGroupSource itemDropGroupSource = new ItemDropGroupSource();
@@ -896,8 +896,8 @@ public partial class SourceLoader_Custom
 			itemDropGroupSource.ItemDropGroupID = rint();
 			itemDropGroupSource.Name = rstring();
 			itemDropGroupSource.DropList = new List<ItemDrop>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int dropCount = rint();
+			for (int j = 0; j < dropCount; j++)
 			{
 				ItemDrop item2 = null;
 				item2 = new ItemDrop
@@ -938,9 +938,9 @@ public partial class SourceLoader_Custom
 				write(0);
 				continue;
 			}
-			int count2 = itemDropGroupSource.DropList.Count;
+			int dropCount = itemDropGroupSource.DropList.Count;
 			write(itemDropGroupSource.DropList.Count);
-			for (int j = 0; j < count2; j++)
+			for (int j = 0; j < dropCount; j++)
 			{
 				ItemDrop itemDrop = itemDropGroupSource.DropList[j];
 				write(itemDrop.ItemID);
@@ -967,8 +967,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<ItemSource> list = new List<ItemSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			ItemSource item = null;
 			ItemSource itemSource = new ItemSource();
@@ -976,9 +976,9 @@ public partial class SourceLoader_Custom
 			itemSource.ItemID = rint();
 			itemSource.Name = rstring();
 			itemSource.TextList = new List<TagText>();
-			int num2 = rint();
+			int textCount = rint();
 			TagText item2;
-			for (int j = 0; j < num2; j++)
+			for (int j = 0; j < textCount; j++)
 			{
 				item2 = null;
 				item2 = new TagText
@@ -990,9 +990,9 @@ public partial class SourceLoader_Custom
 			}
 			itemSource.Icon = rstring();
 			itemSource.FromList = new List<Redirection>();
-			int num3 = rint();
+			int fromCount = rint();
 			Redirection item3;
-			for (int k = 0; k < num3; k++)
+			for (int k = 0; k < fromCount; k++)
 			{
 				item3 = null;
 				item3 = new Redirection
@@ -1014,16 +1014,16 @@ public partial class SourceLoader_Custom
 			gameEffect.Order = rint();
 			gameEffect.EffectID = rint();
 			gameEffect.EffectValues = new List<string>();
-			int num4 = rint();
-			for (int l = 0; l < num4; l++)
+			int effectValueCount = rint();
+			for (int l = 0; l < effectValueCount; l++)
 			{
 				gameEffect.EffectValues.Add(rstring());
 			}
 			itemSource.Effect = gameEffect;
 			itemSource.MaterialList = new List<MaterialItem>();
-			int num5 = rint();
+			int materialCount = rint();
 			MaterialItem item4;
-			for (int m = 0; m < num5; m++)
+			for (int m = 0; m < materialCount; m++)
 			{
 				item4 = null;
 				item4 = new MaterialItem
@@ -1077,9 +1077,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count2 = itemSource.TextList.Count;
+				int textCount = itemSource.TextList.Count;
 				write(itemSource.TextList.Count);
-				for (int j = 0; j < count2; j++)
+				for (int j = 0; j < textCount; j++)
 				{
 					TagText tagText = itemSource.TextList[j];
 					write(tagText.Tag);
@@ -1093,9 +1093,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count3 = itemSource.FromList.Count;
+				int fromCount = itemSource.FromList.Count;
 				write(itemSource.FromList.Count);
-				for (int k = 0; k < count3; k++)
+				for (int k = 0; k < fromCount; k++)
 				{
 					Redirection redirection = itemSource.FromList[k];
 					write((int)redirection.Type);
@@ -1118,9 +1118,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count4 = itemSource.Effect.EffectValues.Count;
+				int effectValueCount = itemSource.Effect.EffectValues.Count;
 				write(itemSource.Effect.EffectValues.Count);
-				for (int l = 0; l < count4; l++)
+				for (int l = 0; l < effectValueCount; l++)
 				{
 					write(itemSource.Effect.EffectValues[l]);
 				}
@@ -1131,9 +1131,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count5 = itemSource.MaterialList.Count;
+				int materialCount = itemSource.MaterialList.Count;
 				write(itemSource.MaterialList.Count);
-				for (int m = 0; m < count5; m++)
+				for (int m = 0; m < materialCount; m++)
 				{
 					MaterialItem materialItem = itemSource.MaterialList[m];
 					write(materialItem.ItemID);
@@ -1170,8 +1170,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<LevelInvestmentSource> list = new List<LevelInvestmentSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			LevelInvestmentSource item = null;
 			LevelInvestmentSource levelInvestmentSource = new LevelInvestmentSource();
@@ -1179,8 +1179,8 @@ public partial class SourceLoader_Custom
 			levelInvestmentSource.LevelInvestmentID = rint();
 			levelInvestmentSource.Name = rstring();
 			levelInvestmentSource.TextList = new List<TagText>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int textCount = rint();
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText item2 = null;
 				item2 = new TagText
@@ -1191,8 +1191,8 @@ public partial class SourceLoader_Custom
 				levelInvestmentSource.TextList.Add(item2);
 			}
 			levelInvestmentSource.RewardList = new List<ValueRewardConfig>();
-			int num3 = rint();
-			for (int k = 0; k < num3; k++)
+			int rewardCount = rint();
+			for (int k = 0; k < rewardCount; k++)
 			{
 				ValueRewardConfig item3 = null;
 				item3 = new ValueRewardConfig
@@ -1230,9 +1230,9 @@ public partial class SourceLoader_Custom
 			}
 			else
 			{
-				int count2 = levelInvestmentSource.TextList.Count;
+				int textCount = levelInvestmentSource.TextList.Count;
 				write(levelInvestmentSource.TextList.Count);
-				for (int j = 0; j < count2; j++)
+				for (int j = 0; j < textCount; j++)
 				{
 					TagText tagText = levelInvestmentSource.TextList[j];
 					write(tagText.Tag);
@@ -1244,9 +1244,9 @@ public partial class SourceLoader_Custom
 				write(0);
 				continue;
 			}
-			int count3 = levelInvestmentSource.RewardList.Count;
+			int rewardCount = levelInvestmentSource.RewardList.Count;
 			write(levelInvestmentSource.RewardList.Count);
-			for (int k = 0; k < count3; k++)
+			for (int k = 0; k < rewardCount; k++)
 			{
 				ValueRewardConfig valueRewardConfig = levelInvestmentSource.RewardList[k];
 				write(valueRewardConfig.Order);
@@ -1269,8 +1269,8 @@ public partial class SourceLoader_Custom
 		buff = buf;
 		pos = 0;
 		List<LoadingTipSource> list = new List<LoadingTipSource>();
-		int num = rint();
-		for (int i = 0; i < num; i++)
+		int count = rint();
+		for (int i = 0; i < count; i++)
 		{
 			LoadingTipSource item = null;
 			LoadingTipSource loadingTipSource = new LoadingTipSource();
@@ -1278,8 +1278,8 @@ public partial class SourceLoader_Custom
 			loadingTipSource.LoadingTipID = rint();
 			loadingTipSource.Name = rstring();
 			loadingTipSource.TextList = new List<TagText>();
-			int num2 = rint();
-			for (int j = 0; j < num2; j++)
+			int textCount = rint();
+			for (int j = 0; j < textCount; j++)
 			{
 				TagText item2 = null;
 				item2 = new TagText

@@ -22,8 +22,8 @@ namespace Destiny.Game
             this.pos = 0;
             List<NoviceSource> list = new List<NoviceSource>();
             // This row count drives the loop. A count of 0 yields an empty list, not null.
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 NoviceSource item = null;
                 NoviceSource noviceSource = new NoviceSource();
@@ -34,16 +34,16 @@ namespace Destiny.Game
                 // node, read inline right after Name.
                 NoviceNode noviceNode = new NoviceNode();
                 noviceNode.StepList = new List<NoviceStep>();
-                int num2 = this.rint();
-                for (int j = 0; j < num2; j++)
+                int stepCount = this.rint();
+                for (int j = 0; j < stepCount; j++)
                 {
                     NoviceStep item2 = null;
                     NoviceStep noviceStep = new NoviceStep();
                     noviceStep.ActionList = new List<NoviceAction>();
                     // Each step holds its actions first, then its conditions, each with its own
                     // count prefix. The save side writes them in the same order.
-                    int num3 = this.rint();
-                    for (int k = 0; k < num3; k++)
+                    int actionCount = this.rint();
+                    for (int k = 0; k < actionCount; k++)
                     {
                         NoviceAction noviceAction = new NoviceAction();
                         // Enums are stored as their int value, so renumbering NoviceActionType
@@ -59,8 +59,8 @@ namespace Destiny.Game
                         noviceStep.ActionList.Add(noviceAction);
                     }
                     noviceStep.ConditionList = new List<NoviceCondition>();
-                    int num4 = this.rint();
-                    for (int l = 0; l < num4; l++)
+                    int conditionCount = this.rint();
+                    for (int l = 0; l < conditionCount; l++)
                     {
                         noviceStep.ConditionList.Add(new NoviceCondition
                         {
@@ -73,8 +73,8 @@ namespace Destiny.Game
                 }
                 // The node's entry conditions come after all of its steps, not before them.
                 noviceNode.EnterConditionList = new List<NoviceCondition>();
-                int num5 = this.rint();
-                for (int m = 0; m < num5; m++)
+                int enterConditionCount = this.rint();
+                for (int m = 0; m < enterConditionCount; m++)
                 {
                     noviceNode.EnterConditionList.Add(new NoviceCondition
                     {
@@ -128,9 +128,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count2 = noviceSource.Node.StepList.Count;
+                    int stepCount = noviceSource.Node.StepList.Count;
                     this.write(noviceSource.Node.StepList.Count);
-                    for (int j = 0; j < count2; j++)
+                    for (int j = 0; j < stepCount; j++)
                     {
                         NoviceStep noviceStep = noviceSource.Node.StepList[j];
                         if (noviceStep.ActionList == null)
@@ -139,9 +139,9 @@ namespace Destiny.Game
                         }
                         else
                         {
-                            int count3 = noviceStep.ActionList.Count;
+                            int actionCount = noviceStep.ActionList.Count;
                             this.write(noviceStep.ActionList.Count);
-                            for (int k = 0; k < count3; k++)
+                            for (int k = 0; k < actionCount; k++)
                             {
                                 NoviceAction noviceAction = noviceStep.ActionList[k];
                                 this.write((int)noviceAction.Type);
@@ -158,9 +158,9 @@ namespace Destiny.Game
                         }
                         else
                         {
-                            int count4 = noviceStep.ConditionList.Count;
+                            int conditionCount = noviceStep.ConditionList.Count;
                             this.write(noviceStep.ConditionList.Count);
-                            for (int l = 0; l < count4; l++)
+                            for (int l = 0; l < conditionCount; l++)
                             {
                                 NoviceCondition noviceCondition = noviceStep.ConditionList[l];
                                 this.write((int)noviceCondition.Type);
@@ -177,9 +177,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count5 = noviceSource.Node.EnterConditionList.Count;
+                    int enterConditionCount = noviceSource.Node.EnterConditionList.Count;
                     this.write(noviceSource.Node.EnterConditionList.Count);
-                    for (int m = 0; m < count5; m++)
+                    for (int m = 0; m < enterConditionCount; m++)
                     {
                         NoviceCondition noviceCondition2 = noviceSource.Node.EnterConditionList[m];
                         this.write((int)noviceCondition2.Type);
@@ -215,8 +215,8 @@ namespace Destiny.Game
             this.buff = buf;
             this.pos = 0;
             List<OnlineRewardSource> list = new List<OnlineRewardSource>();
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 OnlineRewardSource item = null;
                 OnlineRewardSource onlineRewardSource = new OnlineRewardSource();
@@ -224,8 +224,8 @@ namespace Destiny.Game
                 onlineRewardSource.OnlineRewardID = this.rint();
                 onlineRewardSource.Name = this.rstring();
                 onlineRewardSource.TextList = new List<TagText>();
-                int num2 = this.rint();
-                for (int j = 0; j < num2; j++)
+                int textCount = this.rint();
+                for (int j = 0; j < textCount; j++)
                 {
                     onlineRewardSource.TextList.Add(new TagText
                     {
@@ -234,8 +234,8 @@ namespace Destiny.Game
                     });
                 }
                 onlineRewardSource.RewardList = new List<ChanceValueRewardConfig>();
-                int num3 = this.rint();
-                for (int k = 0; k < num3; k++)
+                int rewardCount = this.rint();
+                for (int k = 0; k < rewardCount; k++)
                 {
                     // Each reward is four ints in the order ItemID, Number, ValueType, Chance.
                     // Quest rewards use Group where this uses Chance, so the two record types must
@@ -279,9 +279,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count2 = onlineRewardSource.TextList.Count;
+                    int textCount = onlineRewardSource.TextList.Count;
                     this.write(onlineRewardSource.TextList.Count);
-                    for (int j = 0; j < count2; j++)
+                    for (int j = 0; j < textCount; j++)
                     {
                         TagText tagText = onlineRewardSource.TextList[j];
                         this.write(tagText.Tag);
@@ -294,9 +294,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count3 = onlineRewardSource.RewardList.Count;
+                    int rewardCount = onlineRewardSource.RewardList.Count;
                     this.write(onlineRewardSource.RewardList.Count);
-                    for (int k = 0; k < count3; k++)
+                    for (int k = 0; k < rewardCount; k++)
                     {
                         ChanceValueRewardConfig chanceValueRewardConfig = onlineRewardSource.RewardList[k];
                         this.write(chanceValueRewardConfig.ItemID);
@@ -323,8 +323,8 @@ namespace Destiny.Game
             this.buff = buf;
             this.pos = 0;
             List<ParticleSource> list = new List<ParticleSource>();
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 // Object initializers evaluate their members in the order they are written, so the
                 // order of these assignments is the order in which fields are read from the
@@ -377,8 +377,8 @@ namespace Destiny.Game
             this.buff = buf;
             this.pos = 0;
             List<PetSource> list = new List<PetSource>();
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 PetSource item = null;
                 PetSource petSource = new PetSource();
@@ -386,8 +386,8 @@ namespace Destiny.Game
                 petSource.PetID = this.rint();
                 petSource.Name = this.rstring();
                 petSource.TextList = new List<TagText>();
-                int num2 = this.rint();
-                for (int j = 0; j < num2; j++)
+                int textCount = this.rint();
+                for (int j = 0; j < textCount; j++)
                 {
                     petSource.TextList.Add(new TagText
                     {
@@ -396,8 +396,8 @@ namespace Destiny.Game
                     });
                 }
                 petSource.LevelDataList = new List<PetLevelData>();
-                int num3 = this.rint();
-                for (int k = 0; k < num3; k++)
+                int levelDataCount = this.rint();
+                for (int k = 0; k < levelDataCount; k++)
                 {
                     PetLevelData item3 = null;
                     PetLevelData petLevelData = new PetLevelData();
@@ -405,8 +405,8 @@ namespace Destiny.Game
                     // in buffer order and are not sorted by Level.
                     petLevelData.Level = this.rint();
                     petLevelData.AttributeTable = new List<AttributeValue>();
-                    int num4 = this.rint();
-                    for (int l = 0; l < num4; l++)
+                    int attributeCount = this.rint();
+                    for (int l = 0; l < attributeCount; l++)
                     {
                         // An attribute value is stored as int, double, double, int. A change to
                         // this shape must be made in both the per-level and the base attribute
@@ -423,8 +423,8 @@ namespace Destiny.Game
                     petSource.LevelDataList.Add(item3);
                 }
                 petSource.BaseAttributeList = new List<AttributeValue>();
-                int num5 = this.rint();
-                for (int m = 0; m < num5; m++)
+                int baseAttributeCount = this.rint();
+                for (int m = 0; m < baseAttributeCount; m++)
                 {
                     petSource.BaseAttributeList.Add(new AttributeValue
                     {
@@ -439,8 +439,8 @@ namespace Destiny.Game
                 petSource.Icon = this.rstring();
                 petSource.SoundID = this.rint();
                 petSource.MobVoiceList = new List<MobVoice>();
-                int num6 = this.rint();
-                for (int n = 0; n < num6; n++)
+                int mobVoiceCount = this.rint();
+                for (int n = 0; n < mobVoiceCount; n++)
                 {
                     // For voice lines, SoundID is read as a string, while a pet's own SoundID is
                     // an int.
@@ -480,9 +480,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count2 = petSource.TextList.Count;
+                    int textCount = petSource.TextList.Count;
                     this.write(petSource.TextList.Count);
-                    for (int j = 0; j < count2; j++)
+                    for (int j = 0; j < textCount; j++)
                     {
                         TagText tagText = petSource.TextList[j];
                         this.write(tagText.Tag);
@@ -495,9 +495,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count3 = petSource.LevelDataList.Count;
+                    int levelDataCount = petSource.LevelDataList.Count;
                     this.write(petSource.LevelDataList.Count);
-                    for (int k = 0; k < count3; k++)
+                    for (int k = 0; k < levelDataCount; k++)
                     {
                         PetLevelData petLevelData = petSource.LevelDataList[k];
                         this.write(petLevelData.Level);
@@ -507,9 +507,9 @@ namespace Destiny.Game
                         }
                         else
                         {
-                            int count4 = petLevelData.AttributeTable.Count;
+                            int attributeCount = petLevelData.AttributeTable.Count;
                             this.write(petLevelData.AttributeTable.Count);
-                            for (int l = 0; l < count4; l++)
+                            for (int l = 0; l < attributeCount; l++)
                             {
                                 AttributeValue attributeValue = petLevelData.AttributeTable[l];
                                 this.write((int)attributeValue.Type);
@@ -528,9 +528,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count5 = petSource.BaseAttributeList.Count;
+                    int baseAttributeCount = petSource.BaseAttributeList.Count;
                     this.write(petSource.BaseAttributeList.Count);
-                    for (int m = 0; m < count5; m++)
+                    for (int m = 0; m < baseAttributeCount; m++)
                     {
                         AttributeValue attributeValue2 = petSource.BaseAttributeList[m];
                         this.write((int)attributeValue2.Type);
@@ -547,9 +547,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count6 = petSource.MobVoiceList.Count;
+                    int mobVoiceCount = petSource.MobVoiceList.Count;
                     this.write(petSource.MobVoiceList.Count);
-                    for (int n = 0; n < count6; n++)
+                    for (int n = 0; n < mobVoiceCount; n++)
                     {
                         MobVoice mobVoice = petSource.MobVoiceList[n];
                         this.write((int)mobVoice.Type);
@@ -574,8 +574,8 @@ namespace Destiny.Game
             this.buff = buf;
             this.pos = 0;
             List<PreLoadSource> list = new List<PreLoadSource>();
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 PreLoadSource item = null;
                 PreLoadSource preLoadSource = new PreLoadSource();
@@ -584,8 +584,8 @@ namespace Destiny.Game
                 preLoadSource.Name = this.rstring();
                 preLoadSource.Type = (PreLoadType)this.rint();
                 preLoadSource.ListPath = new List<PreLoadPath>();
-                int num2 = this.rint();
-                for (int j = 0; j < num2; j++)
+                int pathCount = this.rint();
+                for (int j = 0; j < pathCount; j++)
                 {
                     preLoadSource.ListPath.Add(new PreLoadPath
                     {
@@ -623,9 +623,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count2 = preLoadSource.ListPath.Count;
+                    int pathCount = preLoadSource.ListPath.Count;
                     this.write(preLoadSource.ListPath.Count);
-                    for (int j = 0; j < count2; j++)
+                    for (int j = 0; j < pathCount; j++)
                     {
                         PreLoadPath preLoadPath = preLoadSource.ListPath[j];
                         this.write(preLoadPath.Path);
@@ -652,8 +652,8 @@ namespace Destiny.Game
             this.buff = buf;
             this.pos = 0;
             List<QuestSource> list = new List<QuestSource>();
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 QuestSource item = null;
                 QuestSource questSource = new QuestSource();
@@ -661,8 +661,8 @@ namespace Destiny.Game
                 questSource.QuestID = this.rint();
                 questSource.Name = this.rstring();
                 questSource.TextList = new List<TagText>();
-                int num2 = this.rint();
-                for (int j = 0; j < num2; j++)
+                int textCount = this.rint();
+                for (int j = 0; j < textCount; j++)
                 {
                     questSource.TextList.Add(new TagText
                     {
@@ -673,8 +673,8 @@ namespace Destiny.Game
                 // Type is read after the text list, not with the header fields.
                 questSource.Type = (QuestType)this.rint();
                 questSource.ObjectiveList = new List<Objective>();
-                int num3 = this.rint();
-                for (int k = 0; k < num3; k++)
+                int objectiveCount = this.rint();
+                for (int k = 0; k < objectiveCount; k++)
                 {
                     questSource.ObjectiveList.Add(new Objective
                     {
@@ -687,8 +687,8 @@ namespace Destiny.Game
                     });
                 }
                 questSource.RewardItemList = new List<ItemReward>();
-                int num4 = this.rint();
-                for (int l = 0; l < num4; l++)
+                int rewardItemCount = this.rint();
+                for (int l = 0; l < rewardItemCount; l++)
                 {
                     questSource.RewardItemList.Add(new ItemReward
                     {
@@ -699,8 +699,8 @@ namespace Destiny.Game
                     });
                 }
                 questSource.RewardValueList = new List<GameValue>();
-                int num5 = this.rint();
-                for (int m = 0; m < num5; m++)
+                int rewardValueCount = this.rint();
+                for (int m = 0; m < rewardValueCount; m++)
                 {
                     questSource.RewardValueList.Add(new GameValue
                     {
@@ -710,8 +710,8 @@ namespace Destiny.Game
                 }
                 // Follow-up quest IDs are stored as a counted list of plain ints.
                 questSource.NextQuestList = new List<int>();
-                int num6 = this.rint();
-                for (int n = 0; n < num6; n++)
+                int nextQuestCount = this.rint();
+                for (int n = 0; n < nextQuestCount; n++)
                 {
                     questSource.NextQuestList.Add(this.rint());
                 }
@@ -724,8 +724,8 @@ namespace Destiny.Game
                 questSource.Order = this.rint();
                 questSource.RequireLevel = this.rint();
                 questSource.RequireQuestList = new List<int>();
-                int num7 = this.rint();
-                for (int num8 = 0; num8 < num7; num8++)
+                int requireQuestCount = this.rint();
+                for (int requireQuestIndex = 0; requireQuestIndex < requireQuestCount; requireQuestIndex++)
                 {
                     questSource.RequireQuestList.Add(this.rint());
                 }
@@ -734,8 +734,8 @@ namespace Destiny.Game
                 // Completion requirements reuse the ItemReward shape of ItemID, Number, ValueType
                 // and Group, the same as reward items.
                 questSource.CompleteRequirement = new List<ItemReward>();
-                int num9 = this.rint();
-                for (int num10 = 0; num10 < num9; num10++)
+                int completeRequirementCount = this.rint();
+                for (int completeRequirementIndex = 0; completeRequirementIndex < completeRequirementCount; completeRequirementIndex++)
                 {
                     questSource.CompleteRequirement.Add(new ItemReward
                     {
@@ -748,8 +748,8 @@ namespace Destiny.Game
                 // Accept and complete dramas share the AreaNPCDrama shape: PlayOrder, DramaType,
                 // then three strings.
                 questSource.AcceptDramaList = new List<AreaNPCDrama>();
-                int num11 = this.rint();
-                for (int num12 = 0; num12 < num11; num12++)
+                int acceptDramaCount = this.rint();
+                for (int acceptDramaIndex = 0; acceptDramaIndex < acceptDramaCount; acceptDramaIndex++)
                 {
                     questSource.AcceptDramaList.Add(new AreaNPCDrama
                     {
@@ -761,8 +761,8 @@ namespace Destiny.Game
                     });
                 }
                 questSource.CompleteDramaList = new List<AreaNPCDrama>();
-                int num13 = this.rint();
-                for (int num14 = 0; num14 < num13; num14++)
+                int completeDramaCount = this.rint();
+                for (int completeDramaIndex = 0; completeDramaIndex < completeDramaCount; completeDramaIndex++)
                 {
                     questSource.CompleteDramaList.Add(new AreaNPCDrama
                     {
@@ -777,15 +777,15 @@ namespace Destiny.Game
                 questSource.QuestChainOrder = this.rint();
                 // Each objective drama entry nests its own counted drama list after its Order.
                 questSource.ObjectiveDramaConfigList = new List<ObjectiveDramaConfig>();
-                int num15 = this.rint();
-                for (int num16 = 0; num16 < num15; num16++)
+                int objectiveDramaConfigCount = this.rint();
+                for (int objectiveDramaConfigIndex = 0; objectiveDramaConfigIndex < objectiveDramaConfigCount; objectiveDramaConfigIndex++)
                 {
                     ObjectiveDramaConfig item9 = null;
                     ObjectiveDramaConfig objectiveDramaConfig = new ObjectiveDramaConfig();
                     objectiveDramaConfig.Order = this.rint();
                     objectiveDramaConfig.DramaList = new List<AreaNPCDrama>();
-                    int num17 = this.rint();
-                    for (int num18 = 0; num18 < num17; num18++)
+                    int dramaCount = this.rint();
+                    for (int dramaIndex = 0; dramaIndex < dramaCount; dramaIndex++)
                     {
                         objectiveDramaConfig.DramaList.Add(new AreaNPCDrama
                         {
@@ -828,9 +828,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count2 = questSource.TextList.Count;
+                    int textCount = questSource.TextList.Count;
                     this.write(questSource.TextList.Count);
-                    for (int j = 0; j < count2; j++)
+                    for (int j = 0; j < textCount; j++)
                     {
                         TagText tagText = questSource.TextList[j];
                         this.write(tagText.Tag);
@@ -844,9 +844,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count3 = questSource.ObjectiveList.Count;
+                    int objectiveCount = questSource.ObjectiveList.Count;
                     this.write(questSource.ObjectiveList.Count);
-                    for (int k = 0; k < count3; k++)
+                    for (int k = 0; k < objectiveCount; k++)
                     {
                         Objective objective = questSource.ObjectiveList[k];
                         this.write(objective.Group);
@@ -863,9 +863,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count4 = questSource.RewardItemList.Count;
+                    int rewardItemCount = questSource.RewardItemList.Count;
                     this.write(questSource.RewardItemList.Count);
-                    for (int l = 0; l < count4; l++)
+                    for (int l = 0; l < rewardItemCount; l++)
                     {
                         ItemReward itemReward = questSource.RewardItemList[l];
                         this.write(itemReward.ItemID);
@@ -880,9 +880,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count5 = questSource.RewardValueList.Count;
+                    int rewardValueCount = questSource.RewardValueList.Count;
                     this.write(questSource.RewardValueList.Count);
-                    for (int m = 0; m < count5; m++)
+                    for (int m = 0; m < rewardValueCount; m++)
                     {
                         GameValue gameValue = questSource.RewardValueList[m];
                         this.write((int)gameValue.Type);
@@ -895,9 +895,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count6 = questSource.NextQuestList.Count;
+                    int nextQuestCount = questSource.NextQuestList.Count;
                     this.write(questSource.NextQuestList.Count);
-                    for (int n = 0; n < count6; n++)
+                    for (int n = 0; n < nextQuestCount; n++)
                     {
                         this.write(questSource.NextQuestList[n]);
                     }
@@ -914,11 +914,11 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count7 = questSource.RequireQuestList.Count;
+                    int requireQuestCount = questSource.RequireQuestList.Count;
                     this.write(questSource.RequireQuestList.Count);
-                    for (int num = 0; num < count7; num++)
+                    for (int requireQuestIndex = 0; requireQuestIndex < requireQuestCount; requireQuestIndex++)
                     {
-                        this.write(questSource.RequireQuestList[num]);
+                        this.write(questSource.RequireQuestList[requireQuestIndex]);
                     }
                 }
                 this.write(questSource.CompleteRequireLevel);
@@ -929,11 +929,11 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count8 = questSource.CompleteRequirement.Count;
+                    int completeRequirementCount = questSource.CompleteRequirement.Count;
                     this.write(questSource.CompleteRequirement.Count);
-                    for (int num2 = 0; num2 < count8; num2++)
+                    for (int completeRequirementIndex = 0; completeRequirementIndex < completeRequirementCount; completeRequirementIndex++)
                     {
-                        ItemReward itemReward2 = questSource.CompleteRequirement[num2];
+                        ItemReward itemReward2 = questSource.CompleteRequirement[completeRequirementIndex];
                         this.write(itemReward2.ItemID);
                         this.write(itemReward2.Number);
                         this.write((int)itemReward2.ValueType);
@@ -946,11 +946,11 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count9 = questSource.AcceptDramaList.Count;
+                    int acceptDramaCount = questSource.AcceptDramaList.Count;
                     this.write(questSource.AcceptDramaList.Count);
-                    for (int num3 = 0; num3 < count9; num3++)
+                    for (int acceptDramaIndex = 0; acceptDramaIndex < acceptDramaCount; acceptDramaIndex++)
                     {
-                        AreaNPCDrama areaNPCDrama = questSource.AcceptDramaList[num3];
+                        AreaNPCDrama areaNPCDrama = questSource.AcceptDramaList[acceptDramaIndex];
                         this.write(areaNPCDrama.PlayOrder);
                         this.write((int)areaNPCDrama.DramaType);
                         this.write(areaNPCDrama.Param1);
@@ -964,11 +964,11 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count10 = questSource.CompleteDramaList.Count;
+                    int completeDramaCount = questSource.CompleteDramaList.Count;
                     this.write(questSource.CompleteDramaList.Count);
-                    for (int num4 = 0; num4 < count10; num4++)
+                    for (int completeDramaIndex = 0; completeDramaIndex < completeDramaCount; completeDramaIndex++)
                     {
-                        AreaNPCDrama areaNPCDrama2 = questSource.CompleteDramaList[num4];
+                        AreaNPCDrama areaNPCDrama2 = questSource.CompleteDramaList[completeDramaIndex];
                         this.write(areaNPCDrama2.PlayOrder);
                         this.write((int)areaNPCDrama2.DramaType);
                         this.write(areaNPCDrama2.Param1);
@@ -984,11 +984,11 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count11 = questSource.ObjectiveDramaConfigList.Count;
+                    int objectiveDramaConfigCount = questSource.ObjectiveDramaConfigList.Count;
                     this.write(questSource.ObjectiveDramaConfigList.Count);
-                    for (int num5 = 0; num5 < count11; num5++)
+                    for (int objectiveDramaConfigIndex = 0; objectiveDramaConfigIndex < objectiveDramaConfigCount; objectiveDramaConfigIndex++)
                     {
-                        ObjectiveDramaConfig objectiveDramaConfig = questSource.ObjectiveDramaConfigList[num5];
+                        ObjectiveDramaConfig objectiveDramaConfig = questSource.ObjectiveDramaConfigList[objectiveDramaConfigIndex];
                         this.write(objectiveDramaConfig.Order);
                         if (objectiveDramaConfig.DramaList == null)
                         {
@@ -996,11 +996,11 @@ namespace Destiny.Game
                         }
                         else
                         {
-                            int count12 = objectiveDramaConfig.DramaList.Count;
+                            int dramaCount = objectiveDramaConfig.DramaList.Count;
                             this.write(objectiveDramaConfig.DramaList.Count);
-                            for (int num6 = 0; num6 < count12; num6++)
+                            for (int dramaIndex = 0; dramaIndex < dramaCount; dramaIndex++)
                             {
-                                AreaNPCDrama areaNPCDrama3 = objectiveDramaConfig.DramaList[num6];
+                                AreaNPCDrama areaNPCDrama3 = objectiveDramaConfig.DramaList[dramaIndex];
                                 this.write(areaNPCDrama3.PlayOrder);
                                 this.write((int)areaNPCDrama3.DramaType);
                                 this.write(areaNPCDrama3.Param1);
@@ -1027,8 +1027,8 @@ namespace Destiny.Game
             this.buff = buf;
             this.pos = 0;
             List<RaidBossSource> list = new List<RaidBossSource>();
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 RaidBossSource item = null;
                 RaidBossSource raidBossSource = new RaidBossSource();
@@ -1036,8 +1036,8 @@ namespace Destiny.Game
                 raidBossSource.RaidBossID = this.rint();
                 raidBossSource.Name = this.rstring();
                 raidBossSource.TextList = new List<TagText>();
-                int num2 = this.rint();
-                for (int j = 0; j < num2; j++)
+                int textCount = this.rint();
+                for (int j = 0; j < textCount; j++)
                 {
                     raidBossSource.TextList.Add(new TagText
                     {
@@ -1047,8 +1047,8 @@ namespace Destiny.Game
                 }
                 raidBossSource.BattleID = this.rint();
                 raidBossSource.RequireList = new List<MaterialItem>();
-                int num3 = this.rint();
-                for (int k = 0; k < num3; k++)
+                int requireCount = this.rint();
+                for (int k = 0; k < requireCount; k++)
                 {
                     // MaterialItem is three ints (ItemID, Number, ValueType) with no Group field,
                     // unlike ItemReward.
@@ -1061,8 +1061,8 @@ namespace Destiny.Game
                 }
                 raidBossSource.Type = (RaidBossType)this.rint();
                 raidBossSource.RankRewardList = new List<ItemReward>();
-                int num4 = this.rint();
-                for (int l = 0; l < num4; l++)
+                int rankRewardCount = this.rint();
+                for (int l = 0; l < rankRewardCount; l++)
                 {
                     raidBossSource.RankRewardList.Add(new ItemReward
                     {
@@ -1086,8 +1086,8 @@ namespace Destiny.Game
                 raidBossSource.ModelScale = this.rfloat();
                 raidBossSource.StarLevel = this.rint();
                 raidBossSource.KillRewardList = new List<MaterialItem>();
-                int num5 = this.rint();
-                for (int m = 0; m < num5; m++)
+                int killRewardCount = this.rint();
+                for (int m = 0; m < killRewardCount; m++)
                 {
                     raidBossSource.KillRewardList.Add(new MaterialItem
                     {
@@ -1100,8 +1100,8 @@ namespace Destiny.Game
                 raidBossSource.Chance = this.rint();
                 raidBossSource.Attack = this.rint();
                 raidBossSource.BattleRewardItemList = new List<MaterialItem>();
-                int num6 = this.rint();
-                for (int n = 0; n < num6; n++)
+                int battleRewardItemCount = this.rint();
+                for (int n = 0; n < battleRewardItemCount; n++)
                 {
                     raidBossSource.BattleRewardItemList.Add(new MaterialItem
                     {
@@ -1140,9 +1140,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count2 = raidBossSource.TextList.Count;
+                    int textCount = raidBossSource.TextList.Count;
                     this.write(raidBossSource.TextList.Count);
-                    for (int j = 0; j < count2; j++)
+                    for (int j = 0; j < textCount; j++)
                     {
                         TagText tagText = raidBossSource.TextList[j];
                         this.write(tagText.Tag);
@@ -1156,9 +1156,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count3 = raidBossSource.RequireList.Count;
+                    int requireCount = raidBossSource.RequireList.Count;
                     this.write(raidBossSource.RequireList.Count);
-                    for (int k = 0; k < count3; k++)
+                    for (int k = 0; k < requireCount; k++)
                     {
                         MaterialItem materialItem = raidBossSource.RequireList[k];
                         this.write(materialItem.ItemID);
@@ -1173,9 +1173,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count4 = raidBossSource.RankRewardList.Count;
+                    int rankRewardCount = raidBossSource.RankRewardList.Count;
                     this.write(raidBossSource.RankRewardList.Count);
-                    for (int l = 0; l < count4; l++)
+                    for (int l = 0; l < rankRewardCount; l++)
                     {
                         ItemReward itemReward = raidBossSource.RankRewardList[l];
                         this.write(itemReward.ItemID);
@@ -1200,9 +1200,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count5 = raidBossSource.KillRewardList.Count;
+                    int killRewardCount = raidBossSource.KillRewardList.Count;
                     this.write(raidBossSource.KillRewardList.Count);
-                    for (int m = 0; m < count5; m++)
+                    for (int m = 0; m < killRewardCount; m++)
                     {
                         MaterialItem materialItem2 = raidBossSource.KillRewardList[m];
                         this.write(materialItem2.ItemID);
@@ -1218,9 +1218,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count6 = raidBossSource.BattleRewardItemList.Count;
+                    int battleRewardItemCount = raidBossSource.BattleRewardItemList.Count;
                     this.write(raidBossSource.BattleRewardItemList.Count);
-                    for (int n = 0; n < count6; n++)
+                    for (int n = 0; n < battleRewardItemCount; n++)
                     {
                         MaterialItem materialItem3 = raidBossSource.BattleRewardItemList[n];
                         this.write(materialItem3.ItemID);
@@ -1246,8 +1246,8 @@ namespace Destiny.Game
             this.buff = buf;
             this.pos = 0;
             List<RecastSource> list = new List<RecastSource>();
-            int num = this.rint();
-            for (int i = 0; i < num; i++)
+            int count = this.rint();
+            for (int i = 0; i < count; i++)
             {
                 RecastSource item = null;
                 RecastSource recastSource = new RecastSource();
@@ -1256,8 +1256,8 @@ namespace Destiny.Game
                 recastSource.Name = this.rstring();
                 recastSource.TargetItemID = this.rint();
                 recastSource.MaterialItemList = new List<MaterialItem>();
-                int num2 = this.rint();
-                for (int j = 0; j < num2; j++)
+                int materialItemCount = this.rint();
+                for (int j = 0; j < materialItemCount; j++)
                 {
                     recastSource.MaterialItemList.Add(new MaterialItem
                     {
@@ -1296,9 +1296,9 @@ namespace Destiny.Game
                 }
                 else
                 {
-                    int count2 = recastSource.MaterialItemList.Count;
+                    int materialItemCount = recastSource.MaterialItemList.Count;
                     this.write(recastSource.MaterialItemList.Count);
-                    for (int j = 0; j < count2; j++)
+                    for (int j = 0; j < materialItemCount; j++)
                     {
                         MaterialItem materialItem = recastSource.MaterialItemList[j];
                         this.write(materialItem.ItemID);
