@@ -103,9 +103,9 @@ public partial class SourceLoader_Custom
 			write(fashionSource.TextList.Count);
 			for (int n = 0; n < textCount; n++)
 			{
-				TagText tagText2 = fashionSource.TextList[n];
-				write(tagText2.Tag);
-				write(tagText2.Text);
+				TagText fashionText = fashionSource.TextList[n];
+				write(fashionText.Tag);
+				write(fashionText.Text);
 			}
 		}
 		// Copies out exactly pos bytes, e.g. 3 records using 250 bytes yield a 250-byte array

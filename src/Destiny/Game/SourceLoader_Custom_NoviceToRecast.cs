@@ -181,9 +181,9 @@ namespace Destiny.Game
                     this.write(noviceSource.Node.EnterConditionList.Count);
                     for (int m = 0; m < enterConditionCount; m++)
                     {
-                        NoviceCondition noviceCondition2 = noviceSource.Node.EnterConditionList[m];
-                        this.write((int)noviceCondition2.Type);
-                        this.write(noviceCondition2.Params1);
+                        NoviceCondition enterCondition = noviceSource.Node.EnterConditionList[m];
+                        this.write((int)enterCondition.Type);
+                        this.write(enterCondition.Params1);
                     }
                 }
                 // The order here must stay identical to the loader's: Disable, TabOpen,
@@ -532,11 +532,11 @@ namespace Destiny.Game
                     this.write(petSource.BaseAttributeList.Count);
                     for (int m = 0; m < baseAttributeCount; m++)
                     {
-                        AttributeValue attributeValue2 = petSource.BaseAttributeList[m];
-                        this.write((int)attributeValue2.Type);
-                        this.write(attributeValue2.Value);
-                        this.write(attributeValue2.PercentageValue);
-                        this.write(attributeValue2.Flag);
+                        AttributeValue baseAttribute = petSource.BaseAttributeList[m];
+                        this.write((int)baseAttribute.Type);
+                        this.write(baseAttribute.Value);
+                        this.write(baseAttribute.PercentageValue);
+                        this.write(baseAttribute.Flag);
                     }
                 }
                 this.write(petSource.Icon);
@@ -933,11 +933,11 @@ namespace Destiny.Game
                     this.write(questSource.CompleteRequirement.Count);
                     for (int completeRequirementIndex = 0; completeRequirementIndex < completeRequirementCount; completeRequirementIndex++)
                     {
-                        ItemReward itemReward2 = questSource.CompleteRequirement[completeRequirementIndex];
-                        this.write(itemReward2.ItemID);
-                        this.write(itemReward2.Number);
-                        this.write((int)itemReward2.ValueType);
-                        this.write(itemReward2.Group);
+                        ItemReward completeRequirement = questSource.CompleteRequirement[completeRequirementIndex];
+                        this.write(completeRequirement.ItemID);
+                        this.write(completeRequirement.Number);
+                        this.write((int)completeRequirement.ValueType);
+                        this.write(completeRequirement.Group);
                     }
                 }
                 if (questSource.AcceptDramaList == null)
@@ -968,12 +968,12 @@ namespace Destiny.Game
                     this.write(questSource.CompleteDramaList.Count);
                     for (int completeDramaIndex = 0; completeDramaIndex < completeDramaCount; completeDramaIndex++)
                     {
-                        AreaNPCDrama areaNPCDrama2 = questSource.CompleteDramaList[completeDramaIndex];
-                        this.write(areaNPCDrama2.PlayOrder);
-                        this.write((int)areaNPCDrama2.DramaType);
-                        this.write(areaNPCDrama2.Param1);
-                        this.write(areaNPCDrama2.Param2);
-                        this.write(areaNPCDrama2.Param3);
+                        AreaNPCDrama completeDrama = questSource.CompleteDramaList[completeDramaIndex];
+                        this.write(completeDrama.PlayOrder);
+                        this.write((int)completeDrama.DramaType);
+                        this.write(completeDrama.Param1);
+                        this.write(completeDrama.Param2);
+                        this.write(completeDrama.Param3);
                     }
                 }
                 this.write(questSource.RootQuestID);
@@ -1000,12 +1000,12 @@ namespace Destiny.Game
                             this.write(objectiveDramaConfig.DramaList.Count);
                             for (int dramaIndex = 0; dramaIndex < dramaCount; dramaIndex++)
                             {
-                                AreaNPCDrama areaNPCDrama3 = objectiveDramaConfig.DramaList[dramaIndex];
-                                this.write(areaNPCDrama3.PlayOrder);
-                                this.write((int)areaNPCDrama3.DramaType);
-                                this.write(areaNPCDrama3.Param1);
-                                this.write(areaNPCDrama3.Param2);
-                                this.write(areaNPCDrama3.Param3);
+                                AreaNPCDrama objectiveDrama = objectiveDramaConfig.DramaList[dramaIndex];
+                                this.write(objectiveDrama.PlayOrder);
+                                this.write((int)objectiveDrama.DramaType);
+                                this.write(objectiveDrama.Param1);
+                                this.write(objectiveDrama.Param2);
+                                this.write(objectiveDrama.Param3);
                             }
                         }
                     }
@@ -1204,10 +1204,10 @@ namespace Destiny.Game
                     this.write(raidBossSource.KillRewardList.Count);
                     for (int m = 0; m < killRewardCount; m++)
                     {
-                        MaterialItem materialItem2 = raidBossSource.KillRewardList[m];
-                        this.write(materialItem2.ItemID);
-                        this.write(materialItem2.Number);
-                        this.write((int)materialItem2.ValueType);
+                        MaterialItem killReward = raidBossSource.KillRewardList[m];
+                        this.write(killReward.ItemID);
+                        this.write(killReward.Number);
+                        this.write((int)killReward.ValueType);
                     }
                 }
                 this.write(raidBossSource.Chance);
@@ -1222,10 +1222,10 @@ namespace Destiny.Game
                     this.write(raidBossSource.BattleRewardItemList.Count);
                     for (int n = 0; n < battleRewardItemCount; n++)
                     {
-                        MaterialItem materialItem3 = raidBossSource.BattleRewardItemList[n];
-                        this.write(materialItem3.ItemID);
-                        this.write(materialItem3.Number);
-                        this.write((int)materialItem3.ValueType);
+                        MaterialItem battleRewardItem = raidBossSource.BattleRewardItemList[n];
+                        this.write(battleRewardItem.ItemID);
+                        this.write(battleRewardItem.Number);
+                        this.write((int)battleRewardItem.ValueType);
                     }
                 }
                 this.write(raidBossSource.RequireActivePoint);
