@@ -263,35 +263,35 @@ namespace Destiny.Game
 
 		public static List<AttributeLabelData> GetAttributeLabelList(this List<AttributeValue> list, List<AttributeValue> extraList)
 		{
-			List<AttributeLabelData> list2 = new List<AttributeLabelData>();
+			List<AttributeLabelData> labelList = new List<AttributeLabelData>();
 			int count = list.Count;
 			for (int i = 0; i < count; i++)
 			{
 				AttributeValue attributeValue = list.Get(i);
 				// A type missing from extraList yields null; Calculate2 treats null as 0.
-				AttributeValue attributeValue2 = ((extraList != null) ? extraList.GetValue(attributeValue.Type) : new AttributeValue());
-				AttributeLabelData item = new AttributeLabelData(attributeValue.Type, attributeValue.Calculate2(), attributeValue2.Calculate2(), 0.0);
-				list2.Add(item);
+				AttributeValue extraValue = ((extraList != null) ? extraList.GetValue(attributeValue.Type) : new AttributeValue());
+				AttributeLabelData item = new AttributeLabelData(attributeValue.Type, attributeValue.Calculate2(), extraValue.Calculate2(), 0.0);
+				labelList.Add(item);
 			}
-			return list2;
+			return labelList;
 		}
 
 		public static List<AttributeLabelData> GetAttributeLabelList(this List<AttributeValue> list, List<AttributeValue> extraList, List<AttributeValue> maxAttList)
 		{
-			List<AttributeLabelData> list2 = new List<AttributeLabelData>();
+			List<AttributeLabelData> labelList = new List<AttributeLabelData>();
 			int count = list.Count;
 			for (int i = 0; i < count; i++)
 			{
 				AttributeValue attributeValue = list.Get(i);
-				AttributeValue attributeValue2 = ((extraList != null) ? extraList.GetValue(attributeValue.Type) : new AttributeValue());
-				AttributeValue attributeValue3 = ((maxAttList != null) ? maxAttList.GetValue(attributeValue.Type) : new AttributeValue());
-				AttributeLabelData attributeLabelData = new AttributeLabelData(attributeValue.Type, attributeValue.Calculate3(), attributeValue2.Calculate3(), attributeValue3.Calculate3());
+				AttributeValue extraValue = ((extraList != null) ? extraList.GetValue(attributeValue.Type) : new AttributeValue());
+				AttributeValue maxValue = ((maxAttList != null) ? maxAttList.GetValue(attributeValue.Type) : new AttributeValue());
+				AttributeLabelData attributeLabelData = new AttributeLabelData(attributeValue.Type, attributeValue.Calculate3(), extraValue.Calculate3(), maxValue.Calculate3());
 				// needExtra only reflects a flat extra value; a percentage-only extra leaves it
 				// false.
-				attributeLabelData.needExtra = attributeValue2 != null && attributeValue2.Value != 0.0;
-				list2.Add(attributeLabelData);
+				attributeLabelData.needExtra = extraValue != null && extraValue.Value != 0.0;
+				labelList.Add(attributeLabelData);
 			}
-			return list2;
+			return labelList;
 		}
 
 		/// <summary>
@@ -299,18 +299,18 @@ namespace Destiny.Game
 		/// </summary>
 		public static List<AttributeLabelData> GetAttributeLabelListByIndex(this List<AttributeValue> list, List<AttributeValue> extraList, List<AttributeValue> maxAttList)
 		{
-			List<AttributeLabelData> list2 = new List<AttributeLabelData>();
+			List<AttributeLabelData> labelList = new List<AttributeLabelData>();
 			int count = list.Count;
 			for (int i = 0; i < count; i++)
 			{
 				AttributeValue attributeValue = list.Get(i);
-				AttributeValue attributeValue2 = ((extraList != null) ? extraList.Get(i) : new AttributeValue());
-				AttributeValue attributeValue3 = ((maxAttList != null) ? maxAttList.Get(i) : new AttributeValue());
-				AttributeLabelData attributeLabelData = new AttributeLabelData(attributeValue.Type, attributeValue.Calculate2(), attributeValue2.Calculate2(), attributeValue3.Calculate2());
-				attributeLabelData.needExtra = attributeValue2 != null && attributeValue2.Value != 0.0;
-				list2.Add(attributeLabelData);
+				AttributeValue extraValue = ((extraList != null) ? extraList.Get(i) : new AttributeValue());
+				AttributeValue maxValue = ((maxAttList != null) ? maxAttList.Get(i) : new AttributeValue());
+				AttributeLabelData attributeLabelData = new AttributeLabelData(attributeValue.Type, attributeValue.Calculate2(), extraValue.Calculate2(), maxValue.Calculate2());
+				attributeLabelData.needExtra = extraValue != null && extraValue.Value != 0.0;
+				labelList.Add(attributeLabelData);
 			}
-			return list2;
+			return labelList;
 		}
 
 		/// <summary>
@@ -319,18 +319,17 @@ namespace Destiny.Game
 		/// </summary>
 		public static List<AttributeLabelData> GetMaxAttributeLabelList(this List<AttributeLabelData> list, List<AttributeValue> maxEquipAttList)
 		{
-			List<AttributeLabelData> list2 = list;
 			int count = maxEquipAttList.Count;
 			for (int i = 0; i < count; i++)
 			{
 				AttributeValue attr = maxEquipAttList.Get(i);
-				if (list2.Find((AttributeLabelData t) => t.Type == attr.Type) == null)
+				if (list.Find((AttributeLabelData t) => t.Type == attr.Type) == null)
 				{
 					AttributeLabelData item = new AttributeLabelData(attr.Type, 0.0, 0.0, 0.0);
-					list2.Add(item);
+					list.Add(item);
 				}
 			}
-			return list2;
+			return list;
 		}
 
 		public static void Combine(this List<AttributeValue> list, List<AttributeValue> newList, double stack = 1.0)
@@ -380,20 +379,20 @@ namespace Destiny.Game
 			for (int count = newList.Count; i < count; i++)
 			{
 				AttributeValue attributeValue = list.Get(i);
-				AttributeValue attributeValue2 = newList.Get(i);
+				AttributeValue newValue = newList.Get(i);
 				if (attributeValue != null)
 				{
-					attributeValue.Value += attributeValue2.Value * stack;
-					attributeValue.PercentageValue += attributeValue2.PercentageValue * stack;
+					attributeValue.Value += newValue.Value * stack;
+					attributeValue.PercentageValue += newValue.PercentageValue * stack;
 				}
 				else
 				{
 					list.Add(new AttributeValue
 					{
-						Type = attributeValue2.Type,
-						Value = attributeValue2.Value * stack,
-						PercentageValue = attributeValue2.PercentageValue * stack,
-						Flag = attributeValue2.Flag
+						Type = newValue.Type,
+						Value = newValue.Value * stack,
+						PercentageValue = newValue.PercentageValue * stack,
+						Flag = newValue.Flag
 					});
 				}
 			}
@@ -404,16 +403,16 @@ namespace Destiny.Game
 		/// </summary>
 		public static List<AttributeValue> GetRankAttributeList(this List<RankAttributeValue> list, int rank = 0)
 		{
-			List<AttributeValue> list2 = new List<AttributeValue>();
+			List<AttributeValue> result = new List<AttributeValue>();
 			for (int i = 0; i < list.Count; i++)
 			{
 				RankAttributeValue rankAttributeValue = list[i];
 				if (rankAttributeValue.Rank == rank)
 				{
-					list2.Add(rankAttributeValue.ToAttribute());
+					result.Add(rankAttributeValue.ToAttribute());
 				}
 			}
-			return list2;
+			return result;
 		}
 
 		/// <summary>
@@ -471,13 +470,13 @@ namespace Destiny.Game
 		/// </summary>
 		private static List<AttributeValue> CombineAttribute(List<RankAttributeValue> GrowthAttributeTable, List<RankAttributeValue> AttributeTable, int level, int star = 0)
 		{
-			List<AttributeValue> rankAttributeList = GrowthAttributeTable.GetRankAttributeList(star);
-			List<AttributeValue> rankAttributeList2 = AttributeTable.GetRankAttributeList();
-			for (int i = 0; i < rankAttributeList.Count; i++)
+			List<AttributeValue> growthList = GrowthAttributeTable.GetRankAttributeList(star);
+			List<AttributeValue> baseList = AttributeTable.GetRankAttributeList();
+			for (int i = 0; i < growthList.Count; i++)
 			{
-				rankAttributeList2.Combine(rankAttributeList[i], level);
+				baseList.Combine(growthList[i], level);
 			}
-			return rankAttributeList2;
+			return baseList;
 		}
 
 		/// <summary>
@@ -485,17 +484,17 @@ namespace Destiny.Game
 		/// </summary>
 		public static List<AttributeValue> ToAttributeList(this List<RankAttributeValue> list, int rank = -1)
 		{
-			List<AttributeValue> list2 = new List<AttributeValue>();
-			List<RankAttributeValue> list3 = list;
+			List<AttributeValue> result = new List<AttributeValue>();
+			List<RankAttributeValue> rankList = list;
 			if (rank != -1)
 			{
-				list3 = list.Where((RankAttributeValue a) => a.Rank == rank).ToList();
+				rankList = list.Where((RankAttributeValue a) => a.Rank == rank).ToList();
 			}
-			foreach (RankAttributeValue item in list3)
+			foreach (RankAttributeValue item in rankList)
 			{
-				list2.Add(item.ToAttribute());
+				result.Add(item.ToAttribute());
 			}
-			return list2;
+			return result;
 		}
 
 		/// <summary>
@@ -503,18 +502,18 @@ namespace Destiny.Game
 		/// </summary>
 		public static List<AttributeValue> Multiple(this List<AttributeValue> list, double ratio, bool round)
 		{
-			List<AttributeValue> list2 = new List<AttributeValue>();
-			foreach (AttributeValue item2 in list)
+			List<AttributeValue> result = new List<AttributeValue>();
+			foreach (AttributeValue attribute in list)
 			{
-				AttributeValue item = item2 * ratio;
+				AttributeValue item = attribute * ratio;
 				if (round)
 				{
 					item.Value = Math.Round(item.Value);
 					item.PercentageValue = Math.Round(item.PercentageValue);
 				}
-				list2.Add(item);
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		/// <summary>
