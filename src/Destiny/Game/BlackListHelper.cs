@@ -36,7 +36,7 @@ namespace Destiny.Game
         private static void ReadFromLocal()
         {
             _gamerID = LocalCache.Gamer.GamerID;
-            string text = (string)LocalStorage.Load<string>(LocalStorageType.BlackList, _gamerID);
+            string text = LocalStorage.Load<string>(LocalStorageType.BlackList, _gamerID);
             if (text != null)
             {
                 _blackList = JsonUtility.FromJson<BlackList>(text);
