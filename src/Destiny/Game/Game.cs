@@ -51,12 +51,12 @@ namespace Destiny.Game
 		/// </summary>
 		public void Deserialize(string data)
 		{
-			var attant = data.Split('$');
-			this.Level = attant.GetInt(0);
+			var parts = data.Split('$');
+			this.Level = parts.GetInt(0);
 			// Replaces the list built by the constructor, so the result holds only what the text
 			// carries. Missing parts fall back to whatever Get and GetInt return for an absent
 			// index.
-			this.AttributeTable = attant.Get(1).SplitTrim("*").ToList().DeserializeEntityList<AttributeValue>();
+			this.AttributeTable = parts.Get(1).SplitTrim("*").ToList().DeserializeEntityList<AttributeValue>();
 		}
 	}
 
@@ -161,9 +161,9 @@ namespace Destiny.Game
 		/// </summary>
 		public void Deserialize(string data)
 		{
-			var attant = data.Split('$');
-			Order = attant.GetInt(0);
-			DramaList = attant.Get(1).SplitTrim("*").ToList().DeserializeEntityList<AreaNPCDrama>();
+			var parts = data.Split('$');
+			Order = parts.GetInt(0);
+			DramaList = parts.Get(1).SplitTrim("*").ToList().DeserializeEntityList<AreaNPCDrama>();
 		}
 	}
 
