@@ -47,19 +47,19 @@ namespace Destiny.Game
             StartTime = startTime;
             EndTime = endTime;
             RequireLevel = varTable.GetInt(0);
-            int index = varTable.Count;
+            int count = varTable.Count;
             // Starts at 1 because index 0 holds the level, not a drop entry.
-            for (int i = 1; i < index; i++)
+            for (int i = 1; i < count; i++)
             {
-                var strTmp = varTable.Get(i).SplitTrim("#");
-                int dropGroupID = strTmp.GetInt(0);
-                int CD = strTmp.GetInt(1);
-                CopyCDDrop tmpCDDrop = new CopyCDDrop()
+                var parts = varTable.Get(i).SplitTrim("#");
+                int dropGroupID = parts.GetInt(0);
+                int cd = parts.GetInt(1);
+                CopyCDDrop drop = new CopyCDDrop()
                 {
                     DropGroupID = dropGroupID,
-                    CD = CD <= 0 ? 600 : CD //默认玩家10分钟
+                    CD = cd <= 0 ? 600 : cd //默认玩家10分钟
                 };
-                ExtraAFKDropConfig.Add(tmpCDDrop);
+                ExtraAFKDropConfig.Add(drop);
             }
         }
 
