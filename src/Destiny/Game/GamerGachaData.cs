@@ -32,7 +32,7 @@ namespace Destiny.Game
         {
             get
             {
-                return GachaList.Count((Gacha t) => !t.HasRewarded);
+                return GachaList.Count(t => !t.HasRewarded);
             }
         }
     }
