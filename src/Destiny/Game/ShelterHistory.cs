@@ -3,8 +3,7 @@ using ProtoBuf;
 namespace Destiny.Game
 {
     /// <summary>
-    /// A shelter activity record.
-    /// No field is read in src yet; GamerSpecialActivityData only keeps the list.
+    /// A shelter activity record; GamerSpecialActivityData keeps the list.
     /// </summary>
     [ProtoContract]
     public class ShelterHistory
