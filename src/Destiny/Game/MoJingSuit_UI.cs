@@ -20,7 +20,7 @@ namespace Destiny.Game
         {
             get
             {
-                return Config.AbilityID != 0; ;
+                return Config.AbilityID != 0;
             }
         }
 

@@ -46,7 +46,7 @@ namespace Destiny.Game
                 case SpecialShopRefreshType.LimitAndRefreshDaily:
                     return today;
                 case SpecialShopRefreshType.DayOfWeek:
-                    return FindRenewDay(shop, today, 7, d => (int)d.DayOfWeek == 0 ? new[] { 0, 7 } : new[] { (int)d.DayOfWeek });
+                    return FindRenewDay(shop, today, 7, d => d.DayOfWeek == DayOfWeek.Sunday ? new[] { 0, 7 } : new[] { (int)d.DayOfWeek });
                 case SpecialShopRefreshType.DayOfMonth:
                     return FindRenewDay(shop, today, 31, d => new[] { d.Day });
                 case SpecialShopRefreshType.DayOfYear:
