@@ -47,6 +47,6 @@ namespace Destiny.Game
 		/// 修正比例
 		/// </summary>
 		[ProtoMember(3)]
-		public double Radio;
+		public double Ratio;
 	}
 }
