@@ -375,15 +375,15 @@ namespace Destiny.Game
 		{
 			get
 			{
-				var value = TimeHelper.Now;
+				var now = TimeHelper.Now;
 
 				// Start is inclusive and end exclusive: Ongoing for StartTime <= now < EndTime,
 				// otherwise Waiting or Closed.
-				if (value < this.StartTime)
+				if (now < this.StartTime)
 				{
 					return ActivityStatus.Waiting;
 				}
-				else if (value >= this.StartTime && value < this.EndTime)
+				else if (now >= this.StartTime && now < this.EndTime)
 				{
 					return ActivityStatus.Ongoing;
 				}

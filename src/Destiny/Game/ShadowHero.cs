@@ -24,7 +24,7 @@ namespace Destiny.Game
 
 		/// <summary>
 		/// Spelling of the field name is part of the contract members; renaming is safe only in C#,
-		/// the tag is 7.
+		/// the tag is 6.
 		/// </summary>
 		[ProtoMember(6)]
 		public bool IsRobet;
