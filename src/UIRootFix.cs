@@ -21,19 +21,19 @@ public class UIRootFix : MonoBehaviour
         }
         if (GlobalVar.EnableIPhoneXFix)
         {
-            if (((Screen.width == 0x684) && (Screen.height == 0x95c)) || ((Screen.width == 0x800) && (Screen.height == 0xaac)))
+            if (((Screen.width == 1668) && (Screen.height == 2396)) || ((Screen.width == 2048) && (Screen.height == 2732)))
             {
                 // This reads the round flag as LocalCache held it before this Awake sets it, as
                 // done below.
                 if (this.setRoundScreen && LocalCache.IsRoundScreen)
                 {
-                    if ((Screen.width == 0x684) && (Screen.height == 0x95c))
+                    if ((Screen.width == 1668) && (Screen.height == 2396))
                     {
-                        this.root.manualWidth = 0x3e8;
+                        this.root.manualWidth = 1000;
                     }
-                    else if ((Screen.width == 0x800) && (Screen.height == 0xaac))
+                    else if ((Screen.width == 2048) && (Screen.height == 2732))
                     {
-                        this.root.manualWidth = 0x433;
+                        this.root.manualWidth = 1075;
                     }
                     this.Update();
                 }
@@ -44,12 +44,12 @@ public class UIRootFix : MonoBehaviour
             {
                 // Examples: 1125x2436 gives about 2.17, so isIphoneX is set. 1536x2048 gives about
                 // 1.33, so isWidthScreen is set. Ratios between 1.5 and 1.8 set neither.
-                float num = (Screen.height * 1f) / ((float) Screen.width);
-                if (num >= 1.8f)
+                float ratio = (Screen.height * 1f) / Screen.width;
+                if (ratio >= 1.8f)
                 {
                     this.isIphoneX = true;
                 }
-                else if (num <= 1.5f)
+                else if (ratio <= 1.5f)
                 {
                     this.isWidthScreen = true;
                 }
@@ -85,8 +85,7 @@ public class UIRootFix : MonoBehaviour
                     }
                     else
                     {
-                        bool flag = (this.setRoundScreen && this.roundIPadPro) || this.isIphoneX;
-                        this.root.fitWidth = flag;
+                        this.root.fitWidth = (this.setRoundScreen && this.roundIPadPro) || this.isIphoneX;
                         // Exactly one of fitWidth and fitHeight is always on.
                         this.root.fitHeight = !this.root.fitWidth;
                         this.hasFixed = true;
