@@ -157,16 +157,16 @@ public class CameraShake : MonoBehaviour, ISoundPlay
         // is sin((now - hitTime) * shakeSpeed) * shakeDistance.
         if (this.shakes >= 0)
         {
-            float num = (Time.time - this.hitTime) * this.shakeSpeed;
+            float phase = (Time.time - this.hitTime) * this.shakeSpeed;
             this.curDuration = Time.time - this.startTime;
             this.position = this.originalposition;
             if (this.horizontal)
             {
-                this.position.x -= Mathf.Sin(num) * this.shakeDistance;
+                this.position.x -= Mathf.Sin(phase) * this.shakeDistance;
             }
             else
             {
-                this.position.y -= Mathf.Sin(num) * this.shakeDistance;
+                this.position.y -= Mathf.Sin(phase) * this.shakeDistance;
             }
             Camera.main.transform.localPosition = this.position;
             // Only state 0 decays. Any other state keeps full distance until StopShake or another
@@ -210,18 +210,18 @@ public class CameraShake : MonoBehaviour, ISoundPlay
             {
                 yield return false;
             }
-            float num = (Time.time - this.hitTime) * this.shakeSpeed;
+            float phase = (Time.time - this.hitTime) * this.shakeSpeed;
             this.curDuration = Time.time - this.startTime;
             if (this.horizontal)
             {
-                this.position.x -= Mathf.Sin(num) * this.shakeDistance;
+                this.position.x -= Mathf.Sin(phase) * this.shakeDistance;
             }
             else
             {
-                this.position.y -= Mathf.Sin(num) * this.shakeDistance;
+                this.position.y -= Mathf.Sin(phase) * this.shakeDistance;
             }
-            Camera.main.transform.localPosition = new Vector3(this.position.x, this.position.y, this.position.z);
-            Logger.Log(new object[] { "中间" + this.originalposition });
+            Camera.main.transform.localPosition = this.position;
+            Logger.Log("中间" + this.originalposition);
             if ((this.state == 0) && (this.curDuration >= this.duration))
             {
                 this.hitTime = Time.time;
@@ -230,8 +230,8 @@ public class CameraShake : MonoBehaviour, ISoundPlay
             }
             yield return null;
         }
-        Camera.main.transform.localPosition = new Vector3(this.originalposition.x, this.originalposition.y, this.originalposition.z);
-        Logger.Log(new object[] { "结束" + this.originalposition });
+        Camera.main.transform.localPosition = this.originalposition;
+        Logger.Log("结束" + this.originalposition);
         this.isShaking = false;
         if (!string.IsNullOrEmpty(this.soundUnique))
         {

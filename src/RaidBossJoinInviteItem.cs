@@ -61,7 +61,7 @@ public class RaidBossJoinInviteItem : MonoBehaviour, IDataFill
         if (inviteData != null)
         {
             // Asks for the boss display first and then tells the listener the boss id.
-            ClientHelper.SendRequest(this, GameRequestType.QueryRaidBossDisplay, new object[] { inviteData.UniqueID });
+            ClientHelper.SendRequest(this, GameRequestType.QueryRaidBossDisplay, inviteData.UniqueID);
             if (InviteClick != null)
             {
                 InviteClick(inviteData.UniqueID);
