@@ -35,33 +35,33 @@ public class NoviceTalk : MonoBehaviour
 		{
 			return;
 		}
-		UIRoot component = base.transform.parent.GetComponent<UIRoot>();
-		if (component == null)
+		UIRoot uiRoot = base.transform.parent.GetComponent<UIRoot>();
+		if (uiRoot == null)
 		{
 			return;
 		}
-		component.manualWidth = 750;
-		component.manualHeight = 1334;
+		uiRoot.manualWidth = 750;
+		uiRoot.manualHeight = 1334;
 		// iPhone X screens fit by width, others by height.
 		if (LocalCache.IsIPhoneXScreen)
 		{
-			component.fitWidth = true;
-			component.fitHeight = false;
+			uiRoot.fitWidth = true;
+			uiRoot.fitHeight = false;
 		}
 		else
 		{
-			component.fitHeight = true;
-			component.fitWidth = false;
+			uiRoot.fitHeight = true;
+			uiRoot.fitWidth = false;
 		}
-		component.scalingStyle = UIRoot.Scaling.Constrained;
+		uiRoot.scalingStyle = UIRoot.Scaling.Constrained;
 		if (base.transform.parent != null)
 		{
-			Camera componentInChildren = base.transform.parent.GetComponentInChildren<Camera>();
-			if (componentInChildren != null)
+			Camera uiCamera = base.transform.parent.GetComponentInChildren<Camera>();
+			if (uiCamera != null)
 			{
-				componentInChildren.enabled = true;
+				uiCamera.enabled = true;
 				// Clearing only depth draws this UI over what other cameras have rendered.
-				componentInChildren.clearFlags = CameraClearFlags.Depth;
+				uiCamera.clearFlags = CameraClearFlags.Depth;
 			}
 		}
 	}
@@ -72,11 +72,11 @@ public class NoviceTalk : MonoBehaviour
 		this.ContentLabel.text = text;
 		if (base.transform.parent != null)
 		{
-			Camera componentInChildren = base.transform.parent.GetComponentInChildren<Camera>();
-			if (componentInChildren != null)
+			Camera uiCamera = base.transform.parent.GetComponentInChildren<Camera>();
+			if (uiCamera != null)
 			{
-				componentInChildren.enabled = true;
-				componentInChildren.clearFlags = CameraClearFlags.Depth;
+				uiCamera.enabled = true;
+				uiCamera.clearFlags = CameraClearFlags.Depth;
 			}
 		}
 		// Restarting from the beginning replays the fade for every new line of text.
