@@ -53,13 +53,13 @@ public static class RaidBossHelper
 	/// </summary>
 	public static List<RaidBossInvite_UI> ToRaidBossInviteList(this List<SocialGamer> listGamer, Guid bossUniqueID)
 	{
-		List<RaidBossInvite_UI> picker = new List<RaidBossInvite_UI>();
-		int loc = SystemLockHelper.GetSystemLockedLevel(SystemType.RaidBoss);
+		List<RaidBossInvite_UI> inviteList = new List<RaidBossInvite_UI>();
+		int unlockLevel = SystemLockHelper.GetSystemLockedLevel(SystemType.RaidBoss);
 		for (int i = 0; i < listGamer.Count; i++)
 		{
 			var gamer = listGamer.Get(i);
 
-			if(gamer.Level < loc)
+			if(gamer.Level < unlockLevel)
 				continue;
 			var item = LocalCache.Gamer.RaidBossData.InvitePlayerList.Find(t => t.GamerID == gamer.GamerID);
 			if (item != null)
@@ -76,9 +76,9 @@ public static class RaidBossHelper
 				NextInviteTime = DateTime.MinValue,
 				BossUniqueID = bossUniqueID,
 			};
-			picker.Add(item);
+			inviteList.Add(item);
 		}
-		return picker;
+		return inviteList;
 	}
 #endregion
 #region ActivityBoss
@@ -136,16 +136,16 @@ public static class RaidBossHelper
 	//Rank reward
 	public static List<RaidBossRankReward_UI> MergeRandRewardList(this List<ItemReward> rewardList)
 	{
-		List<RaidBossRankReward_UI> picker = new List<RaidBossRankReward_UI>();
+		List<RaidBossRankReward_UI> groupList = new List<RaidBossRankReward_UI>();
 		for (int i = 0; i < rewardList.Count; i++)
 		{
 			var reward = rewardList.Get(i);
-			var group = picker.Find(t => t.Group == reward.Group);
+			var group = groupList.Find(t => t.Group == reward.Group);
 			if (group == null)
 			{
 				group = new RaidBossRankReward_UI { Group = reward.Group};
 				group.RewardList.Add(reward);
-				picker.Add(group);
+				groupList.Add(group);
 			}
 			else
 			{
@@ -153,8 +153,8 @@ public static class RaidBossHelper
 			}
 		}
 
-		picker = picker.OrderBy(t => t.Group).ToList();
-		return picker;
+		groupList = groupList.OrderBy(t => t.Group).ToList();
+		return groupList;
 	}
 	
 	//ChallengeRecord
