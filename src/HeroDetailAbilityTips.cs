@@ -16,11 +16,11 @@ public class HeroDetailAbilityTips : MonoBehaviour {
         var txts = data.Split('|');
 
         for (int i = 0; i < txtList.Count; i++) {
-            var item = CollectionHelper.Get(txtList, i);
-            var item_txt = CollectionHelper.Get(txts, i);
+            var label = CollectionHelper.Get(txtList, i);
+            var text = CollectionHelper.Get(txts, i);
 
-            if (item && !string.IsNullOrEmpty(item_txt)) {
-                item.text = item_txt;
+            if (label && !string.IsNullOrEmpty(text)) {
+                label.text = text;
             }
         }
     }
