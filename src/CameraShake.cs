@@ -56,7 +56,7 @@ public class CameraShake : MonoBehaviour, ISoundPlay
 
     public void PreLoadSound()
     {
-        SoundManager.Instance.CacheSound(102);
+        SoundManager.Instance.CacheSound(Sound.SOUND_102);
     }
 
     public void SetSound(string sound)
