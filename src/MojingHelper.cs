@@ -235,24 +235,24 @@ public static class MoJingHelper
     /// </summary>
     public static int GetMojingRandomAttributeNum(Rarity rarity)
     {
-        int num = 0;
+        int count = 0;
         switch (rarity)
         {
             case Rarity.Legendary:
             case Rarity.Artifact:
-                num = 4;
+                count = 4;
                 break;
             case Rarity.Epic:
-                num = 3;
+                count = 3;
                 break;
             case Rarity.Rare:
-                num = 2;
+                count = 2;
                 break;
             case Rarity.Uncommon:
-                num = 1;
+                count = 1;
                 break;
         }
-        return num;
+        return count;
     }
 
     /// <summary>
