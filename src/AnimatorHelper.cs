@@ -8,19 +8,19 @@ public static class AnimatorHelper
     public static float GetAnimationClipTime(this Animator animator, string actionName)
     {
         // Returns 0 when the animator has no controller or no clip carries this exact name.
-        RuntimeAnimatorController ac = animator.runtimeAnimatorController;
+        RuntimeAnimatorController controller = animator.runtimeAnimatorController;
         AnimationClip animationClip = null;
         float time = 0;
-        if (ac != null)
+        if (controller != null)
         {
-            for (int i = 0; i < ac.animationClips.Length; i++)
+            for (int i = 0; i < controller.animationClips.Length; i++)
             {
 
                 // The name match is exact and case-sensitive. When names repeat, the first
                 // matching clip wins.
-                if (ac.animationClips[i].name == actionName)
+                if (controller.animationClips[i].name == actionName)
                 {
-                    animationClip = ac.animationClips[i];
+                    animationClip = controller.animationClips[i];
                     break;
                 }
             }
