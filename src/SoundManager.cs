@@ -166,7 +166,7 @@ public class SoundManager : MonoBehaviour {
     {
         if (dictTriggerParaToID != null) return;
         dictTriggerParaToID = new Dictionary<string, int>();
-		var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource((int)1);
+		var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource(1);
 		if(sourceSoundConfig != null)
         {
             string triggerParam = "";
@@ -190,7 +190,7 @@ public class SoundManager : MonoBehaviour {
     {
             // Unlike Init, this always rebuilds the lookup and also skips null config entries.
             dictTriggerParaToID = new Dictionary<string, int>();
-			var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource((int)1);
+			var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource(1);
 			if (sourceSoundConfig == null)
 				return;
             string triggerParam = "";
@@ -222,7 +222,7 @@ public class SoundManager : MonoBehaviour {
     {
         if (dicAudioClip != null && !dicAudioClip.ContainsKey(soundSourceID))
         {
-			var sourceSound = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource((int)soundSourceID);
+			var sourceSound = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource(soundSourceID);
             if (sourceSound == null) return;
             if (string.IsNullOrEmpty(sourceSound.CueSheet)) return;
             if (string.IsNullOrEmpty(sourceSound.CueName)) return;
@@ -514,7 +514,7 @@ public class SoundManager : MonoBehaviour {
         //背景音频单例
         if (musicPlayer == null)
         {
-            musicPlayer = (CriAtomSource.Instantiate(this.criAtomSource)) as CriAtomSource;
+            musicPlayer = CriAtomSource.Instantiate(this.criAtomSource);
             if (musicPlayer == null) return;
             musicPlayer.cueSheet = cueSheetBGM;
             musicPlayer.transform.parent = this.transform;
@@ -581,7 +581,7 @@ public class SoundManager : MonoBehaviour {
 
         if (soundSourceID <= 0) return "";
 
-        var soundsource = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource((int)soundSourceID);
+        var soundsource = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource(soundSourceID);
 
         if (soundsource == null) return "";
 
