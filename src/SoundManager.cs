@@ -269,7 +269,7 @@ public class SoundManager : MonoBehaviour {
         isVoice = false;
         CriAtomCueSheet sheet = CriAtom.GetCueSheet(sheetName);
         string acbFile = "";
-        string acbFile2 = "";
+        string awbFile = "";
 
         if (sheetName == SheetIncludeBattle)
         {
@@ -310,13 +310,13 @@ public class SoundManager : MonoBehaviour {
         }
 		
 		// Only a sheet that is not yet registered is loaded and recorded, so repeated calls never
-		// add a duplicate to listSheetNames. acbFile2 is always empty here, so no .awb file is
+		// add a duplicate to listSheetNames. awbFile is always empty here, so no .awb file is
 		// passed.
 		if (sheet == null)
 		{
-			if(acbFile2 != "")
-				acbFile2 += AWBFile;
-			sheet = CriAtom.AddCueSheet(sheetName, acbFile + ACBFile, acbFile2);
+			if(awbFile != "")
+				awbFile += AWBFile;
+			sheet = CriAtom.AddCueSheet(sheetName, acbFile + ACBFile, awbFile);
 			
 			//记录语音Sheet,用于中途清除
 			if (isVoice)
@@ -802,13 +802,13 @@ public class SoundManager : MonoBehaviour {
     /// <param name="cueName"></param>
     public void DestroyCriAtomSource(string cueName)
     {
-        CriAtomSource criAtomSource = GetSourceByCueName(cueName);
+        CriAtomSource source = GetSourceByCueName(cueName);
         
-        if (criAtomSource != null)
+        if (source != null)
         {
-            criAtomSource.Stop();
-            Destroy(criAtomSource.gameObject);
-            criAtomSource = null;
+            source.Stop();
+            Destroy(source.gameObject);
+            source = null;
         }
         if (dictCueNameToSource.ContainsKey(cueName))
         {
