@@ -125,7 +125,7 @@ public class ChatVoiceHelper : MonoBehaviour
             };
             List<string> parms = new List<string>() { LocalCache.Gamer.GamerID.ToString(), chatRecord.channel };
             List<byte[]> bodys = new List<byte[]> { SerializationHelper.Serialize(LocalCache.Gamer.Passport),SerializationHelper.Serialize(message) };
-            ClientHelper.SendRequestData(772, parms, bodys, true);
+            ClientHelper.SendRequestData((int)GameRequestType.ChatSendSoundMessage, parms, bodys, true);
         }
     }
     public void OnDownloadRecordFileComplete(IGCloudVoice.GCloudVoiceCompleteCode code, string filepath, string fileid)
