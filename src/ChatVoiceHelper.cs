@@ -276,9 +276,9 @@ public class ChatVoiceHelper : MonoBehaviour
 
     }
     /// <summary>
-    /// b controls only whether the too-short message is shown; overlong clips are always reported.
+    /// showTooShort controls only whether the too-short message is shown; overlong clips are always reported.
     /// </summary>
-    public static bool StopRecord(bool b)
+    public static bool StopRecord(bool showTooShort)
     {
         if (voiceEngine == null)
         {
@@ -299,7 +299,7 @@ public class ChatVoiceHelper : MonoBehaviour
         // time since StartRecording, not the clip's encoded length.
         if (recordTime < 1.2f)
         {
-            if (b)
+            if (showTooShort)
             {
                 UIManager.ShowMessage(TranslationHelper.Translate("Msg_Voice_Too_Short"), false);
             }
