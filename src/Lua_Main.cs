@@ -42,7 +42,7 @@ public class Lua_Main : MonoBehaviour
     private void Update()
     {
         // Ticks the Lua environment at most once per second instead of every frame.
-        if ((Time.time - this.lastGCTime) > 1f)
+        if ((Time.time - this.lastGCTime) > GCInterval)
         {
             this.luaEnv.Tick();
             this.lastGCTime = Time.time;
