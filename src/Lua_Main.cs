@@ -34,9 +34,9 @@ public class Lua_Main : MonoBehaviour
     /// </summary>
     public void HotFix(string fixString)
     {
-        Logger.Log(new object[] { "HotFix:" + fixString });
+        Logger.Log("HotFix:" + fixString);
         this.luaEnv.DoString(fixString, "chunk", null);
-        Logger.Log(new object[] { "HotFix End" });
+        Logger.Log("HotFix End");
     }
 
     private void Update()
