@@ -125,7 +125,7 @@ public class ChatVoiceHelper : MonoBehaviour
             };
             List<string> parms = new List<string>() { LocalCache.Gamer.GamerID.ToString(), chatRecord.channel };
             List<byte[]> bodys = new List<byte[]> { SerializationHelper.Serialize(LocalCache.Gamer.Passport),SerializationHelper.Serialize(message) };
-            ClientHelper.SendRequestData(772, parms, bodys, true);
+            ClientHelper.SendRequestData((int)GameRequestType.ChatSendSoundMessage, parms, bodys, true);
         }
     }
     public void OnDownloadRecordFileComplete(IGCloudVoice.GCloudVoiceCompleteCode code, string filepath, string fileid)
@@ -276,9 +276,9 @@ public class ChatVoiceHelper : MonoBehaviour
 
     }
     /// <summary>
-    /// b controls only whether the too-short message is shown; overlong clips are always reported.
+    /// showTooShort controls only whether the too-short message is shown; overlong clips are always reported.
     /// </summary>
-    public static bool StopRecord(bool b)
+    public static bool StopRecord(bool showTooShort)
     {
         if (voiceEngine == null)
         {
@@ -299,7 +299,7 @@ public class ChatVoiceHelper : MonoBehaviour
         // time since StartRecording, not the clip's encoded length.
         if (recordTime < 1.2f)
         {
-            if (b)
+            if (showTooShort)
             {
                 UIManager.ShowMessage(TranslationHelper.Translate("Msg_Voice_Too_Short"), false);
             }

@@ -34,15 +34,15 @@ public class Lua_Main : MonoBehaviour
     /// </summary>
     public void HotFix(string fixString)
     {
-        Logger.Log(new object[] { "HotFix:" + fixString });
+        Logger.Log("HotFix:" + fixString);
         this.luaEnv.DoString(fixString, "chunk", null);
-        Logger.Log(new object[] { "HotFix End" });
+        Logger.Log("HotFix End");
     }
 
     private void Update()
     {
         // Ticks the Lua environment at most once per second instead of every frame.
-        if ((Time.time - this.lastGCTime) > 1f)
+        if ((Time.time - this.lastGCTime) > GCInterval)
         {
             this.luaEnv.Tick();
             this.lastGCTime = Time.time;

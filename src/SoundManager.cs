@@ -166,7 +166,7 @@ public class SoundManager : MonoBehaviour {
     {
         if (dictTriggerParaToID != null) return;
         dictTriggerParaToID = new Dictionary<string, int>();
-		var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource((int)1);
+		var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource(1);
 		if(sourceSoundConfig != null)
         {
             string triggerParam = "";
@@ -190,7 +190,7 @@ public class SoundManager : MonoBehaviour {
     {
             // Unlike Init, this always rebuilds the lookup and also skips null config entries.
             dictTriggerParaToID = new Dictionary<string, int>();
-			var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource((int)1);
+			var sourceSoundConfig = Destiny.Framework.SourceCache<Destiny.Game.SoundConfigSource>.GetSource(1);
 			if (sourceSoundConfig == null)
 				return;
             string triggerParam = "";
@@ -222,7 +222,7 @@ public class SoundManager : MonoBehaviour {
     {
         if (dicAudioClip != null && !dicAudioClip.ContainsKey(soundSourceID))
         {
-			var sourceSound = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource((int)soundSourceID);
+			var sourceSound = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource(soundSourceID);
             if (sourceSound == null) return;
             if (string.IsNullOrEmpty(sourceSound.CueSheet)) return;
             if (string.IsNullOrEmpty(sourceSound.CueName)) return;
@@ -269,7 +269,7 @@ public class SoundManager : MonoBehaviour {
         isVoice = false;
         CriAtomCueSheet sheet = CriAtom.GetCueSheet(sheetName);
         string acbFile = "";
-        string acbFile2 = "";
+        string awbFile = "";
 
         if (sheetName == SheetIncludeBattle)
         {
@@ -310,13 +310,13 @@ public class SoundManager : MonoBehaviour {
         }
 		
 		// Only a sheet that is not yet registered is loaded and recorded, so repeated calls never
-		// add a duplicate to listSheetNames. acbFile2 is always empty here, so no .awb file is
+		// add a duplicate to listSheetNames. awbFile is always empty here, so no .awb file is
 		// passed.
 		if (sheet == null)
 		{
-			if(acbFile2 != "")
-				acbFile2 += AWBFile;
-			sheet = CriAtom.AddCueSheet(sheetName, acbFile + ACBFile, acbFile2);
+			if(awbFile != "")
+				awbFile += AWBFile;
+			sheet = CriAtom.AddCueSheet(sheetName, acbFile + ACBFile, awbFile);
 			
 			//记录语音Sheet,用于中途清除
 			if (isVoice)
@@ -514,7 +514,7 @@ public class SoundManager : MonoBehaviour {
         //背景音频单例
         if (musicPlayer == null)
         {
-            musicPlayer = (CriAtomSource.Instantiate(this.criAtomSource)) as CriAtomSource;
+            musicPlayer = CriAtomSource.Instantiate(this.criAtomSource);
             if (musicPlayer == null) return;
             musicPlayer.cueSheet = cueSheetBGM;
             musicPlayer.transform.parent = this.transform;
@@ -581,7 +581,7 @@ public class SoundManager : MonoBehaviour {
 
         if (soundSourceID <= 0) return "";
 
-        var soundsource = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource((int)soundSourceID);
+        var soundsource = Destiny.Framework.SourceCache<Destiny.Game.SoundSource>.GetSource(soundSourceID);
 
         if (soundsource == null) return "";
 
@@ -802,13 +802,13 @@ public class SoundManager : MonoBehaviour {
     /// <param name="cueName"></param>
     public void DestroyCriAtomSource(string cueName)
     {
-        CriAtomSource criAtomSource = GetSourceByCueName(cueName);
+        CriAtomSource source = GetSourceByCueName(cueName);
         
-        if (criAtomSource != null)
+        if (source != null)
         {
-            criAtomSource.Stop();
-            Destroy(criAtomSource.gameObject);
-            criAtomSource = null;
+            source.Stop();
+            Destroy(source.gameObject);
+            source = null;
         }
         if (dictCueNameToSource.ContainsKey(cueName))
         {
