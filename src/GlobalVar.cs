@@ -1,7 +1,7 @@
 /// <summary>
 /// Game-wide settings. The server's GlobalVar reply (CoreDispatcher.GlobalVarInfo) sets the
 /// times, switches and battle-skip levels; the ServerVersion and Tick replies set LoadingTipMode
-/// and EnableEncrypt. Nothing in src sets the rest, so they carry client defaults: small
+/// and EnableEncrypt. Nothing else sets the rest, so they carry client defaults: small
 /// sensible values, to be overwritten if the server ever sends them.
 /// </summary>
 public static class GlobalVar

@@ -4,7 +4,7 @@ namespace Destiny.Game
 {
     /// <summary>
     /// An arena opponent as the server sends it.
-    /// No field is read in src yet; GamerArenaData only keeps the list.
+    /// GamerArenaData keeps the list.
     /// </summary>
     [ProtoContract]
     public class ArenaGamerDisplay

@@ -12,8 +12,7 @@ namespace Destiny.Game
     {
         /// <summary>
         /// The simple table whose KeyValueList maps a rarity number to the base experience a
-        /// decomposed MoJing gives back. The number is this client's choice: no table number for
-        /// it appears anywhere in src.
+        /// decomposed MoJing gives back. The number is this client's choice.
         /// </summary>
         public const int MoJingDecomposePaybackCalculationID = 55;
 

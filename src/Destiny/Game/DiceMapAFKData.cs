@@ -4,7 +4,7 @@ namespace Destiny.Game
 {
     /// <summary>
     /// An AFK record of the dice map.
-    /// No field is read in src yet; GamerDiceMapData only keeps the list.
+    /// GamerDiceMapData keeps the list.
     /// </summary>
     [ProtoContract]
     public class DiceMapAFKData

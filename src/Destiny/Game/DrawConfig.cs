@@ -4,7 +4,7 @@ namespace Destiny.Game
 {
     /// <summary>
     /// One draw option of a gacha activity.
-    /// No field is read in src yet; the gacha classes only keep the list.
+    /// The gacha classes keep the list.
     /// </summary>
     [ProtoContract]
     public class DrawConfig

@@ -4,7 +4,7 @@ namespace Destiny.Game
 {
     /// <summary>
     /// A hero of the dungeon team, in short form.
-    /// No field is read in src yet; DungeonDisplay only keeps the list.
+    /// DungeonDisplay keeps the list.
     /// </summary>
     [ProtoContract]
     public class DungeonHeroSimple

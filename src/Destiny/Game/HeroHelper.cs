@@ -27,7 +27,7 @@ namespace Destiny.Game
 
         /// <summary>
         /// Sets the guild tech attributes that apply to hero, replacing those set before. Hero has
-        /// no attribute member in src yet, so they are kept here by the hero's UniqueID.
+        /// no attribute member, so they are kept here by the hero's UniqueID.
         /// </summary>
         public static void RenewAttribute(Hero hero, List<AttributeValue> techAttributeList)
         {

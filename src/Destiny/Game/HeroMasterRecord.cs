@@ -4,7 +4,7 @@ namespace Destiny.Game
 {
     /// <summary>
     /// A hero master record.
-    /// No field is read in src yet; GamerHeroData only keeps the list.
+    /// GamerHeroData keeps the list.
     /// </summary>
     [ProtoContract]
     public class HeroMasterRecord

@@ -197,7 +197,7 @@ namespace Destiny.Game
                 this.write(noviceSource.Node.Index);
             }
             // Only the first pos bytes were written, so the result is trimmed to that length and
-            // the rest of the fixed scratch buffer is dropped. With three particle rows the result
+            // the rest of the fixed scratch buffer is dropped. With three novice rows the result
             // is just those rows plus the leading count, not 12582912 bytes.
             byte[] array = new byte[this.pos];
             System.Buffer.BlockCopy(this.buff, 0, array, 0, this.pos);
