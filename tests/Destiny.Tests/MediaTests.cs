@@ -200,7 +200,8 @@ namespace Destiny.Tests
                 PlayerLoop.Frame();
                 Assert.Single(client.UnResponsedRequestTable);
 
-                // The next recording, in the same second as the short one, is recorded and sent whole.
+                // The next recording, in the same second as the short one (a tap later), is recorded and sent whole.
+                PlayerLoop.RunUntil(() => false, 0.1f);
                 Press(go);
                 PlayerLoop.RunUntil(() => false, 1.4f);
                 Press(go);
