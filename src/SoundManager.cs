@@ -362,8 +362,7 @@ public class SoundManager : MonoBehaviour {
 		// Walks backwards so RemoveAt(i) does not shift entries that are still to be visited.
 		for (int i = listSheetNames.Count - 1; i >= 0; i--)
 		{
-			if((voicePlayer != null && voicePlayer.cueSheet == listSheetNames[i] && voicePlayer.status == CriAtomSource.Status.Playing)
-				|| (audioPlayer != null && audioPlayer.cueSheet == listSheetNames[i] && audioPlayer.status == CriAtomSource.Status.Playing))
+			if(IsSheetPlaying(listSheetNames[i]))
 			{
                 //标记等待回收
 				listRemoveSheet.Add(listSheetNames[i]);
@@ -1112,8 +1111,7 @@ public class SoundManager : MonoBehaviour {
         for(int i = listRemoveSheet.Count - 1; i >= 0; i--)
         {
 			//语音播放器当前的Sheet不在播放中时才回收资源
-			if((this.voicePlayer == null || this.voicePlayer.cueSheet != listRemoveSheet[i] || this.voicePlayer.status != CriAtomSource.Status.Playing)
-				&& (this.audioPlayer == null || this.audioPlayer.cueSheet != listRemoveSheet[i] || this.audioPlayer.status != CriAtomSource.Status.Playing))
+			if(!IsSheetPlaying(this.listRemoveSheet[i]))
 			{
                 RemoveCacheSoundID(this.listRemoveSheet[i]);
                 CriAtom.RemoveCueSheet(this.listRemoveSheet[i]);
@@ -1121,6 +1119,15 @@ public class SoundManager : MonoBehaviour {
                 this.listRemoveSheet.RemoveAt(i);
             }
         }
+    }
+
+    /// <summary>
+    /// Whether the shared voice or effect player is playing from the sheet.
+    /// </summary>
+    bool IsSheetPlaying(string sheet)
+    {
+        return (voicePlayer != null && voicePlayer.cueSheet == sheet && voicePlayer.status == CriAtomSource.Status.Playing)
+            || (audioPlayer != null && audioPlayer.cueSheet == sheet && audioPlayer.status == CriAtomSource.Status.Playing);
     }
 
     /// <summary>
